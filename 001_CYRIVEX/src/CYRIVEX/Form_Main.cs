@@ -10,7 +10,6 @@ using System.Diagnostics;
 using System.Runtime.InteropServices;
 using Microsoft.Win32;
 using SolraDex.Report.WordReport;
-using SolraDex.CompressDecompress;
 
 
 namespace CYRIVEX

@@ -3,7 +3,6 @@ using System.Xml;
 using System.Windows.Forms;
 using PrintWord;
 
-using ZENVEREXCommon;
 
 
 namespace CYRIVEX.WordReport

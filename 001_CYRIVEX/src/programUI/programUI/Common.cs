@@ -73,7 +73,7 @@ namespace CYRIVEX
         {
             try
             {
-                string TemplatePath = Path.Combine(ConfigInfo.CurrentExePath, @"Templates\");
+                string TemplatePath = Path.Combine(ConfigInfo.CurrentExePath, "Templates");
 
                 string[] files = Directory.GetFiles(TemplatePath);
                 foreach (string file in files)

@@ -19,7 +19,15 @@ namespace SolbeZo
             Common.InitConfigInfo();
             Common.SetPrintDirectoryAttributes();
             Common.LoadDocTemplateIntoCache();
+            Run(args);
+        }
 
+        /// <summary>
+        /// 将一个任免审批表文件转换为PDF及两页BMP图片
+        /// </summary>
+        /// <param name="args">参数1=lrmx/lrm文件路径,参数2=输出结果文件夹路径</param>
+        internal static void Run(string[] args)
+        {
             //判断格式:参数1=Excel/Word文件路径,参数2=输出结果文件夹路径
             if (args.Length != 2)
             {

@@ -83,7 +83,7 @@ namespace CYRIVEX
         {
             try
             {
-                string strDir_Template = Path.Combine(ConfigInfo.CurrentExePath, "Templates\\");
+                string strDir_Template = Path.Combine(ConfigInfo.CurrentExePath, "Templates");
                 string[] strFilePaths = Directory.GetFiles(strDir_Template);
                 foreach (string item in strFilePaths)
                 {

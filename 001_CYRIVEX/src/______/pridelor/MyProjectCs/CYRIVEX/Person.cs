@@ -7,7 +7,7 @@ using System.Text.RegularExpressions;
 
 namespace CYRIVEX
 {
-    public class Person
+    public partial class Person
     {
         private string _XingMing = "";
         public string XingMing
