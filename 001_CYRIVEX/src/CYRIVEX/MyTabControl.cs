@@ -13,6 +13,11 @@ namespace CYRIVEX
         /// </summary>
         private const int m_CloseSize = 12;
 
+        /// <summary>
+        /// 正在加入第一个选项卡
+        /// </summary>
+        private bool m_IsAddingFirstPage = false;
+
         #region 绘制
 
         /// <summary>
@@ -40,6 +45,29 @@ namespace CYRIVEX
                 e.Graphics.DrawLine(pen, rectClose.Left + 2, rectClose.Top + 2, rectClose.Right - 2, rectClose.Bottom - 2);
                 e.Graphics.DrawLine(pen, rectClose.Right - 2, rectClose.Top + 2, rectClose.Left + 2, rectClose.Bottom - 2);
             }
+        }
+
+        #endregion
+
+        #region 选项卡切换
+
+        /// <summary>
+        /// 加入第一个选项卡时不引发选中事件（与 .NET 相同；Mono 会引发，而此时主窗体尚未登记该页）
+        /// </summary>
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            m_IsAddingFirstPage = SelectedIndex == -1;
+            base.OnControlAdded(e);
+        }
+
+        protected override void OnSelectedIndexChanged(System.EventArgs e)
+        {
+            if (m_IsAddingFirstPage && TabCount == 1)
+            {
+                m_IsAddingFirstPage = false;
+                return;
+            }
+            base.OnSelectedIndexChanged(e);
         }
 
         #endregion

@@ -36,7 +36,7 @@ namespace CYRIVEX
         {
             try
             {
-                string filePath = FileManager.GetAbsolutePath("Config/UserSetting.xml");
+                string filePath = FileManager.GetAbsolutePath("config/UserSetting.xml");
                 if (File.Exists(filePath))
                 {
                     XmlDocument xmlDoc = new XmlDocument();
@@ -69,7 +69,7 @@ namespace CYRIVEX
         {
             try
             {
-                string filePath = FileManager.GetAbsolutePath("Config/UserSetting.xml");
+                string filePath = FileManager.GetAbsolutePath("config/UserSetting.xml");
 
                 XmlDocument xmlDoc = new XmlDocument();
                 XmlNode node =xmlDoc.CreateXmlDeclaration("1.0","utf-8","");

@@ -1,10 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
+using System.Text;
 using System.Windows.Forms;
+using System.Xml;
 
 
 namespace CYRIVEX
@@ -14,6 +17,196 @@ namespace CYRIVEX
     /// </summary>
     public partial class Form_PersonInfo_FirstPage : UserControl
     {
+
+        #region 字段
+
+        /// <summary>
+        /// 窗体中全部的录入框（富文本框），构造时按类型收集。
+        /// </summary>
+        private List<Control> list_Controls_RichTextBox = new List<Control>();
+
+        private string _FilePath_Main = "";
+        private string _FilePath_Photo = "";
+        private string _FilePath_Photo_Temp = "";
+        private string _PersonName = "";
+        private bool _IsNewPerson = true;
+        private bool _IsEdited = false;
+        private int _PageNo = 1;
+        private int _ActionType_Photo = 0;
+        private bool _IsDisposeByCode = false;
+
+        /// <summary>
+        /// 键盘录入中（KeyDown到KeyUp之间），此时的文本变化才是用户的修改。
+        /// </summary>
+        private bool _IsEditing = false;
+        /// <summary>
+        /// 正在处理录入框事件，防止事件重入。
+        /// </summary>
+        private bool _IsResponsing = false;
+        /// <summary>
+        /// 已经调用过FormBeforeDisposed，此后不再校验录入。
+        /// </summary>
+        private bool _IsFormBeforeDisposed = false;
+        /// <summary>
+        /// 当前获得焦点的录入框及其获得焦点时的内容（离开时比较，用于识别代码选择、输入法等非键盘的修改）。
+        /// </summary>
+        private RichTextBox _RichTextBox_Entered = null;
+        private string _Text_Entered = "";
+        /// <summary>
+        /// 正在设置双页显示时面板的位置。
+        /// </summary>
+        private bool _IsSettingBounds = false;
+
+        #endregion
+
+        #region 属性
+
+        /// <summary>
+        /// 表格是否被用户修改过（加载数据不算修改）。
+        /// </summary>
+        public bool IsEdited
+        {
+            get { return _IsEdited; }
+            set { _IsEdited = value; }
+        }
+
+        /// <summary>
+        /// 是否为新建的（未对应文件的）任免表。
+        /// </summary>
+        public bool IsNewPerson
+        {
+            get { return _IsNewPerson; }
+            set { _IsNewPerson = value; }
+        }
+
+        /// <summary>
+        /// 任免表文件（.lrmx/.lrm）的全路径，新建的任免表为""。
+        /// </summary>
+        public string FilePath_Main
+        {
+            get { return _FilePath_Main; }
+            set { _FilePath_Main = value; }
+        }
+
+        /// <summary>
+        /// 原始照片文件的路径（.lrm为同名的.pic，.lrmx为""，照片保存在文件中）。
+        /// </summary>
+        public string FilePath_Photo
+        {
+            get { return _FilePath_Photo; }
+            set { _FilePath_Photo = value; }
+        }
+
+        /// <summary>
+        /// 临时照片文件（~文件名.pic）的路径，照片的修改都在临时照片上进行，没有时为""。
+        /// </summary>
+        public string FilePath_Photo_Temp
+        {
+            get { return _FilePath_Photo_Temp; }
+            set { _FilePath_Photo_Temp = value; }
+        }
+
+        /// <summary>
+        /// 最近一次打开或保存时的姓名（不含空格）。
+        /// </summary>
+        public string PersonName
+        {
+            get { return _PersonName; }
+            set { _PersonName = value; }
+        }
+
+        /// <summary>
+        /// 单页显示时显示的页：1 第一页，2 第二页。
+        /// </summary>
+        public int PageNo
+        {
+            get { return _PageNo; }
+            set { _PageNo = value; }
+        }
+
+        /// <summary>
+        /// 尚未保存的照片操作：0 = 照片未改变；1 = 更换照片；2 = 删除照片。
+        /// 由照片窗体（Form_Photo）设置，保存时使用。
+        /// </summary>
+        public int ActionType_Photo
+        {
+            get { return _ActionType_Photo; }
+            set { _ActionType_Photo = value; }
+        }
+
+        /// <summary>
+        /// 是否由程序替换释放（切换人员时重建窗体），此时不删除共用的临时照片，也不校验录入。
+        /// </summary>
+        public bool IsDisposeByCode
+        {
+            get { return _IsDisposeByCode; }
+            set { _IsDisposeByCode = value; }
+        }
+
+        #endregion
+
+        /// <summary>
+        /// 构造函数：新建一张空白任免表。
+        /// </summary>
+        public Form_PersonInfo_FirstPage()
+        {
+            InitializeComponent();
+
+            FormManager.GetControlsByType(list_Controls_RichTextBox, "System.Windows.Forms.RichTextBox", this);
+            SetComponent();
+
+            FormatAll();
+        }
+
+        /// <summary>
+        /// 初始化窗体：设置文件路径，加载人员信息并排版。
+        /// </summary>
+        /// <param name="obj_Person">人员信息</param>
+        /// <param name="strFilePath">任免表文件全路径</param>
+        public void InitForm(Person obj_Person, string strFilePath)
+        {
+            if (strFilePath == null)
+            {
+                strFilePath = "";
+            }
+            _FilePath_Main = strFilePath;
+            if ("" == _FilePath_Photo)
+            {
+                _FilePath_Photo = FileManager.GetDefaultPhotoPath(strFilePath);
+            }
+            _IsNewPerson = ("" == strFilePath);
+            if ("" == _PersonName && obj_Person.XingMing != null)
+            {
+                _PersonName = obj_Person.XingMing.Replace(" ", "");
+            }
+
+            Image img_Old = pictureBox_ZhaoPian.Image;
+            LoadFormData(obj_Person);
+            ResetPhotoImage(img_Old);
+            NormalizeLineBreaks();
+
+            FormatAll();
+        }
+
+        /// <summary>
+        /// 批量修改后刷新窗体：只加载obj_Person中不为null的信息项，并重新排版，不改变路径和状态。
+        /// </summary>
+        /// <param name="obj_Person">人员信息</param>
+        public void RefreshForm(Person obj_Person)
+        {
+            Image img_Old = pictureBox_ZhaoPian.Image;
+            LoadFormData(obj_Person);
+            ResetPhotoImage(img_Old);
+            NormalizeLineBreaks();
+
+            FormatAll();
+            Calculate_Age();
+
+            if (_RichTextBox_Entered != null)
+            {
+                _Text_Entered = _RichTextBox_Entered.Text;
+            }
+        }
 
         /// <summary>
         /// 加载 obj_Person 。
@@ -1292,5 +1485,1265 @@ namespace CYRIVEX
             return false;
 
         }
+
+        #region 窗体数据
+
+        /// <summary>
+        /// 将窗体中的信息读入obj_Person（LoadFormData的逆过程），并生成打印所需的输出格式。
+        /// </summary>
+        /// <param name="obj_Person">人员信息（新建的对象）</param>
+        /// <param name="isForSaving">true：用于保存文件，同时写入照片数据（ZhaoPian）和版本号（Version）</param>
+        public void GetFormData(Person obj_Person, bool isForSaving)
+        {
+            #region 第一部分人员信息
+
+            obj_Person.XingMing = richTextBox_XingMing.Text.Replace(" ", "");
+            obj_Person.XingBie = richTextBox_XingBie.Text;
+            obj_Person.ChuShengNianYue = richTextBox_ChuShengNianYue.Text;
+            obj_Person.MinZu = richTextBox_MinZu.Text;
+            obj_Person.JiGuan = richTextBox_JiGuan.Text;
+            obj_Person.ChuShengDi = richTextBox_ChuShengDi.Text;
+            obj_Person.RuDangShiJian = richTextBox_RuDangShiJian.Text.Replace(";", "；");
+            obj_Person.CanJiaGongZuoShiJian = richTextBox_CanJiaGongZuoShiJian.Text;
+            obj_Person.JianKangZhuangKuang = richTextBox_JianKangZhuangKuang.Text;
+            obj_Person.ZhuanYeJiShuZhiWu = richTextBox_ZhuanYeJiShuZhiWu.Text;
+            obj_Person.ShuXiZhuanYeYouHeZhuanChang = richTextBox_ShuXiZhuanYeYouHeZhuanChang.Text;
+            obj_Person.QuanRiZhiJiaoYu_XueLi = richTextBox_QuanRiZhiJiaoYu_XueLi.Text;
+            obj_Person.QuanRiZhiJiaoYu_XueWei = richTextBox_QuanRiZhiJiaoYu_XueWei.Text;
+            obj_Person.QuanRiZhiJiaoYu_XueLi_BiYeYuanXiaoXi = richTextBox_QuanRiZhiJiaoYu_XueLi_BiYeYuanXiaoXi.Text;
+            obj_Person.QuanRiZhiJiaoYu_XueWei_BiYeYuanXiaoXi = richTextBox_QuanRiZhiJiaoYu_XueWei_BiYeYuanXiaoXi.Text;
+            obj_Person.ZaiZhiJiaoYu_XueLi = richTextBox_ZaiZhiJiaoYu_XueLi.Text;
+            obj_Person.ZaiZhiJiaoYu_XueWei = richTextBox_ZaiZhiJiaoYu_XueWei.Text;
+            obj_Person.ZaiZhiJiaoYu_XueLi_BiYeYuanXiaoXi = richTextBox_ZaiZhiJiaoYu_XueLi_BiYeYuanXiaoXi.Text;
+            obj_Person.ZaiZhiJiaoYu_XueWei_BiYeYuanXiaoXi = richTextBox_ZaiZhiJiaoYu_XueWei_BiYeYuanXiaoXi.Text;
+            obj_Person.XianRenZhiWu = richTextBox_XianRenZhiWu.Text;
+            obj_Person.NiRenZhiWu = richTextBox_NiRenZhiWu.Text;
+            obj_Person.NiMianZhiWu = richTextBox_NiMianZhiWu.Text;
+            obj_Person.JianLi = FormManager.strFormat_FormToFile_JianLi(richTextBox_JianLi.Text.Replace("\r\n", "\n"));
+
+            #endregion
+
+            #region 第二部分至第四部分
+
+            obj_Person.JiangChengQingKuang = rtb_jiangchengqingkuang.Text;
+            obj_Person.NianDuKaoHeJieGuo = rtb_niandukaohe.Text;
+            obj_Person.RenMianLiYou = rtb_renmianliyou.Text;
+
+            #endregion
+
+            #region 第五部分家庭成员情况（空行不计）
+
+            obj_Person.List_JiaTingChengYuan.Clear();
+            for (int i = 1; i <= 10; ++i)
+            {
+                Person_FamilyMember member = new Person_FamilyMember();
+                member.ChengWei = GetFamilyRichTextBox(i, 1).Text;
+                member.XingMing = GetFamilyRichTextBox(i, 2).Text.Replace(" ", "");
+                member.ChuShengRiQi = GetFamilyRichTextBox(i, 3).Text;
+                member.ZhengZhiMianMao = GetFamilyRichTextBox(i, 4).Text;
+                member.GongZuoDanWeiJiZhiWu = GetFamilyRichTextBox(i, 5).Text;
+                if (!member.IsNULL())
+                {
+                    obj_Person.List_JiaTingChengYuan.Add(member);
+                }
+            }
+
+            #endregion
+
+            #region 第六部分统计数据
+
+            obj_Person.ChengBaoDanWei = rtb_chengbaodanwei.Text;
+            obj_Person.JiSuanNianLingShiJian = rtb_jisuannianlingshijian.Text;
+            obj_Person.TianBiaoShiJian = rtb_tianbiaoshijian.Text;
+            obj_Person.TianBiaoRen = rtb_tianbiaoren.Text;
+            obj_Person.ShenFenZheng = rtb_shenfenzheng.Text;
+
+            #endregion
+
+            #region 照片
+
+            string strFilePath_Photo = GetFilePath_PhotoForOutput();
+            obj_Person.ZhaoPianLuJing = strFilePath_Photo;
+            if (isForSaving)
+            {
+                obj_Person.ZhaoPian = "";
+                if (strFilePath_Photo != "")
+                {
+                    obj_Person.ZhaoPian = Convert.ToBase64String(FileManager.ReadFileToBytes(strFilePath_Photo));
+                }
+                obj_Person.Version = GetClientVersion();
+            }
+
+            #endregion
+
+            #region 打印输出格式
+
+            //简历：与转换程序（SolbeZo）相同的排版与输出
+            Format_JianLi(richTextBox_JianLi);
+            obj_Person.JianLi_Output = FormManager.strFormat_FormToOutput_JianLi(richTextBox_JianLi);
+            obj_Person.JianLi_IndentCharCount = FormManager.GetIndentCharCount(richTextBox_JianLi);
+
+            //计算年龄时间、填表时间为空时，输出按当天计算（同转换程序），录入的值不变
+            string strJiSuanNianLingShiJian = obj_Person.JiSuanNianLingShiJian;
+            string strTianBiaoShiJian = obj_Person.TianBiaoShiJian;
+            string strNow = TimeRule.GetFormattedTimeStr(DateTime.Now, 3);
+            if ("" == strJiSuanNianLingShiJian)
+            {
+                obj_Person.JiSuanNianLingShiJian = strNow;
+            }
+            if ("" == strTianBiaoShiJian)
+            {
+                obj_Person.TianBiaoShiJian = strNow;
+            }
+
+            obj_Person.StandardToFull();
+            obj_Person.NianLing = Calculator.GetAgeStr_Output(obj_Person.ChuShengNianYue, obj_Person.JiSuanNianLingShiJian);
+
+            obj_Person.JiSuanNianLingShiJian = strJiSuanNianLingShiJian;
+            obj_Person.TianBiaoShiJian = strTianBiaoShiJian;
+
+            #endregion
+        }
+
+        /// <summary>
+        /// 保存任免表文件：.lrmx为XML，.lrm为GBK文本（照片另存为同名的.pic）。
+        /// 只写文件，保存后的路径、状态由调用者设置。
+        /// </summary>
+        /// <param name="strFilePath">文件全路径</param>
+        /// <returns>0：成功；-1：路径为空；-2：文件类型错误；-3：保存出错</returns>
+        public int SavePerson(string strFilePath)
+        {
+            if (strFilePath == null || "" == strFilePath)
+            {
+                return -1;
+            }
+            string strExtension = FileManager.GetExtensionByFileName(FileManager.GetFileNameByFilePath(strFilePath)).ToLower();
+            if (".lrmx" != strExtension && ".lrm" != strExtension)
+            {
+                return -2;
+            }
+
+            try
+            {
+                Person obj_Person = new Person();
+                GetFormData(obj_Person, true);
+
+                if (File.Exists(strFilePath))
+                {
+                    FileManager.ReSetReadOnly(strFilePath);
+                }
+
+                if (".lrmx" == strExtension)
+                {
+                    XmlDocument xmlDoc = obj_Person.ObjectToXML();
+                    xmlDoc.Save(strFilePath);
+                }
+                else
+                {
+                    string strContent = obj_Person.ObjectToString();
+                    string[] arrField = strContent.Split(new string[] { "\",\"" }, StringSplitOptions.None);
+                    //家庭成员（第21-25项，以@分隔）只写实有的人数：ObjectToString补足的空项读回时会成为空的家庭成员
+                    if (arrField.Length >= 25)
+                    {
+                        int iCount = obj_Person.List_JiaTingChengYuan.Count;
+                        for (int k = 20; k <= 24; k++)
+                        {
+                            string[] arrPart = arrField[k].Split('@');
+                            if (arrPart.Length > iCount)
+                            {
+                                arrField[k] = string.Join("@", arrPart, 0, iCount);
+                            }
+                        }
+                        strContent = string.Join("\",\"", arrField);
+                    }
+                    //身份证号是.lrm的第34项（读取时为第33个下标），ObjectToString没有写出时补上
+                    if (arrField.Length == 33)
+                    {
+                        strContent += ",\"" + obj_Person.ShenFenZheng + "\"";
+                    }
+                    File.WriteAllText(strFilePath, strContent, Encoding.GetEncoding(936));
+
+                    //照片保存为同名的.pic
+                    string strFilePath_Pic = FileManager.GetDefaultPhotoPath(strFilePath);
+                    if (strFilePath_Pic != "")
+                    {
+                        string strFilePath_Photo = GetFilePath_PhotoForOutput();
+                        if (strFilePath_Photo != "")
+                        {
+                            if (Path.GetFullPath(strFilePath_Photo) != Path.GetFullPath(strFilePath_Pic))
+                            {
+                                if (File.Exists(strFilePath_Pic))
+                                {
+                                    FileManager.ReSetReadOnly(strFilePath_Pic);
+                                }
+                                File.Copy(strFilePath_Photo, strFilePath_Pic, true);
+                            }
+                        }
+                        else if (2 == _ActionType_Photo && File.Exists(strFilePath_Pic))
+                        {
+                            FileManager.ReSetReadOnly(strFilePath_Pic);
+                            File.Delete(strFilePath_Pic);
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                try { ConfigInfo.log.Error("保存文件【" + strFilePath + "】出错：" + ex); }
+                catch (Exception) { }
+                return -3;
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// 保存后更新文件路径（照片路径随之改为新文件的默认照片路径）。
+        /// </summary>
+        /// <param name="strFilePath">文件全路径</param>
+        public void SetFilePath(string strFilePath)
+        {
+            _FilePath_Main = strFilePath;
+            _FilePath_Photo = FileManager.GetDefaultPhotoPath(strFilePath);
+        }
+
+        /// <summary>
+        /// 当前照片文件：有临时照片时为临时照片，否则为原始照片；没有照片或照片已删除时为""。
+        /// </summary>
+        private string GetFilePath_PhotoForOutput()
+        {
+            if (2 == _ActionType_Photo)
+            {
+                return "";
+            }
+            if (_FilePath_Photo_Temp != "" && File.Exists(_FilePath_Photo_Temp))
+            {
+                return _FilePath_Photo_Temp;
+            }
+            if (_FilePath_Photo != "" && File.Exists(_FilePath_Photo))
+            {
+                return _FilePath_Photo;
+            }
+            return "";
+        }
+
+        /// <summary>
+        /// 程序版本号（保存到文件的Version）。
+        /// </summary>
+        private static string GetClientVersion()
+        {
+            string strVersion = "";
+            try
+            {
+                if (RMB.newForm_Main != null)
+                {
+                    strVersion = RMB.newForm_Main.m_ClientVersion;
+                }
+            }
+            catch (Exception) { }
+            if (strVersion == null)
+            {
+                strVersion = "";
+            }
+            return strVersion;
+        }
+
+        /// <summary>
+        /// 加载数据后处理照片：释放被替换的图片；照片已删除（ActionType_Photo为2）时不显示照片。
+        /// </summary>
+        private void ResetPhotoImage(Image img_Old)
+        {
+            if (2 == _ActionType_Photo && pictureBox_ZhaoPian.Image != null)
+            {
+                Image img = pictureBox_ZhaoPian.Image;
+                pictureBox_ZhaoPian.Image = null;
+                if (img != img_Old)
+                {
+                    img.Dispose();
+                }
+            }
+            if (img_Old != null && img_Old != pictureBox_ZhaoPian.Image)
+            {
+                img_Old.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// 录入框中的换行统一为"\n"（Windows的RichTextBox自动转换；其他平台上"\r\n"中的"\r"会留在文字中）。
+        /// </summary>
+        private void NormalizeLineBreaks()
+        {
+            foreach (Control rtb in list_Controls_RichTextBox)
+            {
+                string strText = rtb.Text;
+                if (strText.IndexOf('\r') >= 0)
+                {
+                    rtb.Text = strText.Replace("\r\n", "\n").Replace('\r', '\n');
+                }
+            }
+        }
+
+        /// <summary>
+        /// 计算年龄，显示在出生年月下方。
+        /// </summary>
+        public void Calculate_Age()
+        {
+            string strChuShengNianYue = richTextBox_ChuShengNianYue.Text.Trim();
+            if ("" == strChuShengNianYue)
+            {
+                label_NianLing.Text = "";
+                return;
+            }
+            string strJiSuanNianLingShiJian = rtb_jisuannianlingshijian.Text.Trim();
+            if ("" == strJiSuanNianLingShiJian)
+            {
+                strJiSuanNianLingShiJian = TimeRule.GetFormattedTimeStr(DateTime.Now, 3);
+            }
+            label_NianLing.Text = Calculator.GetAgeStr(strChuShengNianYue, strJiSuanNianLingShiJian);
+        }
+
+        #endregion
+
+        #region 排版与显示
+
+        /// <summary>
+        /// 全部录入框的排版：字体、字号、职务与简历、对齐，并计算年龄。
+        /// </summary>
+        private void FormatAll()
+        {
+            SetFont();
+            FormatForm();
+            SetTextAlign();
+            try
+            {
+                SetVerticalAlign();
+            }
+            catch (Exception) { }//垂直对齐依赖Windows的EM_SETRECT，不可用时保持顶端对齐
+            Calculate();
+        }
+
+        /// <summary>
+        /// 录入框创建窗口句柄后，按实际宽度重新折行（Mono中句柄创建前加载的文字按初始宽度折行）。
+        /// </summary>
+        private void richTextBox_Commons_HandleCreated(object sender, EventArgs e)
+        {
+            RichTextBox rtb = (RichTextBox)sender;
+            if (rtb.TextLength == 0) return;
+
+            int iLineCount = rtb.GetLineFromCharIndex(rtb.TextLength);
+            ResetFormattingRect(rtb);
+
+            //折行改变时重新排版（字号、职务高度、简历）
+            if (rtb.GetLineFromCharIndex(rtb.TextLength) != iLineCount)
+            {
+                int iSelectionStart = rtb.SelectionStart;
+                int iSelectionLength = rtb.SelectionLength;
+                FormatRichTextBox(rtb);
+                rtb.Select(iSelectionStart, iSelectionLength);
+            }
+        }
+
+        /// <summary>
+        /// 改变一次大小，使录入框的文字区域恢复为整个录入框（取消垂直对齐设置的区域），并按实际宽度折行。
+        /// </summary>
+        private static void ResetFormattingRect(Control rtb)
+        {
+            int iWidth = rtb.Width;
+            rtb.Width = iWidth - 1;
+            rtb.Width = iWidth;
+        }
+
+        /// <summary>
+        /// 单个录入框的垂直对齐（EM_SETRECT不可用时忽略）。
+        /// </summary>
+        private static void SetVerticalAlign_Safe(RichTextBox rtb, string strVerticalAlignType)
+        {
+            try
+            {
+                FormManager.SetVerticalAlign(rtb, strVerticalAlignType);
+            }
+            catch (Exception) { }
+        }
+
+        /// <summary>
+        /// 单个录入框的排版：字号、对齐；职务调整高度和位置，简历排版。
+        /// </summary>
+        private void FormatRichTextBox(RichTextBox rtb)
+        {
+            string strTag = GetTag(rtb);
+            if ("JL" == strTag)
+            {
+                Format_JianLi(rtb);
+            }
+            else if ("XRZW" == strTag || "NRZW" == strTag || "NMZW" == strTag)
+            {
+                Formate_ZhiWuResize(rtb);
+                if (Format_ZhiWu_SetPosition())
+                {
+                    Format_JianLi(richTextBox_JianLi);
+                }
+                FormManager.SetTextAlign(rtb);
+                SetVerticalAlign_Safe(rtb, "Middle");
+            }
+            else
+            {
+                FormManager.FormatRichText_FontSize(rtb);
+                FormManager.SetTextAlign(rtb);
+                SetVerticalAlign_Safe(rtb, "Middle");
+            }
+        }
+
+        /// <summary>
+        /// 根据全局的显示样式（Form_Main.m_UserSetting.FormShowStyle，1单页、2双页）设置窗体的显示样式。
+        /// </summary>
+        public void SetFormStyle()
+        {
+            switch (GetFormShowStyle())
+            {
+                case 2:
+                    panel_FirstPage.Visible = true;
+                    panel_Separator.Visible = true;
+                    panel_SecondPage.Visible = true;
+
+                    panel_FirstPage.Dock = DockStyle.None;
+                    panel_Separator.Dock = DockStyle.None;
+                    panel_SecondPage.Dock = DockStyle.None;
+                    panel_FirstPage.Left = 0;
+                    panel_Separator.Left = 560;
+                    panel_SecondPage.Left = 572;
+                    textBox_LastTabIndex_FP.Visible = false;
+                    this.Width = 560 + 12 + 560;
+                    this.Height = 865;
+                    Page2ResizeTo2();
+
+                    _PageNo = 1;
+                    break;
+                default:
+                    panel_Separator.Visible = false;
+                    panel_FirstPage.Dock = DockStyle.Left;
+                    panel_Separator.Dock = DockStyle.Left;
+                    panel_SecondPage.Dock = DockStyle.Left;
+                    textBox_LastTabIndex_FP.Visible = true;
+                    Page2ResizeTo1();
+
+                    if (2 == _PageNo)
+                    {
+                        panel_FirstPage.Visible = false;
+                        panel_SecondPage.Visible = true;
+                        this.Width = 561;
+                        this.Height = 658;
+                    }
+                    else
+                    {
+                        _PageNo = 1;
+                        panel_FirstPage.Visible = true;
+                        panel_SecondPage.Visible = false;
+                        this.Width = 560;
+                        this.Height = 865;
+                    }
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// 第二页调整为单页显示的大小。
+        /// </summary>
+        public void Page2ResizeTo1()
+        {
+            panel_SecondPage.Size = new Size(561, 658);
+        }
+
+        /// <summary>
+        /// 第二页调整为双页显示的大小和位置（第一页、分隔条之后）。
+        /// </summary>
+        public void Page2ResizeTo2()
+        {
+            SetDoublePageBounds();
+        }
+
+        /// <summary>
+        /// 双页显示时面板的位置或大小被改变（Mono中刚由停靠改为不停靠、由隐藏改为显示的面板，
+        /// 其位置可能被稍后到达的窗口消息还原），恢复为双页的位置和大小。
+        /// </summary>
+        private void panel_Pages_BoundsChanged(object sender, EventArgs e)
+        {
+            if (_IsSettingBounds) return;
+            if (!panel_Separator.Visible) return;
+            if (panel_FirstPage.Dock != DockStyle.None || panel_Separator.Dock != DockStyle.None || panel_SecondPage.Dock != DockStyle.None) return;
+            if (panel_FirstPage.Bounds == new Rectangle(0, 0, 560, 865)
+                && panel_Separator.Bounds == new Rectangle(560, 0, 12, 865)
+                && panel_SecondPage.Bounds == new Rectangle(572, 0, 560, 865)) return;
+
+            SetDoublePageBounds();
+        }
+
+        /// <summary>
+        /// 双页显示时三个面板的位置和大小：第一页、分隔条、第二页。
+        /// </summary>
+        private void SetDoublePageBounds()
+        {
+            _IsSettingBounds = true;
+            try
+            {
+                panel_FirstPage.Bounds = new Rectangle(0, 0, 560, 865);
+                panel_Separator.Bounds = new Rectangle(560, 0, 12, 865);
+                panel_SecondPage.Bounds = new Rectangle(572, 0, 560, 865);
+            }
+            finally
+            {
+                _IsSettingBounds = false;
+            }
+        }
+
+        /// <summary>
+        /// 全局的显示样式：1单页，2双页。
+        /// </summary>
+        private int GetFormShowStyle()
+        {
+            int iStyle = 1;
+            try
+            {
+                Form_Main form_Main = RMB.newForm_Main;
+                if (form_Main == null)
+                {
+                    form_Main = this.FindForm() as Form_Main;
+                }
+                if (form_Main != null && form_Main.m_UserSetting != null)
+                {
+                    iStyle = form_Main.m_UserSetting.FormShowStyle;
+                }
+            }
+            catch (Exception) { }
+            return iStyle;
+        }
+
+        #endregion
+
+        #region 释放
+
+        /// <summary>
+        /// 窗体丢弃前的清理（可重复调用）：删除临时照片（程序替换释放时除外）、释放照片、隐藏代码选择窗体。
+        /// </summary>
+        public void FormBeforeDisposed()
+        {
+            _IsFormBeforeDisposed = true;
+
+            if (!_IsDisposeByCode)
+            {
+                try
+                {
+                    if (_FilePath_Photo_Temp != "" && File.Exists(_FilePath_Photo_Temp))
+                    {
+                        FileManager.ReSetReadOnly(_FilePath_Photo_Temp);
+                        File.Delete(_FilePath_Photo_Temp);
+                    }
+                }
+                catch (Exception) { }
+            }
+
+            try
+            {
+                if (pictureBox_ZhaoPian.Image != null)
+                {
+                    Image img = pictureBox_ZhaoPian.Image;
+                    pictureBox_ZhaoPian.Image = null;
+                    img.Dispose();
+                }
+            }
+            catch (Exception) { }
+
+            try { Form_DmGrp.HideForm(); }
+            catch (Exception) { }
+            try { Form_DmGrp_tree.HideForm(); }
+            catch (Exception) { }
+
+            Control control_Sender = Form_Main.senderForm_Main as Control;
+            if (control_Sender != null && list_Controls_RichTextBox.Contains(control_Sender))
+            {
+                Form_Main.senderForm_Main = null;
+            }
+            _RichTextBox_Entered = null;
+        }
+
+        private void Form_PersonInfo_FirstPage_Disposed(object sender, EventArgs e)
+        {
+            FormBeforeDisposed();
+        }
+
+        #endregion
+
+        #region 录入框事件
+
+        /// <summary>
+        /// 为录入框设置长度限制并绑定事件。
+        /// </summary>
+        private void SetComponent()
+        {
+            foreach (Control ctrl in list_Controls_RichTextBox)
+            {
+                FormManager.SetMaxLength(ctrl);
+
+                ctrl.Enter += new EventHandler(richTextBox_Commons_Enter);
+                ctrl.Leave += new EventHandler(richTextBox_Commons_Leave);
+                ctrl.TextChanged += new EventHandler(richTextBox_Commons_TextChanged);
+                ctrl.KeyDown += new KeyEventHandler(richTextBox_Commons_KeyDown);
+                ctrl.KeyUp += new KeyEventHandler(richTextBox_Commons_KeyUp);
+                ctrl.MouseDoubleClick += new MouseEventHandler(richTextBox_Commons_MouseDoubleClick);
+                ctrl.HandleCreated += new EventHandler(richTextBox_Commons_HandleCreated);
+            }
+
+            panel_FirstPage.LocationChanged += new EventHandler(panel_Pages_BoundsChanged);
+            panel_FirstPage.SizeChanged += new EventHandler(panel_Pages_BoundsChanged);
+            panel_Separator.LocationChanged += new EventHandler(panel_Pages_BoundsChanged);
+            panel_Separator.SizeChanged += new EventHandler(panel_Pages_BoundsChanged);
+            panel_SecondPage.LocationChanged += new EventHandler(panel_Pages_BoundsChanged);
+            panel_SecondPage.SizeChanged += new EventHandler(panel_Pages_BoundsChanged);
+        }
+
+        private void richTextBox_Commons_Enter(object sender, EventArgs e)
+        {
+            if (_IsResponsing == true) return;
+            _IsResponsing = true;
+            try
+            {
+                RichTextBox rtb = (RichTextBox)sender;
+
+                Form_DmGrp.HidePrevForm(rtb);
+                Form_Main.senderForm_Main = rtb;
+                _RichTextBox_Entered = rtb;
+                _Text_Entered = rtb.Text;
+
+                //编辑时使用整个录入框（离开时恢复垂直居中）
+                if ("JL" != GetTag(rtb))
+                {
+                    ResetFormattingRect(rtb);
+                }
+
+                //在主窗体显示该信息项的填写规则
+                try
+                {
+                    Verifier.ShowRuleInfo(GetTag(rtb));
+                }
+                catch (Exception) { }
+            }
+            finally
+            {
+                _IsResponsing = false;
+            }
+        }
+
+        private void richTextBox_Commons_Leave(object sender, EventArgs e)
+        {
+            RichTextBox rtb = (RichTextBox)sender;
+            _IsEditing = false;
+
+            //代码选择、输入法、拖放等不经过KeyDown的修改
+            if (rtb == _RichTextBox_Entered && rtb.Text != _Text_Entered)
+            {
+                _IsEdited = true;
+            }
+
+            if (IsSkipChecking()) return;
+            if (_IsResponsing == true) return;
+            _IsResponsing = true;
+            try
+            {
+                if (Checkout_RichTextBox(rtb) >= 0)
+                {
+                    _RichTextBox_Entered = null;
+                }
+            }
+            finally
+            {
+                _IsResponsing = false;
+            }
+        }
+
+        /// <summary>
+        /// 录入框离开时的校验与排版（与Form_Main关闭人员时的处理相同）。
+        /// </summary>
+        /// <returns>0：通过；-1：格式错误，已提示并返回该录入框</returns>
+        private int Checkout_RichTextBox(RichTextBox rtb)
+        {
+            string strTag = GetTag(rtb);
+
+            if ("JL" != strTag)
+            {
+                if ("RDSJ" == strTag)
+                {
+                    rtb.Text = rtb.Text.Replace(";", "；");
+                }
+
+                string strError = "";
+                int iRet = Verifier.Checkout_Format(strTag, rtb.Text, ref strError);
+                if (iRet < 0)
+                {
+                    UserInterface.Alert(strError);
+                    SetVerticalAlign_Safe(rtb, "Top");
+                    FocusLater(rtb);
+                    return -1;
+                }
+
+                if ("CSNY" == strTag || "JSNLSJ" == strTag)
+                {
+                    Calculate_Age();
+                }
+                if ("XM" == strTag)
+                {
+                    if (rtb.Text.Length == 2)
+                    {
+                        rtb.Text = rtb.Text.Substring(0, 1) + "  " + rtb.Text.Substring(1, 1);
+                    }
+                    string strName = rtb.Text.Replace(" ", "");
+                    try
+                    {
+                        Form_Main form_Main = RMB.newForm_Main;
+                        if (form_Main != null && form_Main.GetCurrentForm_FirstPage() == this)
+                        {
+                            form_Main.SetCurrentPersonName(strName);
+                        }
+                    }
+                    catch (Exception) { }
+                    if ("" == rtb_jisuannianlingshijian.Text && rtb.Text != "")
+                    {
+                        rtb_jisuannianlingshijian.Text = TimeRule.GetFormattedTimeStr(DateTime.Now, 3);
+                        FormatRichTextBox(rtb_jisuannianlingshijian);
+                        Calculate_Age();
+                    }
+                }
+                if ("FXM" == strTag)
+                {
+                    if (rtb.Text.Length == 2)
+                    {
+                        rtb.Text = rtb.Text.Substring(0, 1) + "  " + rtb.Text.Substring(1, 1);
+                    }
+                }
+
+                FormatRichTextBox(rtb);
+            }
+            else
+            {
+                string strError = "";
+                int iRet = Verifier.Checkout_Format(strTag, rtb.Text, ref strError);
+                if (iRet < 0)
+                {
+                    UserInterface.Alert(strError);
+                    FocusLater(rtb);
+                    return -1;
+                }
+
+                Format_JianLi(rtb);
+
+                //简历逻辑校核
+                int iTextHeight = FormManager.GetRichText_TextHeight(rtb);
+                if (rtb.Font.Size <= 5.5 && iTextHeight > rtb.Size.Height)
+                {
+                    MessageBox.Show("字体过小，请合并简历。");
+                }
+            }
+            return 0;
+        }
+
+        private void richTextBox_Commons_TextChanged(object sender, EventArgs e)
+        {
+            //只处理键盘录入引起的变化，加载数据不算修改
+            if (_IsEditing == false) return;
+            if (_IsResponsing == true) return;
+            _IsResponsing = true;
+            try
+            {
+                RichTextBox rtb = (RichTextBox)sender;
+                string strTag = GetTag(rtb);
+
+                _IsEdited = true;
+
+                //代码选择
+                if (Configger.IsHaveCode(strTag))
+                {
+                    Form_DmGrp.GetInstance(rtb, true);
+                }
+
+                //时间转为半角
+                if (IsTimeTag(strTag))
+                {
+                    string strText = TimeRule.ToDBC(rtb.Text);
+                    if (strText != rtb.Text)
+                    {
+                        rtb.Text = strText;
+                        rtb.SelectionStart = rtb.Text.Length;
+                    }
+                }
+
+                Verifier.Checkout_Length(rtb);
+            }
+            finally
+            {
+                _IsResponsing = false;
+            }
+        }
+
+        private void richTextBox_Commons_KeyDown(object sender, KeyEventArgs e)
+        {
+            RichTextBox rtb = (RichTextBox)sender;
+
+            if (e.KeyCode == Keys.Escape)
+            {
+                Form_DmGrp.HideForm();
+            }
+
+            if (e.KeyCode == Keys.Down && Form_DmGrp.IsVisible())
+            {
+                Form_DmGrp.SetFocus();
+                e.Handled = true;
+            }
+
+            //不允许回车换行的信息项
+            if (e.KeyCode == Keys.Enter && "0" == Configger.GetAllowEnter(GetTag(rtb)))
+            {
+                e.Handled = true;
+                e.SuppressKeyPress = true;
+            }
+
+            //Tab切换到下一个录入框（Windows由对话框键处理，不会到达这里；Mono中多行的RichTextBox自己处理Tab）
+            if (e.KeyCode == Keys.Tab && !rtb.AcceptsTab && !e.Control && !e.Alt)
+            {
+                e.Handled = true;
+                e.SuppressKeyPress = true;
+                this.SelectNextControl(rtb, !e.Shift, true, true, true);
+                return;
+            }
+
+            _IsEditing = true;
+        }
+
+        private void richTextBox_Commons_KeyUp(object sender, KeyEventArgs e)
+        {
+            _IsEditing = false;
+        }
+
+        private void richTextBox_Commons_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            if (_IsResponsing == true) return;
+            _IsResponsing = true;
+            try
+            {
+                RichTextBox rtb = (RichTextBox)sender;
+                if (Configger.IsHaveCode(GetTag(rtb)))
+                {
+                    Form_DmGrp.GetInstance(rtb, false);
+                }
+            }
+            finally
+            {
+                _IsResponsing = false;
+            }
+        }
+
+        /// <summary>
+        /// 第一页最后的Tab位置：单页显示时转到第二页。
+        /// </summary>
+        private void textBox_LastTabIndex_FP_Enter(object sender, EventArgs e)
+        {
+            if (GetFormShowStyle() != 1) return;
+            Form_Main form_Main = RMB.newForm_Main;
+            if (form_Main == null || form_Main.GetCurrentForm_FirstPage() != this) return;
+            BeginInvokeSafe(delegate { form_Main.setPage(2); });
+        }
+
+        /// <summary>
+        /// 第二页最后的Tab位置：回到第一页的姓名。
+        /// </summary>
+        private void textBox_LastTabIndex_SP_Enter(object sender, EventArgs e)
+        {
+            Form_Main form_Main = RMB.newForm_Main;
+            if (GetFormShowStyle() == 1 && form_Main != null && form_Main.GetCurrentForm_FirstPage() == this)
+            {
+                BeginInvokeSafe(delegate { form_Main.setPage(1); });
+            }
+            else
+            {
+                FocusLater(richTextBox_XingMing);
+            }
+        }
+
+        /// <summary>
+        /// 单击照片：打开照片窗体。
+        /// </summary>
+        private void pictureBox_ZhaoPian_Click(object sender, EventArgs e)
+        {
+            #region 照片窗体（Form_Photo）挂钩
+
+            //与Form_Main切换人员时相同：照片在临时文件上修改，没有临时照片时从原始照片复制
+            try
+            {
+                if ("" == _FilePath_Photo_Temp)
+                {
+                    if (_FilePath_Photo != "")
+                    {
+                        _FilePath_Photo_Temp = FileManager.GetTempPhotoPath(_FilePath_Main);
+                        if (File.Exists(_FilePath_Photo))
+                        {
+                            File.Copy(_FilePath_Photo, _FilePath_Photo_Temp, true);
+                            FileInfo fi = new FileInfo(_FilePath_Photo_Temp);
+                            if (fi.Attributes.ToString().IndexOf("ReadOnly") >= 0)
+                            {
+                                fi.Attributes = FileAttributes.Normal;
+                            }
+                        }
+                    }
+                }
+
+                //Form_Photo更换或删除照片后，设置本窗体的照片、ActionType_Photo（1更换，2删除）和IsEdited
+                Form_Photo form_Photo = Form_Photo.GetInstance();
+                form_Photo.InitForm(_FilePath_Photo_Temp);
+            }
+            catch (Exception ex)
+            {
+                try { ConfigInfo.log.Error("打开照片窗体出错：" + ex); }
+                catch (Exception) { }
+            }
+
+            #endregion
+        }
+
+        #endregion
+
+        #region 右键菜单
+
+        private RichTextBox GetContextMenuRichTextBox()
+        {
+            return contextMenuStripForRichTextBox.SourceControl as RichTextBox;
+        }
+
+        private void contextMenuStripForRichTextBox_Opening(object sender, CancelEventArgs e)
+        {
+            RichTextBox rtb = GetContextMenuRichTextBox();
+            if (rtb == null)
+            {
+                e.Cancel = true;
+                return;
+            }
+
+            bool hasSelection = rtb.SelectionLength > 0;
+            CopyToolStripMenuItem.Enabled = hasSelection;
+            CutToolStripMenuItem.Enabled = hasSelection && !rtb.ReadOnly;
+            DeleteToolStripMenuItem.Enabled = hasSelection && !rtb.ReadOnly;
+            PasteToolStripMenuItem.Enabled = !rtb.ReadOnly;
+            SelectAllToolStripMenuItem.Enabled = rtb.TextLength > 0;
+            ClearToolStripMenuItem.Enabled = rtb.TextLength > 0 && !rtb.ReadOnly;
+
+            //行操作只用于家庭成员
+            int iRow = GetFamilyRowNo(rtb);
+            MoveUpToolStripMenuItem.Enabled = iRow > 1;
+            MoveDownToolStripMenuItem.Enabled = iRow > 0 && iRow < 10;
+            InsertRowToolStripMenuItem.Enabled = iRow > 0 && IsFamilyRowEmpty(10);
+            DeleteRowToolStripMenuItem.Enabled = iRow > 0;
+        }
+
+        private void CopyToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            RichTextBox rtb = GetContextMenuRichTextBox();
+            if (rtb == null || rtb.SelectionLength == 0) return;
+            try
+            {
+                Clipboard.SetText(rtb.SelectedText);
+            }
+            catch (Exception) { }
+        }
+
+        private void PasteToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            RichTextBox rtb = GetContextMenuRichTextBox();
+            if (rtb == null) return;
+            string strText = "";
+            try
+            {
+                strText = Clipboard.GetText();
+            }
+            catch (Exception) { }
+            if (strText == null || "" == strText) return;
+
+            //只粘贴文字（不带格式）
+            strText = strText.Replace("\r\n", "\n");
+            string strTag = GetTag(rtb);
+            if ("0" == Configger.GetAllowEnter(strTag))
+            {
+                strText = strText.Replace("\r", "").Replace("\n", "");
+            }
+            if (IsTimeTag(strTag))
+            {
+                strText = TimeRule.ToDBC(strText);
+            }
+            rtb.Focus();
+            ChangeText(rtb, delegate { rtb.SelectedText = strText; });
+            Verifier.Checkout_Length(rtb);
+        }
+
+        private void CutToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            RichTextBox rtb = GetContextMenuRichTextBox();
+            if (rtb == null || rtb.SelectionLength == 0) return;
+            try
+            {
+                Clipboard.SetText(rtb.SelectedText);
+            }
+            catch (Exception) { return; }
+            rtb.Focus();
+            ChangeText(rtb, delegate { rtb.SelectedText = ""; });
+        }
+
+        private void DeleteToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            RichTextBox rtb = GetContextMenuRichTextBox();
+            if (rtb == null || rtb.SelectionLength == 0) return;
+            rtb.Focus();
+            ChangeText(rtb, delegate { rtb.SelectedText = ""; });
+        }
+
+        private void SelectAllToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            RichTextBox rtb = GetContextMenuRichTextBox();
+            if (rtb == null) return;
+            rtb.Focus();
+            rtb.SelectAll();
+        }
+
+        private void ClearToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            RichTextBox rtb = GetContextMenuRichTextBox();
+            if (rtb == null) return;
+            rtb.Focus();
+            ChangeText(rtb, delegate { rtb.Clear(); });
+        }
+
+        private void MoveUpToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            RichTextBox rtb = GetContextMenuRichTextBox();
+            int iRow = GetFamilyRowNo(rtb);
+            if (iRow <= 1) return;
+
+            SwapFamilyRows(iRow, iRow - 1);
+            FocusLater(GetFamilyRichTextBox(iRow - 1, GetFamilyColumnNo(rtb)));
+        }
+
+        private void MoveDownToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            RichTextBox rtb = GetContextMenuRichTextBox();
+            int iRow = GetFamilyRowNo(rtb);
+            if (iRow <= 0 || iRow >= 10) return;
+
+            SwapFamilyRows(iRow, iRow + 1);
+            FocusLater(GetFamilyRichTextBox(iRow + 1, GetFamilyColumnNo(rtb)));
+        }
+
+        private void InsertRowToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            RichTextBox rtb = GetContextMenuRichTextBox();
+            int iRow = GetFamilyRowNo(rtb);
+            if (iRow <= 0) return;
+            if (!IsFamilyRowEmpty(10))
+            {
+                UserInterface.Alert("家庭成员最多10行，最后一行不是空行，不能插入行。");
+                return;
+            }
+
+            for (int i = 10; i > iRow; i--)
+            {
+                CopyFamilyRow(i - 1, i);
+            }
+            ClearFamilyRow(iRow);
+            _IsEdited = true;
+            FocusLater(GetFamilyRichTextBox(iRow, GetFamilyColumnNo(rtb)));
+        }
+
+        private void DeleteRowToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            RichTextBox rtb = GetContextMenuRichTextBox();
+            int iRow = GetFamilyRowNo(rtb);
+            if (iRow <= 0) return;
+
+            for (int i = iRow; i < 10; i++)
+            {
+                CopyFamilyRow(i + 1, i);
+            }
+            ClearFamilyRow(10);
+            _IsEdited = true;
+            FocusLater(GetFamilyRichTextBox(iRow, GetFamilyColumnNo(rtb)));
+        }
+
+        #endregion
+
+        #region 家庭成员行
+
+        /// <summary>
+        /// 家庭成员录入框（第iRow行、第iColumn列，均从1开始）。
+        /// </summary>
+        private RichTextBox GetFamilyRichTextBox(int iRow, int iColumn)
+        {
+            return (RichTextBox)panel_SecondPage.Controls["rtb_jiatingchengyuan_" + iRow + "_" + iColumn];
+        }
+
+        /// <summary>
+        /// 家庭成员录入框的行号（由控件名rtb_jiatingchengyuan_行_列得到），不是家庭成员录入框时为0。
+        /// </summary>
+        private static int GetFamilyRowNo(Control ctrl)
+        {
+            int[] arrRowColumn = GetFamilyRowColumn(ctrl);
+            return arrRowColumn[0];
+        }
+
+        private static int GetFamilyColumnNo(Control ctrl)
+        {
+            int[] arrRowColumn = GetFamilyRowColumn(ctrl);
+            return arrRowColumn[1] > 0 ? arrRowColumn[1] : 1;
+        }
+
+        private static int[] GetFamilyRowColumn(Control ctrl)
+        {
+            int[] arrRet = new int[] { 0, 0 };
+            const string strPrefix = "rtb_jiatingchengyuan_";
+            if (ctrl == null || ctrl.Name == null || !ctrl.Name.StartsWith(strPrefix))
+            {
+                return arrRet;
+            }
+            string[] arrPart = ctrl.Name.Substring(strPrefix.Length).Split('_');
+            int iRow, iColumn;
+            if (arrPart.Length == 2 && int.TryParse(arrPart[0], out iRow) && int.TryParse(arrPart[1], out iColumn)
+                && iRow >= 1 && iRow <= 10 && iColumn >= 1 && iColumn <= 5)
+            {
+                arrRet[0] = iRow;
+                arrRet[1] = iColumn;
+            }
+            return arrRet;
+        }
+
+        private bool IsFamilyRowEmpty(int iRow)
+        {
+            for (int j = 1; j <= 5; j++)
+            {
+                if (GetFamilyRichTextBox(iRow, j).Text.Trim() != "")
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        private void SwapFamilyRows(int iRow1, int iRow2)
+        {
+            for (int j = 1; j <= 5; j++)
+            {
+                RichTextBox rtb1 = GetFamilyRichTextBox(iRow1, j);
+                RichTextBox rtb2 = GetFamilyRichTextBox(iRow2, j);
+                string strText = rtb1.Text;
+                rtb1.Text = rtb2.Text;
+                rtb2.Text = strText;
+                FormatRichTextBox(rtb1);
+                FormatRichTextBox(rtb2);
+            }
+            _IsEdited = true;
+        }
+
+        private void CopyFamilyRow(int iRow_From, int iRow_To)
+        {
+            for (int j = 1; j <= 5; j++)
+            {
+                RichTextBox rtb = GetFamilyRichTextBox(iRow_To, j);
+                rtb.Text = GetFamilyRichTextBox(iRow_From, j).Text;
+                FormatRichTextBox(rtb);
+            }
+        }
+
+        private void ClearFamilyRow(int iRow)
+        {
+            for (int j = 1; j <= 5; j++)
+            {
+                RichTextBox rtb = GetFamilyRichTextBox(iRow, j);
+                rtb.Text = "";
+                FormatRichTextBox(rtb);
+            }
+        }
+
+        #endregion
+
+        #region 工具
+
+        private static string GetTag(Control ctrl)
+        {
+            if (ctrl == null || ctrl.Tag == null)
+            {
+                return "";
+            }
+            return ctrl.Tag.ToString();
+        }
+
+        /// <summary>
+        /// 时间类信息项（录入时转为半角）。
+        /// </summary>
+        private static bool IsTimeTag(string strTag)
+        {
+            return strTag == "CSNY"
+                || strTag == "RDSJ"
+                || strTag == "CJGZSJ"
+                || strTag == "FCSRQ"
+                || strTag == "JSNLSJ"
+                || strTag == "TBSJ";
+        }
+
+        /// <summary>
+        /// 是否跳过离开录入框时的校验：主窗体退出、窗体正在释放或已移出主窗体。
+        /// </summary>
+        private bool IsSkipChecking()
+        {
+            if (Form_Main.isBtnExitClick || Form_Main.isForm_Main) return true;
+            if (_IsDisposeByCode || _IsFormBeforeDisposed) return true;
+            if (this.IsDisposed || this.Disposing) return true;
+            if (!this.Enabled || this.Parent == null) return true;
+            return false;
+        }
+
+        /// <summary>
+        /// 由菜单等修改录入框的内容：内容变化时标记为已修改。
+        /// </summary>
+        private void ChangeText(RichTextBox rtb, MethodInvoker change)
+        {
+            string strText = rtb.Text;
+            change();
+            if (rtb.Text != strText)
+            {
+                _IsEdited = true;
+            }
+        }
+
+        /// <summary>
+        /// 事件处理结束后再设置焦点（不在Enter/Leave中直接设置焦点）。
+        /// </summary>
+        private void FocusLater(Control ctrl)
+        {
+            BeginInvokeSafe(delegate
+            {
+                if (ctrl != null && !ctrl.IsDisposed && ctrl.CanFocus)
+                {
+                    ctrl.Focus();
+                }
+            });
+        }
+
+        private void BeginInvokeSafe(MethodInvoker method)
+        {
+            try
+            {
+                if (this.IsHandleCreated && !this.IsDisposed)
+                {
+                    this.BeginInvoke(method);
+                }
+                else
+                {
+                    method();
+                }
+            }
+            catch (Exception) { }
+        }
+
+        #endregion
     }
 }
