@@ -145,7 +145,7 @@ namespace CYRIVEX
                 case ".lrm":
                     //存储为LRM，照片路径存储在PIC中
                     string strShortName = GetShortNameByFileName(strFileName);
-                    strFilePath_Photo = strDirectory + "\\" + strShortName + ".pic";
+                    strFilePath_Photo = strDirectory + Path.DirectorySeparatorChar + strShortName + ".pic";
                     break;
                 case ".lrmx":
                     //存储为XML，照片路径存储在floData节点中，配置文件中没有相应的默认参数
@@ -168,7 +168,7 @@ namespace CYRIVEX
             string strFileName = "";
             AnalysisFilePath(strFilePath_Main, ref strDirectory, ref strFileName);
 
-            strFilePath_Photo = strDirectory + "\\~" + strFileName + ".pic";
+            strFilePath_Photo = strDirectory + Path.DirectorySeparatorChar + "~" + strFileName + ".pic";
             return strFilePath_Photo;
         }
 
@@ -382,7 +382,7 @@ namespace CYRIVEX
             int iResult = 0;
             try
             {
-                int iCharPosition = strFilePath.LastIndexOf('\\');
+                int iCharPosition = Math.Max(strFilePath.LastIndexOf('/'), strFilePath.LastIndexOf('\\'));
                 if (iCharPosition >= 0)
                 {
                     strDirectory = strFilePath.Substring(0, iCharPosition);

@@ -1610,7 +1610,7 @@ namespace CYRIVEX
         /// 只写文件，保存后的路径、状态由调用者设置。
         /// </summary>
         /// <param name="strFilePath">文件全路径</param>
-        /// <returns>0：成功；-1：路径为空；-2：文件类型错误；-3：保存出错</returns>
+        /// <returns>0：成功；-1：路径为空；-2：保存出错</returns>
         public int SavePerson(string strFilePath)
         {
             if (strFilePath == null || "" == strFilePath)
@@ -1618,10 +1618,6 @@ namespace CYRIVEX
                 return -1;
             }
             string strExtension = FileManager.GetExtensionByFileName(FileManager.GetFileNameByFilePath(strFilePath)).ToLower();
-            if (".lrmx" != strExtension && ".lrm" != strExtension)
-            {
-                return -2;
-            }
 
             try
             {
@@ -1640,28 +1636,7 @@ namespace CYRIVEX
                 }
                 else
                 {
-                    string strContent = obj_Person.ObjectToString();
-                    string[] arrField = strContent.Split(new string[] { "\",\"" }, StringSplitOptions.None);
-                    //家庭成员（第21-25项，以@分隔）只写实有的人数：ObjectToString补足的空项读回时会成为空的家庭成员
-                    if (arrField.Length >= 25)
-                    {
-                        int iCount = obj_Person.List_JiaTingChengYuan.Count;
-                        for (int k = 20; k <= 24; k++)
-                        {
-                            string[] arrPart = arrField[k].Split('@');
-                            if (arrPart.Length > iCount)
-                            {
-                                arrField[k] = string.Join("@", arrPart, 0, iCount);
-                            }
-                        }
-                        strContent = string.Join("\",\"", arrField);
-                    }
-                    //身份证号是.lrm的第34项（读取时为第33个下标），ObjectToString没有写出时补上
-                    if (arrField.Length == 33)
-                    {
-                        strContent += ",\"" + obj_Person.ShenFenZheng + "\"";
-                    }
-                    File.WriteAllText(strFilePath, strContent, Encoding.GetEncoding(936));
+                    File.WriteAllText(strFilePath, obj_Person.ObjectToString(), Encoding.GetEncoding(936));
 
                     //照片保存为同名的.pic
                     string strFilePath_Pic = FileManager.GetDefaultPhotoPath(strFilePath);
@@ -1689,9 +1664,8 @@ namespace CYRIVEX
             }
             catch (Exception ex)
             {
-                try { ConfigInfo.log.Error("保存文件【" + strFilePath + "】出错：" + ex); }
-                catch (Exception) { }
-                return -3;
+                ConfigInfo.log.Error("保存文件【" + strFilePath + "】出错：" + ex);
+                return -2;
             }
             return 0;
         }

@@ -380,7 +380,7 @@ namespace CYRIVEX
             int i_State = 0;
             try
             {
-                int pos = strFilePath.LastIndexOf('\\');
+                int pos = Math.Max(strFilePath.LastIndexOf('/'), strFilePath.LastIndexOf('\\'));
                 if (pos >= 0)
                 {
                     strDirectory = strFilePath.Substring(0, pos);

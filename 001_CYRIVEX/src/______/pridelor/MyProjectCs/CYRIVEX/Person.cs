@@ -922,6 +922,8 @@ namespace CYRIVEX
 
             resultStr += (",");
             resultStr += ("\"" + TianBiaoShiJian + "\"");
+            resultStr += (",");
+            resultStr += ("\"" + ShenFenZheng + "\"");
 
             return resultStr;
         }
