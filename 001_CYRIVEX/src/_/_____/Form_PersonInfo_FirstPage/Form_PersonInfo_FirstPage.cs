@@ -1419,6 +1419,7 @@ namespace CYRIVEX
         /// 检查15位身份证号是否合规。
         /// 1）15位的身份证号 2）地区码符合
         /// 3）出生年月的格式符合，且是一个合理的值(yyMMdd)
+        /// 出生年份为19yy，补全为四位再解析（两位的年份能否解析取决于区域设置）
         /// </summary>
         private bool CheckIDCard15(string idNumber)
         {
@@ -1433,7 +1434,7 @@ namespace CYRIVEX
             {
                 return false;//省份验证
             }
-            string birth = idNumber.Substring(6, 6).Insert(4, "-").Insert(2, "-");
+            string birth = "19" + idNumber.Substring(6, 6).Insert(4, "-").Insert(2, "-");
             DateTime time = new DateTime();
             if (DateTime.TryParse(birth, out time) == false)
             {
