@@ -1,0 +1,531 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using System.Xml;
+using Xunit;
+
+namespace CYRIVEX.Tests
+{
+    /// <summary>
+    /// 任免表窗体的工作：新建、打开、录入、年龄、逻辑校核、保存、切换、批量修改、关闭与退出
+    /// </summary>
+    public class PersonFormTests
+    {
+        [Fact]
+        public void NewForm_AddsOneBlankTab_AndAsksAboutAnEditedNewForm()
+        {
+            Form_Main form = Behind.Start(Behind.CopyData("张三.lrmx"));
+            try
+            {
+                Button button = Behind.Get<Button>(form, "button_NewFile");
+                button.PerformClick();
+                Assert.Equal(2, form.tabControl_PersonInfo.TabCount);
+                Form_PersonInfo_FirstPage page = form.m_List_Form_PersonInfo_FirstPage[1];
+                Assert.True(page.IsNewPerson);
+                Assert.Equal("", page.richTextBox_XingMing.Text);
+                form.tabControl_PersonInfo.SelectedIndex = 1;//新表不会自动选中
+
+                button.PerformClick();//当前为未修改的新表：不再新建
+                Assert.Equal(2, form.tabControl_PersonInfo.TabCount);
+
+                page.IsEdited = true;
+                List<string> texts = Dialogs.Run(() => button.PerformClick(), DialogResult.No);
+                Assert.Equal(new[] { "是否保存【】的任免审批表？" }, texts);
+                Assert.Equal(2, form.tabControl_PersonInfo.TabCount);//新表换成新的空表
+                Assert.NotSame(page, form.GetCurrentForm_FirstPage());
+                Assert.False(form.GetCurrentForm_FirstPage().IsEdited);
+            }
+            finally { Behind.Close(form); }
+        }
+
+        [Fact]
+        public void Open_ByCommandLineDropAndDialog_ShowsEveryFieldFamilyAndPhoto()
+        {
+            string strLrmx = Behind.CopyData("张三.lrmx"), strLrm = Behind.CopyData("王五.lrm"), strOther = Behind.CopyData("张三.lrmx");
+            Form_Main form = Behind.Start(strLrmx);
+            try
+            {
+                Form_PersonInfo_FirstPage page = form.GetCurrentForm_FirstPage();
+                Assert.Equal(Fields(Read(strLrmx)), Fields(Shown(page)));
+                Assert.Equal("张  三", page.richTextBox_XingMing.Text);
+                Assert.Equal("李  六", Rtb(page, "rtb_jiatingchengyuan_2_2").Text);
+                using (Image photo = Image.FromStream(new MemoryStream(Convert.FromBase64String(Read(strLrmx).ZhaoPian))))
+                    Assert.Equal(photo.Size, page.pictureBox_ZhaoPian.Image.Size);
+
+                Drop(form, strLrm);
+                Assert.Equal(2, form.tabControl_PersonInfo.TabCount);
+                Assert.Equal(Fields(Read(strLrm)), Fields(Shown(form.GetCurrentForm_FirstPage())));
+
+                OpenFileDialog dialog = Behind.Get<OpenFileDialog>(form, "openFileDialog_Main");
+                dialog.FileName = strOther;
+                Behind.Call(form, "openFileDialog_Main_FileOk", dialog, new CancelEventArgs());
+                Assert.Equal(3, form.tabControl_PersonInfo.TabCount);
+                Assert.Equal(strOther, form.GetCurrentForm_FirstPage().FilePath_Main);
+                Assert.Equal(Path.GetDirectoryName(strOther), form.m_UserSetting.Directory.TrimEnd('/', '\\'));
+                Assert.Contains(strLrm, File.ReadAllText(Behind.ExePath("config/RecentFiles.xml")));
+
+                List<string> texts = Dialogs.Run(() => Drop(form, strLrmx));//已打开的文件
+                Assert.Equal(new[] { "任免表\r\n【" + strLrmx + "】\r\n已经打开！" }, texts);
+                Assert.Equal(3, form.tabControl_PersonInfo.TabCount);
+            }
+            finally { Behind.Close(form); }
+        }
+
+        [Fact]
+        public void Edit_ShowsRuleHint_AlertsFormatError_AndPicksCode()
+        {
+            Form_Main form = Behind.Start(Behind.CopyData("张三.lrmx"));
+            try
+            {
+                Form_PersonInfo_FirstPage page = form.GetCurrentForm_FirstPage();
+                RichTextBox birth = page.richTextBox_ChuShengNianYue;
+                Type(page, birth, "1972.13");
+                Assert.Contains("按YYYYMM或YYYYMMDD格式填写", form.richTextBox_InfoItemRuleDesc.Text);
+                Assert.True(page.IsEdited);
+                List<string> texts = Dialogs.Run(() => Leave(page, birth));
+                Assert.Equal(new[] { "出生年月：时间格式不正确，请按YYYYMM或YYYYMMDD输入." }, texts);
+
+                RichTextBox nation = Rtb(page, "richTextBox_MinZu");
+                Type(page, nation, "蒙");
+                Form_DmGrp picker = (Form_DmGrp)typeof(Form_DmGrp).GetField("m_Instance", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+                ListBox codes = Behind.Get<ListBox>(picker, "listBox_DmCod");
+                Assert.True(picker.Visible);
+                List<string> items = new List<string>();
+                foreach (object item in codes.Items) items.Add(item.ToString());
+                Assert.Equal(new[] { "蒙古族" }, items);
+                codes.SelectedIndex = 0;
+                Behind.Call(picker, "listBox_DmCod_KeyDown", codes, new KeyEventArgs(Keys.Return));
+                Assert.Equal("蒙古族", nation.Text);
+                Assert.False(picker.Visible);
+            }
+            finally { Behind.Close(form); }
+        }
+
+        [Fact]
+        public void Age_ShownFromBirthAndAgeDate_AndFollowsEdits()
+        {
+            Form_Main form = Behind.Start(Behind.CopyData("张三.lrmx"));
+            try
+            {
+                Form_PersonInfo_FirstPage page = form.GetCurrentForm_FirstPage();
+                Label age = Behind.Get<Label>(page, "label_NianLing");
+                Assert.Equal("(44岁)", age.Text);//198003 至 20240601
+                Type(page, page.rtb_jisuannianlingshijian, "20250301");
+                Leave(page, page.rtb_jisuannianlingshijian);
+                Assert.Equal("(45岁)", age.Text);
+                Type(page, page.richTextBox_ChuShengNianYue, "198104");
+                Leave(page, page.richTextBox_ChuShengNianYue);
+                Assert.Equal("(43岁)", age.Text);
+            }
+            finally { Behind.Close(form); }
+        }
+
+        [Fact]
+        public void Save_ChecksLogicFirst_CancelKeepsFile_OkSaves()
+        {
+            string strPath = Behind.CopyData("张三.lrmx");
+            byte[] original = File.ReadAllBytes(strPath);
+            Form_Main form = Behind.Start(strPath);
+            try
+            {
+                Form_PersonInfo_FirstPage page = form.GetCurrentForm_FirstPage();
+                Type(page, Rtb(page, "rtb_shenfenzheng"), "110105198103150028");//出生于1981年3月，录入为198003
+                Leave(page, Rtb(page, "rtb_shenfenzheng"));
+                Button save = Behind.Get<Button>(form, "button_Save");
+                List<string> texts = Dialogs.Run(() => save.PerformClick(), DialogResult.Cancel);
+                Assert.Equal(new[] { "身份证号中出生年月与该人员录入的出生年月不一致。\r\n确定继续保存吗？" }, texts);
+                Assert.Equal(original, File.ReadAllBytes(strPath));
+                Assert.True(page.IsEdited);
+
+                Dialogs.Run(() => save.PerformClick(), DialogResult.OK);
+                Assert.Equal("110105198103150028", Read(strPath).ShenFenZheng);
+                Assert.False(page.IsEdited);
+            }
+            finally { Behind.Close(form); }
+        }
+
+        [Fact]
+        public void SaveAs_LrmAndLrmx_ReadBackEqual_AskBeforeReplacing()
+        {
+            string strPath = Behind.CopyData("张三.lrmx");
+            string strDir = Behind.NewFolder();
+            Form_Main form = Behind.Start(strPath);
+            try
+            {
+                Form_PersonInfo_FirstPage page = form.GetCurrentForm_FirstPage();
+                Person original = Read(strPath);
+                SaveAs(form, Path.Combine(strDir, "李四"), 2);
+                string strLrm = Path.Combine(strDir, "李四.lrm");
+                Assert.Equal(Fields(original), Fields(Read(strLrm)));
+                Assert.Equal(Convert.FromBase64String(original.ZhaoPian), File.ReadAllBytes(Path.Combine(strDir, "李四.pic")));
+                Assert.Equal(strLrm, page.FilePath_Main);
+                Assert.Equal(strLrm, form.tabControl_PersonInfo.SelectedTab.ToolTipText);
+
+                SaveAs(form, Path.Combine(strDir, "李四"), 1);
+                string strLrmx = Path.Combine(strDir, "李四.lrmx");
+                Person saved = Read(strLrmx);
+                Assert.Equal(Fields(original), Fields(saved));
+                Assert.Equal(original.ZhaoPian, saved.ZhaoPian);
+                Assert.Equal(strLrmx, page.FilePath_Main);
+
+                File.WriteAllText(strLrmx, "");
+                CancelEventArgs e = null;
+                List<string> texts = Dialogs.Run(() => e = SaveAs(form, strLrmx, 1), DialogResult.No);
+                Assert.Equal(new[] { strLrmx + " 已存在，是否替换？" }, texts);
+                Assert.True(e.Cancel);
+                Assert.Equal("", File.ReadAllText(strLrmx));
+            }
+            finally { Behind.Close(form); }
+        }
+
+        [Fact]
+        public void SaveAs_NewFormWithoutName_IsRefused()
+        {
+            Form_Main form = Behind.Start();
+            try
+            {
+                List<string> texts = Dialogs.Run(() => Behind.Get<Button>(form, "button_SaveAs").PerformClick());
+                Assert.Equal(new[] { "请填写姓名,否则无法保存任免表!" }, texts);
+            }
+            finally { Behind.Close(form); }
+        }
+
+        [Fact]
+        public void SwitchPersonAndPage_InSinglePageView()
+        {
+            Form_Main form = Behind.Start(Behind.CopyData("张三.lrmx"));
+            try
+            {
+                form.AddPersons(new[] { Behind.CopyData("王五.lrm") });
+                Assert.Equal("1:1", Where(form));
+                Click(form, "button_FirstPage");
+                Assert.Equal("0:1", Where(form));
+                Click(form, "button_NextPage");
+                Assert.Equal("0:2", Where(form));
+                Click(form, "button_NextPage");
+                Assert.Equal("1:1", Where(form));
+                Click(form, "button_LastPage");
+                Assert.Equal("0:2", Where(form));
+                Click(form, "button_EndPage");
+                Assert.Equal("1:2", Where(form));
+
+                Behind.Get<ComboBox>(form, "comboBox_Personlist").SelectedIndex = 0;
+                Assert.Equal(0, form.tabControl_PersonInfo.SelectedIndex);
+                //第一页最后的Tab位置转到第二页
+                Form_PersonInfo_FirstPage page = form.GetCurrentForm_FirstPage();
+                form.setPage(1);
+                Behind.Call(page, "textBox_LastTabIndex_FP_Enter", page.textBox_LastTabIndex_FP, EventArgs.Empty);
+                Application.DoEvents();
+                Assert.Equal("0:2", Where(form));
+            }
+            finally { Behind.Close(form); }
+        }
+
+        [Fact]
+        public void DoublePageView_ShowsBothPagesOfEveryPerson_AndBack()
+        {
+            Form_Main form = Behind.Start(Behind.CopyData("张三.lrmx"));
+            try
+            {
+                form.AddPersons(new[] { Behind.CopyData("王五.lrm") });
+                Click(form, "button_NextPage");//第二页
+                Click(form, "button_DoublePage");
+                Assert.Equal(2, form.m_UserSetting.FormShowStyle);
+                Assert.Equal("1:12", Where(form));
+                Assert.True(Behind.Get<Button>(form, "button_LastPerson").Visible);
+                Assert.False(Behind.Get<Button>(form, "button_LastPage").Visible);
+                Click(form, "button_LastPerson");
+                Assert.Equal("0:12", Where(form));
+                Form_PersonInfo_FirstPage page = form.GetCurrentForm_FirstPage();
+                Assert.Equal(page.panel_FirstPage.Right + 12, page.panel_SecondPage.Left);//并排
+                Click(form, "button_NextPerson");
+                Assert.Equal("1:12", Where(form));
+
+                Click(form, "button_SinglePage");
+                Assert.Equal(1, form.m_UserSetting.FormShowStyle);
+                Assert.Equal("1:1", Where(form));
+                Assert.True(Behind.Get<Button>(form, "button_LastPage").Visible);
+            }
+            finally
+            {
+                Behind.Call(form, "setFormShowStyle", 1);
+                Behind.Close(form);
+            }
+        }
+
+        [Fact]
+        public void BatchUpdate_ChangesCheckedForms_SaveAllWritesFilesAndLog()
+        {
+            string strA = Behind.CopyData("张三.lrmx"), strB = Behind.CopyData("王五.lrm");
+            string strLog = Behind.ExePath("config/Log_BatchUpdate.xml");
+            File.Delete(strLog);
+            Form_Main form = Behind.Start(strA);
+            Form_BatchUpdate batch = new Form_BatchUpdate();
+            try
+            {
+                form.AddPersons(new[] { strB });
+                batch.Show();
+                Behind.Get<CheckBox>(batch, "checkBox_ChengBaoDanWei").Checked = true;
+                Behind.Get<TextBox>(batch, "textBox_ChengBaoDanWei").Text = "中共某某市委组织部";
+                List<string> texts = Dialogs.Run(() => Behind.Get<Button>(batch, "button_Save").PerformClick());
+                Assert.Equal(new[] { "批量修改成功" }, texts);
+                foreach (Form_PersonInfo_FirstPage page in form.m_List_Form_PersonInfo_FirstPage)
+                {
+                    Assert.Equal("中共某某市委组织部", Rtb(page, "rtb_chengbaodanwei").Text);
+                    Assert.True(page.IsEdited);
+                }
+                Assert.Equal("中共某某县委组织部", Read(strA).ChengBaoDanWei);//修改不写文件
+
+                texts = Dialogs.Run(() => Behind.Get<Button>(batch, "button_SaveAll").PerformClick());
+                Assert.Equal(new[] { "全部保存成功" }, texts);
+                Assert.Equal("中共某某市委组织部", Read(strA).ChengBaoDanWei);
+                Assert.Equal("中共某某市委组织部", Read(strB).ChengBaoDanWei);
+                Assert.False(form.m_List_Form_PersonInfo_FirstPage[1].IsEdited);
+                XmlDocument log = new XmlDocument();
+                log.Load(strLog);
+                XmlNodeList records = log.SelectNodes("/Records/Record");
+                Assert.Equal(2, records.Count);//修改、全部保存各一条
+                Assert.Equal(strA + "*" + strB, records[1].Attributes["Files"].Value);
+                Assert.Equal("呈报单位=中共某某市委组织部", records[1].Attributes["Items"].Value);
+            }
+            finally { batch.Dispose(); Behind.Close(form); }
+        }
+
+        [Fact]
+        public void CloseTabAndExit_AskToSaveEditedForms()
+        {
+            string strA = Behind.CopyData("张三.lrmx"), strB = Behind.CopyData("王五.lrm");
+            Form_Main form = Behind.Start(strA);
+            try
+            {
+                form.AddPersons(new[] { strB });
+                Form_PersonInfo_FirstPage page = form.GetCurrentForm_FirstPage();
+                Type(page, Rtb(page, "rtb_chengbaodanwei"), "某某市");
+                Leave(page, Rtb(page, "rtb_chengbaodanwei"));
+                Assert.Equal(new[] { "是否保存【王五】的任免审批表？" }, Dialogs.Run(() => CloseTab(form), DialogResult.Cancel));
+                Assert.Equal(2, form.tabControl_PersonInfo.TabCount);
+                Dialogs.Run(() => CloseTab(form), DialogResult.No);
+                Assert.Equal(1, form.tabControl_PersonInfo.TabCount);
+                Assert.Equal("某某公司", Read(strB).ChengBaoDanWei);
+
+                page = form.GetCurrentForm_FirstPage();
+                Assert.Equal(strA, page.FilePath_Main);
+                Type(page, Rtb(page, "rtb_chengbaodanwei"), "某某市");
+                Leave(page, Rtb(page, "rtb_chengbaodanwei"));
+                List<string> texts = Dialogs.Run(() => Behind.Get<Button>(form, "button_Exit").PerformClick(), DialogResult.Yes);
+                Assert.Equal(new[] { "是否保存【张三】的任免审批表？" }, texts);
+                Assert.False(form.Visible);
+                Assert.Equal("某某市", Read(strA).ChengBaoDanWei);
+            }
+            finally { Behind.Close(form); }
+        }
+
+        [Fact]
+        public void LogicCheck_IdCardAgeAndFamilyRules()
+        {
+            Form_Main form = Behind.Start();
+            try
+            {
+                Form_PersonInfo_FirstPage page = form.GetCurrentForm_FirstPage();
+                page.richTextBox_ChuShengNianYue.Text = "19800315";
+                Rtb(page, "richTextBox_XingBie").Text = "女";
+                page.rtb_jisuannianlingshijian.Text = "20240601";
+                Func<string, string> check = id =>
+                {
+                    Rtb(page, "rtb_shenfenzheng").Text = id;
+                    string strMsg = "";
+                    page.Checkout_Logic(ref strMsg);
+                    return strMsg;
+                };
+                Assert.Equal("", check(""));
+                Assert.Equal("", check("110105198003150020"));
+                Assert.Equal("", check("11010519800315008X"));
+                Assert.Equal("", check("110105800315002"));//15位
+                Assert.Equal("身份证号应为18位或15位长度。", check("1101051980031500"));
+                Assert.Equal("身份证号不符合公安部标准。", check("110105198003150021"));//校验位
+                Assert.Equal("身份证号不符合公安部标准。", check("990105198003150020"));//地区码
+                Assert.Equal("身份证号中出生年月与该人员录入的出生年月不一致。", check("110105198103150028"));
+                Assert.Equal("身份证号中性别标识位与该人员录入的性别不一致。", check("110105198003150012"));
+                check("");
+
+                Rtb(page, "rtb_jiatingchengyuan_2_1").Text = "儿子";
+                Rtb(page, "rtb_jiatingchengyuan_2_3").Text = "197001";
+                Rtb(page, "rtb_jiatingchengyuan_2_4").Text = "共青团员";
+                Assert.Equal("家庭成员第2行  儿（女）的出生日期应晚于本人出生日期！；家庭成员政治面貌为“共青团员”时，人员年龄应小于28岁!", check(""));
+                Rtb(page, "rtb_jiatingchengyuan_2_1").Text = "";
+                Rtb(page, "rtb_jiatingchengyuan_2_4").Text = "";
+                page.richTextBox_ChuShengNianYue.Text = "200701";
+                Rtb(page, "richTextBox_RuDangShiJian").Text = "202301";
+                Assert.Equal("实际年龄应该年满18周岁，且小于100周岁！\r\n人员入党时年龄应年满18周岁！", check(""));
+            }
+            finally { Behind.Close(form); }
+        }
+
+        [Fact]
+        public void IsEdited_NotSetByLoadingOrVisiting_SetByAnyChange()
+        {
+            Form_Main form = Behind.Start(Behind.CopyData("张三.lrmx"));
+            try
+            {
+                form.AddPersons(new[] { Behind.CopyData("王五.lrm") });
+                form.tabControl_PersonInfo.SelectedIndex = 0;
+                Form_PersonInfo_FirstPage page = form.GetCurrentForm_FirstPage();
+                RichTextBox nation = Rtb(page, "richTextBox_MinZu");
+                Behind.Call(page, "richTextBox_Commons_Enter", nation, EventArgs.Empty);
+                Leave(page, nation);
+                Assert.False(form.m_List_Form_PersonInfo_FirstPage[0].IsEdited);
+                Assert.False(form.m_List_Form_PersonInfo_FirstPage[1].IsEdited);
+                //不经键盘的修改（代码选择、输入法、拖放）
+                Behind.Call(page, "richTextBox_Commons_Enter", nation, EventArgs.Empty);
+                nation.Text = "汉族";
+                Leave(page, nation);
+                Assert.True(page.IsEdited);
+            }
+            finally { Behind.Close(form); }
+        }
+
+        [Fact]
+        public void FamilyRows_EmptyRowsLeftOut_LrmPaddingReadBackAsEmpty()
+        {
+            string strDir = Behind.NewFolder(), strOther = Behind.NewFolder();
+            Form_Main form = Behind.Start(Behind.CopyData("张三.lrmx"));
+            try
+            {
+                Form_PersonInfo_FirstPage page = form.GetCurrentForm_FirstPage();
+                for (int j = 1; j <= 5; j++)
+                    Rtb(page, "rtb_jiatingchengyuan_1_" + j).Text = "";//第1行空，第2行母亲
+                SaveAs(form, Path.Combine(strDir, "甲"), 2);
+                string[] fields = File.ReadAllText(Path.Combine(strDir, "甲.lrm"), Encoding.GetEncoding(936)).Split(new[] { "\",\"" }, StringSplitOptions.None);
+                Assert.Equal("母亲" + new string('@', 12), fields[20]);//13个位置
+
+                string strCopy = Path.Combine(strOther, "甲.lrm");
+                File.Copy(Path.Combine(strDir, "甲.lrm"), strCopy);
+                Assert.Equal(13, Read(strCopy).List_JiaTingChengYuan.Count);
+                Drop(form, strCopy);
+                page = form.GetCurrentForm_FirstPage();
+                Assert.Equal("母亲", Rtb(page, "rtb_jiatingchengyuan_1_1").Text);
+                Assert.Equal("", Rtb(page, "rtb_jiatingchengyuan_2_1").Text);
+                Assert.False(page.IsEdited);
+                SaveAs(form, Path.Combine(strOther, "乙"), 1);
+                XmlDocument xml = new XmlDocument();
+                xml.Load(Path.Combine(strOther, "乙.lrmx"));
+                Assert.Equal(1, xml.SelectNodes("/Person/JiaTingChengYuan/Item").Count);
+            }
+            finally { Behind.Close(form); }
+        }
+
+        #region 工具
+
+        /// <summary>
+        /// 单击当前选项卡的关闭标记
+        /// </summary>
+        private static void CloseTab(Form_Main form)
+        {
+            Rectangle rect = form.tabControl_PersonInfo.GetTabRect(form.tabControl_PersonInfo.SelectedIndex);
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, rect.Right - 10, rect.Top + rect.Height / 2, 0);
+            Behind.Call(form, "tabControl_PersonInfo_MouseClick", form.tabControl_PersonInfo, e);
+            Application.DoEvents();
+        }
+
+        private static void Click(Form_Main form, string strButton)
+        {
+            Behind.Get<Button>(form, strButton).PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// 当前的人员与显示的页：“选项卡序号:页”（双页显示为“:12”）
+        /// </summary>
+        private static string Where(Form_Main form)
+        {
+            Form_PersonInfo_FirstPage page = form.GetCurrentForm_FirstPage();
+            return form.tabControl_PersonInfo.SelectedIndex + ":" + (page.panel_FirstPage.Visible ? "1" : "") + (page.panel_SecondPage.Visible ? "2" : "");
+        }
+
+        /// <summary>
+        /// 另存为对话框选定文件（iFilterIndex：1 .lrmx，2 .lrm）
+        /// </summary>
+        private static CancelEventArgs SaveAs(Form_Main form, string strPath, int iFilterIndex)
+        {
+            SaveFileDialog dialog = Behind.Get<SaveFileDialog>(form, "saveFileDialog_Main");
+            dialog.FileName = strPath;
+            dialog.FilterIndex = iFilterIndex;
+            CancelEventArgs e = new CancelEventArgs();
+            Behind.Call(form, "saveFileDialog_Main_FileOk", dialog, e);
+            return e;
+        }
+
+        /// <summary>
+        /// 模拟录入：进入录入框，按键、改变文字、松开按键
+        /// </summary>
+        private static void Type(Form_PersonInfo_FirstPage page, RichTextBox rtb, string strText)
+        {
+            Behind.Call(page, "richTextBox_Commons_Enter", rtb, EventArgs.Empty);
+            Behind.Call(page, "richTextBox_Commons_KeyDown", rtb, new KeyEventArgs(Keys.A));
+            rtb.Text = strText;
+            Behind.Call(page, "richTextBox_Commons_KeyUp", rtb, new KeyEventArgs(Keys.A));
+        }
+
+        private static void Leave(Form_PersonInfo_FirstPage page, RichTextBox rtb)
+        {
+            Behind.Call(page, "richTextBox_Commons_Leave", rtb, EventArgs.Empty);
+            Application.DoEvents();
+        }
+
+        private static RichTextBox Rtb(Form_PersonInfo_FirstPage page, string strName)
+        {
+            return Behind.Get<RichTextBox>(page, strName);
+        }
+
+        /// <summary>
+        /// 文件拖放到主窗体
+        /// </summary>
+        private static void Drop(Form_Main form, params string[] files)
+        {
+            DataObject data = new DataObject(DataFormats.FileDrop, files);
+            Behind.Call(form, "Form_Main_DragDrop", form, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Link, DragDropEffects.Link));
+        }
+
+        private static Person Read(string strPath)
+        {
+            Person person = new Person();
+            Assert.Equal(0, FileManager.GetPerson(person, strPath));
+            return person;
+        }
+
+        private static Person Shown(Form_PersonInfo_FirstPage page)
+        {
+            Person person = new Person();
+            page.GetFormData(person, false);
+            return person;
+        }
+
+        /// <summary>
+        /// 人员的信息项（不含输出格式、照片与版本；家庭成员不计空行），一项一行
+        /// </summary>
+        private static string Fields(Person person)
+        {
+            StringBuilder sb = new StringBuilder();
+            foreach (PropertyInfo p in typeof(Person).GetProperties())
+            {
+                if (p.PropertyType != typeof(string) || p.Name.EndsWith("_Output") || p.Name == "NianLing"
+                    || p.Name == "ZhaoPian" || p.Name == "ZhaoPianLuJing" || p.Name == "Version")
+                    continue;
+                sb.AppendLine(p.Name + "=" + ("" + p.GetValue(person, null)).Replace("\r\n", "\n"));
+            }
+            foreach (Person_FamilyMember m in person.List_JiaTingChengYuan)
+            {
+                if (!m.IsNULL())
+                    sb.AppendLine(m.ChengWei + "|" + m.XingMing + "|" + m.ChuShengRiQi + "|" + m.ZhengZhiMianMao + "|" + m.GongZuoDanWeiJiZhiWu);
+            }
+            return sb.ToString();
+        }
+
+        #endregion
+    }
+}
