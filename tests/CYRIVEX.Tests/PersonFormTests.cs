@@ -211,6 +211,8 @@ namespace CYRIVEX.Tests
                 Assert.Equal("1:1", Where(form));
                 Click(form, "button_LastPage");
                 Assert.Equal("0:2", Where(form));
+                Click(form, "button_LastPage");
+                Assert.Equal("0:1", Where(form));
                 Click(form, "button_EndPage");
                 Assert.Equal("1:2", Where(form));
 
@@ -245,10 +247,12 @@ namespace CYRIVEX.Tests
                 Assert.Equal(page.panel_FirstPage.Right + 12, page.panel_SecondPage.Left);//并排
                 Click(form, "button_NextPerson");
                 Assert.Equal("1:12", Where(form));
+                form.AddPersons(new[] { Behind.CopyData("张三.lrmx") });//双页显示时打开的人员
+                Assert.Equal("2:12", Where(form));
 
                 Click(form, "button_SinglePage");
                 Assert.Equal(1, form.m_UserSetting.FormShowStyle);
-                Assert.Equal("1:1", Where(form));
+                Assert.Equal("2:1", Where(form));
                 Assert.True(Behind.Get<Button>(form, "button_LastPage").Visible);
             }
             finally
