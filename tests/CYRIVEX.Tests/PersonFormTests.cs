@@ -224,6 +224,14 @@ namespace CYRIVEX.Tests
                 Behind.Call(page, "textBox_LastTabIndex_FP_Enter", page.textBox_LastTabIndex_FP, EventArgs.Empty);
                 Application.DoEvents();
                 Assert.Equal("0:2", Where(form));
+
+                //离开修改过的新表时询问是否保存，取消则留下
+                Click(form, "button_NewFile");
+                form.tabControl_PersonInfo.SelectedIndex = 2;
+                form.GetCurrentForm_FirstPage().IsEdited = true;
+                List<string> texts = Dialogs.Run(() => form.tabControl_PersonInfo.SelectedIndex = 0, DialogResult.Cancel);
+                Assert.Equal(new[] { "是否保存【】的任免审批表？" }, texts);
+                Assert.Equal(2, form.tabControl_PersonInfo.SelectedIndex);
             }
             finally { Behind.Close(form); }
         }
