@@ -54,12 +54,15 @@ namespace CYRIVEX.Tests
                 Assert.Equal(Fields(Read(strLrmx)), Fields(Shown(page)));
                 Assert.Equal("张  三", page.richTextBox_XingMing.Text);
                 Assert.Equal("李  六", Rtb(page, "rtb_jiatingchengyuan_2_2").Text);
-                using (Image photo = Image.FromStream(new MemoryStream(Convert.FromBase64String(Read(strLrmx).ZhaoPian))))
-                    Assert.Equal(photo.Size, page.pictureBox_ZhaoPian.Image.Size);
+                byte[] photo = Convert.FromBase64String(Read(strLrmx).ZhaoPian);
+                using (Image image = Image.FromStream(new MemoryStream(photo)))
+                    Assert.Equal(image.Size, page.pictureBox_ZhaoPian.Image.Size);
 
+                File.WriteAllBytes(Path.ChangeExtension(strLrm, ".pic"), photo);//.lrm的照片为同名的.pic
                 Drop(form, strLrm);
                 Assert.Equal(2, form.tabControl_PersonInfo.TabCount);
                 Assert.Equal(Fields(Read(strLrm)), Fields(Shown(form.GetCurrentForm_FirstPage())));
+                Assert.Equal(page.pictureBox_ZhaoPian.Image.Size, form.GetCurrentForm_FirstPage().pictureBox_ZhaoPian.Image.Size);
 
                 OpenFileDialog dialog = Behind.Get<OpenFileDialog>(form, "openFileDialog_Main");
                 dialog.FileName = strOther;
