@@ -1572,7 +1572,7 @@ namespace CYRIVEX
                 {
                     obj_Person.ZhaoPian = Convert.ToBase64String(FileManager.ReadFileToBytes(strFilePath_Photo));
                 }
-                obj_Person.Version = GetClientVersion();
+                obj_Person.Version = RMB.newForm_Main.m_ClientVersion;
             }
 
             #endregion
@@ -1699,27 +1699,6 @@ namespace CYRIVEX
                 return _FilePath_Photo;
             }
             return "";
-        }
-
-        /// <summary>
-        /// 程序版本号（保存到文件的Version）。
-        /// </summary>
-        private static string GetClientVersion()
-        {
-            string strVersion = "";
-            try
-            {
-                if (RMB.newForm_Main != null)
-                {
-                    strVersion = RMB.newForm_Main.m_ClientVersion;
-                }
-            }
-            catch (Exception) { }
-            if (strVersion == null)
-            {
-                strVersion = "";
-            }
-            return strVersion;
         }
 
         /// <summary>
@@ -1974,21 +1953,7 @@ namespace CYRIVEX
         /// </summary>
         private int GetFormShowStyle()
         {
-            int iStyle = 1;
-            try
-            {
-                Form_Main form_Main = RMB.newForm_Main;
-                if (form_Main == null)
-                {
-                    form_Main = this.FindForm() as Form_Main;
-                }
-                if (form_Main != null && form_Main.m_UserSetting != null)
-                {
-                    iStyle = form_Main.m_UserSetting.FormShowStyle;
-                }
-            }
-            catch (Exception) { }
-            return iStyle;
+            return RMB.newForm_Main.m_UserSetting.FormShowStyle;
         }
 
         #endregion
