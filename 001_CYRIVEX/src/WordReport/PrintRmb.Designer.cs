@@ -156,7 +156,7 @@ namespace CYRIVEX
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(880, 900);
+            this.ClientSize = new System.Drawing.Size(880, 680);
             this.Controls.Add(this.panel_Page);
             this.Controls.Add(this.panel_Setting);
             this.Name = "PrintRmb";

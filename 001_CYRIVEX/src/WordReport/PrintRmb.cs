@@ -138,7 +138,11 @@ namespace CYRIVEX
             {
                 pictureBox_Page.Image.Dispose();
             }
-            pictureBox_Page.Image = Image.FromStream(stream);
+            using (Image img = Image.FromStream(stream))
+            {
+                //复制为新位图：Mono 画不出直接由 BMP 流读出的 24 位图像
+                pictureBox_Page.Image = new Bitmap(img);
+            }
             label_Page.Text = "第 " + (m_PageIndex + 1) + " 页 / 共 " + iPageCount + " 页";
         }
 
