@@ -28,7 +28,7 @@ namespace CYRIVEX.Tests
                 Form_PersonInfo_FirstPage page = form.m_List_Form_PersonInfo_FirstPage[1];
                 Assert.True(page.IsNewPerson);
                 Assert.Equal("", page.richTextBox_XingMing.Text);
-                form.tabControl_PersonInfo.SelectedIndex = 1;//新表不会自动选中
+                Assert.Same(page, form.GetCurrentForm_FirstPage());//新表选中显示
 
                 button.PerformClick();//当前为未修改的新表：不再新建
                 Assert.Equal(2, form.tabControl_PersonInfo.TabCount);

@@ -576,7 +576,8 @@ namespace CYRIVEX
             // Form_Main
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            //不按字体缩放（同 Form_PersonInfo_FirstPage）：Mono 的默认字体比设计时高，按字体放大后右侧功能区超出窗体
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.FromArgb(40, 68, 141);
             this.ClientSize = new System.Drawing.Size(819, 701);
             this.Controls.Add(this.panel_FunctionArea);

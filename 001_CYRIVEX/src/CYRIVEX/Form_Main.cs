@@ -808,6 +808,7 @@ namespace CYRIVEX
 
             comboBox_Personlist.Items.Add(strName);
             tabControl_PersonInfo.TabPages[i_Index].AutoScroll = true;
+            tabControl_PersonInfo.SelectedIndex = i_Index;
             My_Cut_Num = GetCurrentIndex();
 
         }
@@ -1982,6 +1983,8 @@ namespace CYRIVEX
         private void comboBox_Personlist_SelectedIndexChanged(object sender, EventArgs e)
         {
             int index = comboBox_Personlist.SelectedIndex;
+            //Mono 删除选中项时引发本事件且索引为 -1（.NET 不引发）
+            if (index < 0) return;
 
             m_List_Form_PersonInfo_FirstPage[index].textBox_LastTabIndex_FP.Enabled = false;
             tabControl_PersonInfo.SelectedIndex = index;
@@ -2464,6 +2467,12 @@ namespace CYRIVEX
             ProcessStartInfo proc = new ProcessStartInfo();
             proc.FileName = strPath;
             proc.WorkingDirectory = directory;
+            //Mono 的 Process.Start 不把文档交给 xdg-open（抛出 Access denied）：非 Windows 上直接启动 xdg-open（路径中的“\”换成“/”）
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                proc.Arguments = "\"" + strPath.Replace('\\', '/') + "\"";
+                proc.FileName = "xdg-open";
+            }
             Process.Start(proc);
 
         }

@@ -170,7 +170,7 @@ namespace CYRIVEX
             //根据自动过滤将相关的代码值筛选出来
             String strFlt = "";
             String strSort = "id";
-            string text = EscapeLikeValue(ct.Text);
+            string text = filtByInput ? EscapeLikeValue(ct.Text) : "";
             strFlt = string.Format("dmcpt like '%{0}%' or PinYin like '%{0}%'", text);
             DataTable dtMatchResult = DataSetController.Select(dtDmCpt, strFlt, strSort);
             if (dtMatchResult != null && dtMatchResult.Rows.Count > 0)

@@ -245,7 +245,8 @@ namespace CYRIVEX
                 if (DialogResult.Yes == di)
                 {
                     List<FileRecord> l_fr = new List<FileRecord> ();
-                    foreach (Object o in listView_History.Items)
+                    //枚举副本：Mono 的 ListView 枚举的是原列表（.NET 为副本），边枚举边删除会漏掉
+                    foreach (Object o in new System.Collections.ArrayList(listView_History.Items))
                     {
                         lvi = (ListViewItem)o;
                         if (lvi.Checked)
