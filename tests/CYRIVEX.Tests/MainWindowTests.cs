@@ -70,12 +70,13 @@ namespace CYRIVEX.Tests
                 Assert.Equal(strRecent, form.GetCurrentForm_FirstPage().FilePath_Main);
 
                 period.SelectedIndex = 2;//更早：全部
+                list.Items[0].Checked = true;
                 list.Items[1].Checked = true;
                 List<string> texts = Dialogs.Run(() => Behind.Get<Button>(history, "button_Delete").PerformClick(), DialogResult.Yes);
                 Assert.Equal(new[] { "确认要删除吗？" }, texts);
-                Assert.Single(list.Items);
+                Assert.Empty(list.Items);//勾选的两条一次删除
                 Assert.DoesNotContain("王五.lrm", File.ReadAllText(strRecords));
-                Assert.Contains("张三.lrmx", File.ReadAllText(strRecords));
+                Assert.DoesNotContain("张三.lrmx", File.ReadAllText(strRecords));
             }
             finally { history.Dispose(); Behind.Close(form); }
         }
@@ -178,25 +179,26 @@ namespace CYRIVEX.Tests
         }
 
         [Fact]
-        public void Help_OpensHelpChm()
+        public void Help_OpensHelpChmThroughXdgOpen()
         {
             string strChm = Behind.ExePath("Help/Help.CHM");
-            byte[] chm = File.ReadAllBytes(strChm);
-            Assert.Equal("ITSF", Encoding.ASCII.GetString(chm, 0, 4));
-            //以可执行的脚本暂代 Help.CHM（此处没有 CHM 阅读器），记下它被打开的位置
-            string strMarker = Path.Combine(Behind.NewFolder(), "opened.txt");
+            Assert.Equal("ITSF", Encoding.ASCII.GetString(File.ReadAllBytes(strChm), 0, 4));
+            //记录参数的 xdg-open 放在 PATH 最前
+            string strBin = Behind.NewFolder(), strMarker = Path.Combine(strBin, "opened.txt");
+            File.WriteAllText(Path.Combine(strBin, "xdg-open"), "#!/bin/sh\necho \"$1\" > " + strMarker + "\n");
+            Process.Start("chmod", "+x " + Path.Combine(strBin, "xdg-open")).WaitForExit();
+            string strPath = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", strBin + ":" + strPath);
             Form_Main form = Behind.Start();
             try
             {
-                File.WriteAllText(strChm, "#!/bin/sh\npwd > " + strMarker + "\n");
-                Process.Start("chmod", "+x " + strChm).WaitForExit();
                 Behind.Get<Button>(form, "button_Help").PerformClick();
                 for (int i = 0; i < 50 && !File.Exists(strMarker); i++) Thread.Sleep(100);
-                Assert.Equal(Path.GetFullPath(Behind.ExePath("Help")).TrimEnd('/'), File.ReadAllText(strMarker).Trim());
+                Assert.Equal(Path.GetFullPath(strChm), Path.GetFullPath(File.ReadAllText(strMarker).Trim()));
             }
             finally
             {
-                File.WriteAllBytes(strChm, chm);
+                Environment.SetEnvironmentVariable("PATH", strPath);
                 Behind.Close(form);
             }
         }

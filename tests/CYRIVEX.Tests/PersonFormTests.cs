@@ -105,6 +105,33 @@ namespace CYRIVEX.Tests
                 Behind.Call(picker, "listBox_DmCod_KeyDown", codes, new KeyEventArgs(Keys.Return));
                 Assert.Equal("蒙古族", nation.Text);
                 Assert.False(picker.Visible);
+
+                //双击已填的录入框：列出全部代码
+                Behind.Call(page, "richTextBox_Commons_MouseDoubleClick", nation, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
+                Assert.True(picker.Visible);
+                Assert.Equal(Configger.GetDmGrp("MZ").Rows.Count, codes.Items.Count);
+            }
+            finally { Behind.Close(form); }
+        }
+
+        [Fact]
+        public void Typing_FillsANarrowFieldToItsFullLength_AndNoMore()
+        {
+            Form_Main form = Behind.Start();
+            try
+            {
+                Form_PersonInfo_FirstPage page = form.GetCurrentForm_FirstPage();
+                RichTextBox birth = page.richTextBox_ChuShengNianYue;
+                Behind.Call(page, "richTextBox_Commons_Enter", birth, EventArgs.Empty);
+                foreach (char ch in "198003151")
+                {
+                    Behind.Call(page, "richTextBox_Commons_KeyDown", birth, new KeyEventArgs(Keys.D0));
+                    object[] args = { Message.Create(birth.Handle, 0x0102, (IntPtr)ch, IntPtr.Zero) };//WM_CHAR
+                    typeof(RichTextBox).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(birth, args);
+                    Behind.Call(page, "richTextBox_Commons_KeyUp", birth, new KeyEventArgs(Keys.D0));
+                }
+                Assert.True(birth.GetLineFromCharIndex(birth.TextLength) > 0);//已折行
+                Assert.Equal("19800315", birth.Text);
             }
             finally { Behind.Close(form); }
         }
@@ -246,8 +273,10 @@ namespace CYRIVEX.Tests
             try
             {
                 form.AddPersons(new[] { Behind.CopyData("王五.lrm") });
+                SidePanelButtonsInside(form);
                 Click(form, "button_NextPage");//第二页
                 Click(form, "button_DoublePage");
+                SidePanelButtonsInside(form);
                 Assert.Equal(2, form.m_UserSetting.FormShowStyle);
                 Assert.Equal("1:12", Where(form));
                 Assert.True(Behind.Get<Button>(form, "button_LastPerson").Visible);
@@ -319,23 +348,30 @@ namespace CYRIVEX.Tests
             try
             {
                 form.AddPersons(new[] { strB });
+                form.tabControl_PersonInfo.SelectedIndex = 0;//关闭两张中的第一张
                 Form_PersonInfo_FirstPage page = form.GetCurrentForm_FirstPage();
                 Type(page, Rtb(page, "rtb_chengbaodanwei"), "某某市");
                 Leave(page, Rtb(page, "rtb_chengbaodanwei"));
-                Assert.Equal(new[] { "是否保存【王五】的任免审批表？" }, Dialogs.Run(() => CloseTab(form), DialogResult.Cancel));
+                Assert.Equal(new[] { "是否保存【张三】的任免审批表？" }, Dialogs.Run(() => CloseTab(form), DialogResult.Cancel));
                 Assert.Equal(2, form.tabControl_PersonInfo.TabCount);
                 Dialogs.Run(() => CloseTab(form), DialogResult.No);
                 Assert.Equal(1, form.tabControl_PersonInfo.TabCount);
-                Assert.Equal("某某公司", Read(strB).ChengBaoDanWei);
+                Assert.Equal("中共某某县委组织部", Read(strA).ChengBaoDanWei);
 
+                //留下的人员显示出来，人员列表只剩他并选中
                 page = form.GetCurrentForm_FirstPage();
-                Assert.Equal(strA, page.FilePath_Main);
+                Assert.Equal(strB, page.FilePath_Main);
+                Assert.True(form.tabControl_PersonInfo.SelectedTab.Visible);
+                Assert.Same(form.tabControl_PersonInfo.SelectedTab, page.Parent);
+                ComboBox list = Behind.Get<ComboBox>(form, "comboBox_Personlist");
+                Assert.Single(list.Items);
+                Assert.Equal("王五", list.Text);
                 Type(page, Rtb(page, "rtb_chengbaodanwei"), "某某市");
                 Leave(page, Rtb(page, "rtb_chengbaodanwei"));
                 List<string> texts = Dialogs.Run(() => Behind.Get<Button>(form, "button_Exit").PerformClick(), DialogResult.Yes);
-                Assert.Equal(new[] { "是否保存【张三】的任免审批表？" }, texts);
+                Assert.Equal(new[] { "是否保存【王五】的任免审批表？" }, texts);
                 Assert.False(form.Visible);
-                Assert.Equal("某某市", Read(strA).ChengBaoDanWei);
+                Assert.Equal("某某市", Read(strB).ChengBaoDanWei);
             }
             finally { Behind.Close(form); }
         }
@@ -445,6 +481,21 @@ namespace CYRIVEX.Tests
             MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, rect.Right - 10, rect.Top + rect.Height / 2, 0);
             Behind.Call(form, "tabControl_PersonInfo_MouseClick", form.tabControl_PersonInfo, e);
             Application.DoEvents();
+        }
+
+        /// <summary>
+        /// 右侧功能区显示的按钮都在窗体客户区内
+        /// </summary>
+        private static void SidePanelButtonsInside(Form_Main form)
+        {
+            foreach (string strPanel in new[] { "panel_FunctionView", "panel_PageController" })
+            {
+                foreach (Control c in Behind.Get<Panel>(form, strPanel).Controls)
+                {
+                    Rectangle r = form.RectangleToClient(c.RectangleToScreen(c.ClientRectangle));
+                    Assert.True(!c.Visible || form.ClientRectangle.Contains(r), c.Name + " " + r + " " + form.ClientRectangle);
+                }
+            }
         }
 
         private static void Click(Form_Main form, string strButton)

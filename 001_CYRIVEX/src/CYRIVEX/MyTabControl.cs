@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace CYRIVEX
@@ -68,6 +69,19 @@ namespace CYRIVEX
                 return;
             }
             base.OnSelectedIndexChanged(e);
+        }
+
+        /// <summary>
+        /// 删除选中的选项卡（不是最后一个）后暂无选中项，随后设置的 SelectedIndex 显示该页并引发选中事件（与 .NET 相同；Mono 保留原索引，该位置的页不显示，也不引发事件）
+        /// </summary>
+        protected override void OnControlRemoved(ControlEventArgs e)
+        {
+            base.OnControlRemoved(e);
+            FieldInfo fi = typeof(TabControl).GetField("selected_index", BindingFlags.Instance | BindingFlags.NonPublic);
+            if (fi != null && e.Control.Visible && SelectedIndex < TabCount)
+            {
+                fi.SetValue(this, -1);
+            }
         }
 
         #endregion

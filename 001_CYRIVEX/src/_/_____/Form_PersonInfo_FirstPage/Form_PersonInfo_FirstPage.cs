@@ -2214,6 +2214,12 @@ namespace CYRIVEX
                 }
 
                 Verifier.Checkout_Length(rtb);
+
+                //Mono 的 MaxLength 把自动折行也算作一个字符（.NET 只计文字）：按折行数放宽，使录入能到规定长度
+                if (Type.GetType("Mono.Runtime") != null && Configger.GetMaxLength(strTag) > 0)
+                {
+                    rtb.MaxLength = Configger.GetMaxLength(strTag) + rtb.GetLineFromCharIndex(rtb.TextLength);
+                }
             }
             finally
             {
