@@ -2214,12 +2214,6 @@ namespace CYRIVEX
                 }
 
                 Verifier.Checkout_Length(rtb);
-
-                //Mono 的 MaxLength 把自动折行也算作一个字符（.NET 只计文字）：按折行数放宽，使录入能到规定长度
-                if (Type.GetType("Mono.Runtime") != null && Configger.GetMaxLength(strTag) > 0)
-                {
-                    rtb.MaxLength = Configger.GetMaxLength(strTag) + rtb.GetLineFromCharIndex(rtb.TextLength);
-                }
             }
             finally
             {
@@ -2256,6 +2250,12 @@ namespace CYRIVEX
                 e.SuppressKeyPress = true;
                 this.SelectNextControl(rtb, !e.Shift, true, true, true);
                 return;
+            }
+
+            //Mono 的 MaxLength 把自动折行也算作一个字符（.NET 只计文字）：按已有的折行数放宽，使录入能到规定长度
+            if (Type.GetType("Mono.Runtime") != null && Configger.GetMaxLength(GetTag(rtb)) > 0)
+            {
+                rtb.MaxLength = Configger.GetMaxLength(GetTag(rtb)) + rtb.GetLineFromCharIndex(rtb.TextLength);
             }
 
             _IsEditing = true;
