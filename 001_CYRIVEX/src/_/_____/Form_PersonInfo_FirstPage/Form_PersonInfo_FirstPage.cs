@@ -2253,9 +2253,10 @@ namespace CYRIVEX
             }
 
             //Mono 的 MaxLength 把自动折行也算作一个字符（.NET 只计文字）：按已有的折行数放宽，使录入能到规定长度
-            if (Type.GetType("Mono.Runtime") != null && Configger.GetMaxLength(GetTag(rtb)) > 0)
+            int iMaxLength = Configger.GetMaxLength(GetTag(rtb));
+            if (Type.GetType("Mono.Runtime") != null && iMaxLength > 0)
             {
-                rtb.MaxLength = Configger.GetMaxLength(GetTag(rtb)) + rtb.GetLineFromCharIndex(rtb.TextLength);
+                rtb.MaxLength = iMaxLength + rtb.GetLineFromCharIndex(rtb.TextLength);
             }
 
             _IsEditing = true;
