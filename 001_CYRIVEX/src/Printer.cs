@@ -107,8 +107,9 @@ namespace CYRIVEX
                 //恢复默认
                 printerSettings = originalozzSettings;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ConfigInfo.log.Error(ex.Message);
                 MessageBox.Show("请检查是否有可用的打印设备！");
             }
         }

@@ -234,6 +234,9 @@ namespace Aspose.Words
         /// <summary>从父节点移除节点</summary>
         public void Remove(Node node) => _parent.RemoveChild(node);
 
+        /// <summary>当前节点的数组（遍历中增删节点时使用）</summary>
+        public Node[] ToArray() => this.ToList().ToArray();
+
         public IEnumerator<Node> GetEnumerator() => _items().Select(e => Node.Wrap(_doc, e)).ToList().GetEnumerator();
 
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -110,8 +111,35 @@ namespace CYRIVEX.Tests
                 Behind.Call(page, "richTextBox_Commons_MouseDoubleClick", nation, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
                 Assert.True(picker.Visible);
                 Assert.Equal(Configger.GetDmGrp("MZ").Rows.Count, codes.Items.Count);
+
+                //专业技术职务可多选：已选的后面录入了过滤字母，再从列表选择时只去掉字母
+                RichTextBox title = Rtb(page, "richTextBox_ZhuanYeJiShuZhiWu");
+                Type(page, title, "讲师gj");
+                Behind.Call(page, "richTextBox_Commons_MouseDoubleClick", title, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
+                codes.SelectedItem = "高级工程师";
+                Behind.Call(picker, "listBox_DmCod_KeyDown", codes, new KeyEventArgs(Keys.Return));
+                Assert.Equal("讲师、高级工程师", title.Text);
             }
             finally { Behind.Close(form); }
+        }
+
+        [Fact]
+        public void RuleHints_LoadForAnItemWithoutRule()
+        {
+            string strPath = Behind.ExePath("config/EditInfo.xml");
+            string strText = File.ReadAllText(strPath);
+            try
+            {
+                XmlDocument doc = new XmlDocument();
+                doc.LoadXml(strText);
+                XmlNode item = doc.SelectSingleNode("items/item");
+                item.RemoveChild(item.SelectSingleNode("RulerInfo"));
+                doc.Save(strPath);
+                IList items = (IList)typeof(Configger).GetMethod("GetInfoItems", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+                Assert.Equal(doc.SelectNodes("items/item").Count, items.Count);
+                Assert.Equal("", ((InfoItem)items[0]).RuleInfo);
+            }
+            finally { File.WriteAllText(strPath, strText); }
         }
 
         [Fact]
@@ -352,10 +380,13 @@ namespace CYRIVEX.Tests
                 Form_PersonInfo_FirstPage page = form.GetCurrentForm_FirstPage();
                 Type(page, Rtb(page, "rtb_chengbaodanwei"), "某某市");
                 Leave(page, Rtb(page, "rtb_chengbaodanwei"));
+                List<int> visited = new List<int>(form.linshi_I);
                 Assert.Equal(new[] { "是否保存【张三】的任免审批表？" }, Dialogs.Run(() => CloseTab(form), DialogResult.Cancel));
                 Assert.Equal(2, form.tabControl_PersonInfo.TabCount);
+                Assert.Equal(visited, form.linshi_I);//取消关闭：切换过的表的记录不变
                 Dialogs.Run(() => CloseTab(form), DialogResult.No);
                 Assert.Equal(1, form.tabControl_PersonInfo.TabCount);
+                Assert.All(form.linshi_I, i => Assert.Equal(0, i));
                 Assert.Equal("中共某某县委组织部", Read(strA).ChengBaoDanWei);
 
                 //留下的人员显示出来，人员列表只剩他并选中

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Runtime.ExceptionServices;
 using System.Security.Cryptography;
@@ -11,6 +12,7 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using Aspose.Words;
+using SolraDex.Report.WordReport;
 using Xunit;
 
 namespace CYRIVEX.Tests
@@ -135,6 +137,33 @@ namespace CYRIVEX.Tests
                 Assert.Equal(new[] { strMsg }, Click(form, "button_PrintThisPage"));
                 Assert.Equal(new[] { strMsg }, Click(form, "button_PrintThisPerson"));
                 Assert.Equal(new[] { "确认要打印全部任免表吗？", strMsg }, Click(form, "button_PrintAll", DialogResult.Yes));
+            }
+            finally { Behind.Close(form); }
+        }
+
+        [Fact]
+        public void Photo_FillsTheFirstFourRowsOfThePrintedTable()
+        {
+            Form_Main form = StartWithTwoForms();
+            try
+            {
+                string strJpg = Path.Combine(Behind.NewFolder(), "照片.jpg");
+                using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(30, 40))
+                    bmp.Save(strJpg, System.Drawing.Imaging.ImageFormat.Jpeg);
+                Document doc = (Document)((Document)ConfigInfo.DocTemplate[Behind.ExePath("Templates/A4.doc")]).Clone();
+                Aspose.Words.Tables.Table table = (Aspose.Words.Tables.Table)doc.GetChild(NodeType.Table, 1, true);
+                table.Rows[1].RowFormat.Height = 50;//第 2 行与第 3 行不同高
+                Behind.Call(new ReportRmb(form.pls), "InsertPic", doc, table.Rows[0].Cells[6], strJpg, PrintRmb.GetTemplate("A4"));
+
+                double rows = table.Rows.Cast<Aspose.Words.Tables.Row>().Take(4).Sum(r => r.RowFormat.Height);
+                string strDocx = Path.Combine(Behind.NewFolder(), "照片.docx");
+                doc.Save(strDocx);
+                using (ZipArchive zip = ZipFile.OpenRead(strDocx))
+                using (StreamReader reader = new StreamReader(zip.GetEntry("word/document.xml").Open()))
+                {
+                    Match extent = Regex.Match(reader.ReadToEnd(), "<wp:extent cx=\"\\d+\" cy=\"(\\d+)\"");
+                    Assert.Equal(Math.Round(rows * 12700), double.Parse(extent.Groups[1].Value));//EMU
+                }
             }
             finally { Behind.Close(form); }
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -20,6 +21,18 @@ namespace SolbeZo.Tests
             MethodInfo main = typeof(Service).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
             Assert.ThrowsAny<Exception>(() => main.Invoke(null, new object[] { new[] { Path.Combine(Behind.Data, "张三.lrmx"), outDir } }));
             Assert.Empty(Directory.GetFiles(outDir));
+
+            //缺少日志设置：停在这一步，报出这个错误（而不是之后的许可文件）。Mono 每次由已读取的配置节生成 AppSettings，改该节
+            object configSystem = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            Configuration config = (Configuration)configSystem.GetType().GetField("cfg", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(configSystem);
+            KeyValueConfigurationCollection settings = ((AppSettingsSection)config.GetSection("appSettings")).Settings;
+            string strLogInfo = settings["LogInfo"].Value;
+            settings.Remove("LogInfo");
+            try
+            {
+                Assert.IsType<NullReferenceException>(Record.Exception(() => Common.InitConfigInfo()));
+            }
+            finally { settings.Add("LogInfo", strLogInfo); }
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Windows.Forms;
 using CYRIVEX;
 using Xunit;
 
@@ -67,12 +68,20 @@ namespace SolbeZo.Tests
         }
 
         [Fact]
-        public void Age_CountsByMonthAndRejectsBadDates()
+        public void Age_CountsToTheBirthdayAndRejectsBadDates()
         {
             Assert.Equal(44, Calculator.GetAge("198006", "20240601"));
+            Assert.Equal(43, Calculator.GetAge("19800615", "20240610"));//同月而生日未到
             Assert.Equal(43, Calculator.GetAge("198007", "20240601"));
             Assert.Equal(-1, Calculator.GetAge("2025", "20240601"));
             Assert.Equal(-1, Calculator.GetAge("1980.13", "20240601"));
+        }
+
+        [Fact]
+        public void JianLiIndent_DefaultsTo18WhenNoLineHasOne()
+        {
+            Assert.Equal(18, FormManager.GetIndentCharCount(new RichTextBox { Text = "1980.09--1984.07某某大学学习" }));
+            Assert.Equal(18, FormManager.GetIndentCharCount(new RichTextBox { Text = "某某大学学习\n备注  无" }));
         }
 
         [Fact]

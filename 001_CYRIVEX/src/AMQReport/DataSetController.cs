@@ -15,8 +15,10 @@ namespace CYRIVEX
                 foreach (DataRow dr in drs)
                     dtReturn.Rows.Add(dr.ItemArray);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ConfigInfo.log.Error("筛选代码出错：" + ex.Message);
+                dtReturn = null;//不返回部分结果
             }
             return dtReturn;
         }

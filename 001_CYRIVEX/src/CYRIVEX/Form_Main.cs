@@ -151,7 +151,10 @@ namespace CYRIVEX
             saveFileDialog_Main.Filter = "任免表编辑器V3.0文件(*.lrmx)|*.lrmx|任免表编辑器V2.0文件(*.lrm)|*.lrm";
             saveFileDialog_Main.OverwritePrompt = false;
             ds_shortcutkey = Form_Main.GetShortcutKey();
-            SetBtnToolTip();//设置按钮的ToolTip
+            if (ds_shortcutkey != null)//快捷键配置读取失败时不设置
+            {
+                SetBtnToolTip();//设置按钮的ToolTip
+            }
             //设置文件拖放到主窗体
             this.AllowDrop = true;
             //richTextBox_InfoItemRuleDesc控件属性设置
@@ -215,6 +218,7 @@ namespace CYRIVEX
                         break;
                     case DialogResult.Cancel://退出操作
                         e.Cancel = true;
+                        iRet1 = 3;
                         break;
                 }
             }
@@ -829,6 +833,7 @@ namespace CYRIVEX
             m_List_Form_PersonInfo_FirstPage[i_Index].Parent = null;
             m_List_Form_PersonInfo_FirstPage[i_Index].Enabled = false;
             m_List_Form_PersonInfo_FirstPage[i_Index].FormBeforeDisposed();
+            m_List_Form_PersonInfo_FirstPage[i_Index].Dispose();
 
             m_List_Form_PersonInfo_FirstPage[i_Index] = obj_Form_PersonInfo_FirstPage;
             InitPage(i_Index);
@@ -919,6 +924,7 @@ namespace CYRIVEX
                    
 
                         setPage(1, formIndex);
+                        formIndex++;
                     }
 
                     this.Width = m_Width_SinglePage;
@@ -2039,28 +2045,6 @@ namespace CYRIVEX
             int iRet = GetCurrentIndex();
             int iResult = 0;
 
-            int index = -1;
-            ///删除前要先删除缓冲数组中的所有储存信息
-            #region  清除缓冲数组的数据
-            if (IsEdited())
-            {
-                for (int i = 0; i <= linshi_I.Count - 1; i++)
-                {
-                    if (linshi_I[i] > iRet)
-                    {
-                        linshi_I[i] -= 1;
-                    }
-                    else if (linshi_I[i] == iRet)
-                    {
-                        index = i;
-                    }
-                }
-                if (index != -1)
-                {
-                    linshi_I.RemoveAt(index);
-                }
-            }
-            #endregion
             #region 有修改 是否保存
             if (IsEdited())
             {
@@ -2220,6 +2204,27 @@ namespace CYRIVEX
 
             #endregion
 
+            int index = -1;
+            ///删除前要先删除缓冲数组中的所有储存信息
+            #region  清除缓冲数组的数据
+            //不论是否修改过，都在确定关闭之后调整（取消或保存失败时不变）
+            for (int i = 0; i <= linshi_I.Count - 1; i++)
+            {
+                if (linshi_I[i] > iRet)
+                {
+                    linshi_I[i] -= 1;
+                }
+                else if (linshi_I[i] == iRet)
+                {
+                    index = i;
+                }
+            }
+            if (index != -1)
+            {
+                linshi_I.RemoveAt(index);
+            }
+            #endregion
+
             #region 释放Person对象,从TabControl中移除选中的TabPage，将其他的重新初始化
             /* Person对象
              * 删除Person对象
@@ -2263,6 +2268,7 @@ namespace CYRIVEX
                 m_List_Form_PersonInfo_FirstPage[0].Parent = null;
                 m_List_Form_PersonInfo_FirstPage[0].Enabled = false;
                 m_List_Form_PersonInfo_FirstPage[0].FormBeforeDisposed();
+                m_List_Form_PersonInfo_FirstPage[0].Dispose();
                 Form_PersonInfo_FirstPage obj_Form_PersonInfo_FirstPage = new Form_PersonInfo_FirstPage();
                 m_List_Form_PersonInfo_FirstPage[0] = obj_Form_PersonInfo_FirstPage;
                 comboBox_Personlist.Items[0] = "";

@@ -58,6 +58,7 @@ namespace CYRIVEX
         public void InitForm(string filePath_Photo)
         {
             m_FilePath_Photo = filePath_Photo;
+            pictureBox_Photo.Image?.Dispose();//释放之前显示的图片
             pictureBox_Photo.Image = LoadImage(m_FilePath_Photo);
             if (!this.Visible)
             {
@@ -123,7 +124,9 @@ namespace CYRIVEX
             }
             File.Copy(strFilePath, m_FilePath_Photo, true);
             File.SetAttributes(m_FilePath_Photo, FileAttributes.Normal);
+            pictureBox_Photo.Image?.Dispose();//释放之前显示的图片
             pictureBox_Photo.Image = img;
+            page.pictureBox_ZhaoPian.Image?.Dispose();
             page.pictureBox_ZhaoPian.Image = new Bitmap(img);
             page.ActionType_Photo = 1;
             page.IsEdited = true;

@@ -130,7 +130,12 @@ namespace CYRIVEX
                         }
                         else if (m_Control_Parent.Text.Substring(m_Control_Parent.Text.Length - 1) != "、" && judge == false)
                         {
-                            m_Control_Parent.Text ="";
+                            //只去掉末尾录入的过滤字母，保留之前选择的内容
+                            m_Control_Parent.Text = Regex.Replace(strtxt, "[A-Za-z]+$", "");
+                            if (m_Control_Parent.Text != "" && !m_Control_Parent.Text.EndsWith("、"))
+                            {
+                                m_Control_Parent.Text = m_Control_Parent.Text + "、";
+                            }
                         }
                     }
 

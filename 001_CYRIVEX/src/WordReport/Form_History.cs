@@ -260,13 +260,21 @@ namespace CYRIVEX
                             listView_History.Items.Remove(lvi);
                         }
                     }
-                    FileManager.SaveXml(l_fr, 1);
+                    if (FileManager.SaveXml(l_fr, 1) < 0)
+                    {
+                        throw new IOException("保存浏览记录出错");
+                    }
                     //重新加载
                     LoadData();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ConfigInfo.log.Error(ex.Message);
+                UserInterface.Alert("删除记录出错.");
+                //按文件中的记录重新显示
+                LoadData();
+                comboBox_State_SelectedIndexChanged(comboBox_State, EventArgs.Empty);
             }
         }
 

@@ -105,15 +105,18 @@ namespace CYRIVEX
         {
             try
             {
-                type = ((RMBTemplate)m_Templates[comboBox_Template.SelectedIndex]).Class;
+                //文档生成成功后才改用新模板
+                string strType = ((RMBTemplate)m_Templates[comboBox_Template.SelectedIndex]).Class;
                 ReportRmb reportRmb = new ReportRmb(RMB.newForm_Main.pls);
-                m_Document = reportRmb.CreatRmbOfWordDocument(type);
+                m_Document = reportRmb.CreatRmbOfWordDocument(strType);
+                type = strType;
                 m_Document.UpdatePageLayout();
                 ShowPage();
             }
             catch (Exception ex)
             {
                 ConfigInfo.log.Error(ex.Message);
+                UserInterface.Alert("切换模板出错：" + ex.Message);
             }
         }
 
@@ -134,6 +137,7 @@ namespace CYRIVEX
             imgs.PageCount = 1;
             MemoryStream stream = new MemoryStream();
             m_Document.Save(stream, imgs);
+            stream.Position = 0;//从头读出图片
             if (pictureBox_Page.Image != null)
             {
                 pictureBox_Page.Image.Dispose();

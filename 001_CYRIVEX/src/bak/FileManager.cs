@@ -88,6 +88,7 @@ namespace CYRIVEX
             string tempLine = "";
             int i = 0;
             string line;
+            using (objReader)//读取出错时也关闭文件
             while ((line = objReader.ReadLine()) != null)
             {
                 //加入行数计算器
@@ -294,6 +295,7 @@ namespace CYRIVEX
             catch (Exception ex)
             {
                 ConfigInfo.log.Error(ex.Message);
+                iResult = -1;
             }
 
             return iResult;
@@ -554,11 +556,13 @@ namespace CYRIVEX
         public static bool WriteFileFromBytes(string strFilePath, Byte[] byteArr_File)
         {      
             //创建文件存储流
-            FileStream output = new FileStream(strFilePath, FileMode.Create, FileAccess.Write);
-            BinaryWriter bw = new BinaryWriter(output);
-            bw.Write(byteArr_File);
-            bw.Flush();
-            bw.Close();
+            using (FileStream output = new FileStream(strFilePath, FileMode.Create, FileAccess.Write))
+            using (BinaryWriter bw = new BinaryWriter(output))
+            {
+                bw.Write(byteArr_File);
+                bw.Flush();
+                bw.Close();
+            }
             return true;
         }
     }

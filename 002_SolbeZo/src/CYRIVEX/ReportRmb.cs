@@ -417,7 +417,7 @@ namespace SolraDex.Report.WordReport
                 Table table = cell.ParentRow.ParentTable;
 
 
-                double totalHeight = table.Rows[0].RowFormat.Height + table.Rows[2].RowFormat.Height +
+                double totalHeight = table.Rows[0].RowFormat.Height + table.Rows[1].RowFormat.Height +
                                      table.Rows[2].RowFormat.Height + table.Rows[3].RowFormat.Height;
                 #region//图片宽高设计
 
@@ -1151,7 +1151,7 @@ namespace SolraDex.Report.WordReport
             bool result_bool = false;
 
             //用来判断日期格式：1966.01-2000.01
-            string pattern = @"(((1|2)\d{3}).(0?[13456789]|1[012])(-{1,})((1|2)\d{3}).(0?[13456789]|1[012]))";
+            string pattern = @"(((1|2)\d{3}).(0?[1-9]|1[012])(-{1,})((1|2)\d{3}).(0?[1-9]|1[012]))";
             Regex rg_date = new Regex(pattern);
             Match match = rg_date.Match(text);
             result_bool = match.Success;
@@ -1177,7 +1177,7 @@ namespace SolraDex.Report.WordReport
             bool result_bool = false;
 
             //用来判断年份：1966
-            string Pattern = @"(1[6-9]\d{2})";
+            string Pattern = @"((1[6-9]|20)\d{2})";
             Regex rg_sub_date = new Regex(Pattern);
             Match match = rg_sub_date.Match(text);
             result_bool = match.Success;
@@ -1454,7 +1454,7 @@ namespace SolraDex.Report.WordReport
 
                 //把“\n”分行的地方转换成新的段落
                 string[] arrayVal = val.Split('\n');
-                foreach (Run r in cell.Paragraphs[0].Runs)
+                foreach (Run r in cell.Paragraphs[0].Runs.ToArray())
                 {
                     cell.Paragraphs[0].Runs.Remove(r);
                 }
@@ -1841,7 +1841,7 @@ namespace SolraDex.Report.WordReport
             for (int k = 0; k < cell.Paragraphs.Count; k++)
             {
                 ArrayList list = new ArrayList();
-                foreach (Run r in cell.Paragraphs[k].Runs)
+                foreach (Run r in cell.Paragraphs[k].Runs.ToArray())
                 {
                     list.Add(r.Clone(true));
                     ((CompositeNode)cell.Paragraphs[k]).RemoveChild(r);

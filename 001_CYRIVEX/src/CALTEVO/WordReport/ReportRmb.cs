@@ -305,7 +305,7 @@ namespace SolraDex.Report.WordReport
 
                 Aspose.Words.Tables.Table t = cell.ParentRow.ParentTable;
                 //取得该单元格所在行的高度
-                double rowHeight = t.Rows[0].RowFormat.Height + t.Rows[2].RowFormat.Height + t.Rows[2].RowFormat.Height + t.Rows[3].RowFormat.Height;
+                double rowHeight = t.Rows[0].RowFormat.Height + t.Rows[1].RowFormat.Height + t.Rows[2].RowFormat.Height + t.Rows[3].RowFormat.Height;
                 try
                 {
                     if (NowRMBTemplate.Class == "A4_DangAn")
@@ -1046,7 +1046,7 @@ namespace SolraDex.Report.WordReport
         public bool MatchDateAll(string text, ref string matchinfo)
         {
             bool yes = false;
-            string reg = "(((1|2)\\d{3}).(0?[13456789]|1[012])(-{1,})((1|2)\\d{3}).(0?[13456789]|1[012]))";
+            string reg = "(((1|2)\\d{3}).(0?[1-9]|1[012])(-{1,})((1|2)\\d{3}).(0?[1-9]|1[012]))";
             Regex rex = new Regex(reg);
             Match match = rex.Match(text);
             yes = match.Success;
@@ -1060,7 +1060,7 @@ namespace SolraDex.Report.WordReport
         public bool MatchDateSub(string text, ref string matchinfo)
         {
             bool yes = false;
-            string reg = @"(1[6-9]\d{2})";
+            string reg = @"((1[6-9]|20)\d{2})";
             Regex rex = new Regex(reg);
             Match match = rex.Match(text);
             yes = match.Success;
@@ -1279,7 +1279,7 @@ namespace SolraDex.Report.WordReport
 
                 string[] vs = val.Split('\n');
 
-                foreach (Run rr in cell.Paragraphs[0].Runs)
+                foreach (Run rr in cell.Paragraphs[0].Runs.ToArray())
                 {
                     cell.Paragraphs[0].Runs.Remove(rr);
                 }
@@ -1668,7 +1668,7 @@ namespace SolraDex.Report.WordReport
             for (int i = 0; i < cell.Paragraphs.Count; i++)
             {
                 ArrayList ar1 = new ArrayList();
-                foreach (Run ry in cell.Paragraphs[i].Runs)
+                foreach (Run ry in cell.Paragraphs[i].Runs.ToArray())
                 {
                     ar1.Add(ry.Clone(true));
                     cell.Paragraphs[i].RemoveChild(ry);

@@ -243,7 +243,7 @@ namespace CYRIVEX
                     int temp_indexOfTwoSpace = str_ItemValue_Temp.IndexOf("  ");
                     if (-1 == temp_indexOfTwoSpace)
                     {
-                        str_ErrorMessage = formatMessage;
+                        str_ErrorMessage += formatMessage;
                         return -5;
                     }
                     string temp_timeSpan = str_ItemValue_Temp.Substring(0, temp_indexOfTwoSpace);

@@ -33,7 +33,7 @@ namespace CYRIVEX
 
             if (rootVal2003 != null)
             {
-                string filepath = rootVal2003.GetValue("Path").ToString();
+                string filepath = rootVal2003.GetValue("Path", "").ToString();
                 string fullPath = Path.Combine(filepath, wordappName);
                 if (File.Exists(fullPath))
                 {
@@ -43,7 +43,7 @@ namespace CYRIVEX
 
             if (rootVal2007 != null)
             {
-                string filepath = rootVal2007.GetValue("Path").ToString();
+                string filepath = rootVal2007.GetValue("Path", "").ToString();
                 string fullPath = Path.Combine(filepath, wordappName);
                 if (File.Exists(fullPath))
                 {
@@ -53,7 +53,7 @@ namespace CYRIVEX
 
             if (rootVal2010 != null)
             {
-                string filepath = rootVal2010.GetValue("Path").ToString();
+                string filepath = rootVal2010.GetValue("Path", "").ToString();
                 string fullPath = Path.Combine(filepath, wordappName);
                 if (File.Exists(fullPath))
                 {
@@ -63,7 +63,7 @@ namespace CYRIVEX
 
             if (rootVal2013 != null)
             {
-                string filepath = rootVal2013.GetValue("Path").ToString();
+                string filepath = rootVal2013.GetValue("Path", "").ToString();
                 string fullPath = Path.Combine(filepath, wordappName);
                 if (File.Exists(fullPath))
                 {

@@ -808,6 +808,7 @@ namespace CYRIVEX
             // 2、如果请选择，否则清空清求
             string str_Confirm;
             DialogResult dialogResult;
+            bool isUpdated = false;
             if (isAllClear == true)
             {
                 UserInterface.Alert("请选择要保存的信息项");
@@ -844,11 +845,13 @@ namespace CYRIVEX
                     if (DialogResult.Yes == dialogResult)
                     {
                         update(person);
+                        isUpdated = true;
                     }
                 }
                 else
                 {
                     update(person);
+                    isUpdated = true;
                 }
             }
 
@@ -857,7 +860,11 @@ namespace CYRIVEX
             Form_BatchUpdate.isEdit = false;
             this.Focus();
 
-
+            //未选信息项或不确认清空时不保存
+            if (!isUpdated)
+            {
+                return;
+            }
 
             //保存文件
             Form_Main form_Main = RMB.newForm_Main;

@@ -33,6 +33,8 @@ namespace CYRIVEX
             catch (Exception ex)
             {
                 string tempstr = ex.Message.ToString();
+                UserInterface.Alert("读取系统配置信息出错：" + tempstr);
+                throw;
             }
 
             try//初始化配置文件中的相关信息存储在ConfigInfo相应的结构中
@@ -80,8 +82,16 @@ namespace CYRIVEX
                 {
                     if (FileManager.GetExtensionByFileName(file).ToLower() == ".doc")
                     {
-                        Document doc = new Document(file);
-                        ConfigInfo.DocTemplate.Add(file, doc);
+                        //一个模板读取出错时继续读取其余模板；再次读取时替换
+                        try
+                        {
+                            Document doc = new Document(file);
+                            ConfigInfo.DocTemplate[file] = doc;
+                        }
+                        catch (System.Exception ex)
+                        {
+                            ConfigInfo.log.Error("缓存模版出错：" + file + "：" + ex.Message);
+                        }
                     }
                 }
                 #region

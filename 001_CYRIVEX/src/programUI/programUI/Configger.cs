@@ -27,6 +27,7 @@ namespace CYRIVEX
             }
             catch (Exception ex)
             {
+                ConfigInfo.log.Error("读取配置文件出错：" + ex.Message);
             }
         }
 
@@ -111,7 +112,7 @@ namespace CYRIVEX
             string dmgrp = GetDmGrpName(infoItemName);
             if (dmgrp != "")
             {
-                dt = ds_Dmgrps.Tables[dmgrp];
+                dt = ds_Dmgrps?.Tables[dmgrp];//代码表未能读取时为空
             }
             return dt;
         }
@@ -321,7 +322,7 @@ namespace CYRIVEX
                 ii.EditWindow = n.Attributes["EditWindow"].Value;
                 ii.AllowEnter = n.Attributes["AllowEnter"].Value;
                 ii.TextAlign = n.Attributes["TextAlign"].Value;
-                ii.RuleInfo = n.SelectNodes("RulerInfo")[0].InnerText??"";
+                ii.RuleInfo = n.SelectNodes("RulerInfo")[0]?.InnerText ?? "";
                 list_InfoItem.Add(ii);
             }
             return list_InfoItem;

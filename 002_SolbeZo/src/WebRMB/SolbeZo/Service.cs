@@ -107,6 +107,7 @@ namespace SolbeZo
                     }
                     catch (Exception ex)
                     {
+                        ConfigInfo.log.Error("写入照片文件失败：" + ex);
                     }
                 }
                 else

@@ -856,7 +856,7 @@ namespace CYRIVEX
 
             //Person_InputCheck_SecondPage，逻辑检查，如果检查不合格则返回参数-2
             tempRes = Checkout_Logic_SecondPage(ref str_ErrorMessage);
-            if (str_ErrorMessage != "")
+            if (tempRes != 0)
                 res = -2;
 
             return res;
@@ -1058,10 +1058,10 @@ namespace CYRIVEX
                 currentRichboxName_ZhengZhiMianMao = "rtb_jiatingchengyuan_" + i + "_4";//家庭成员正政治面貌
 
                 //检查子女出生年月和填报人出生年月
-                res = CheckChildAge(GetTextBox(currentRichboxName_ChengWei), GetTextBox(currentRichboxName_ChuShengRiQi), ref errorMessage_ChildAge);
+                res = Math.Max(res, CheckChildAge(GetTextBox(currentRichboxName_ChengWei), GetTextBox(currentRichboxName_ChuShengRiQi), ref errorMessage_ChildAge));
 
                 //检查共青团员年龄小于28岁
-                res = CheckTuanYuan(GetTextBox(currentRichboxName_ZhengZhiMianMao), GetTextBox(currentRichboxName_ChuShengRiQi), ref errorMessage_JiaTingChengYuan_ZhengZhiMianMao);
+                res = Math.Max(res, CheckTuanYuan(GetTextBox(currentRichboxName_ZhengZhiMianMao), GetTextBox(currentRichboxName_ChuShengRiQi), ref errorMessage_JiaTingChengYuan_ZhengZhiMianMao));
 
                 //错误信息串
 
@@ -1097,7 +1097,7 @@ namespace CYRIVEX
 
             //增加对身份证信息的判断
             string strIDCardNum = rtb_shenfenzheng.Text;
-            res = CheckIDCard(strIDCardNum, ref errorMessage);
+            res = Math.Max(res, CheckIDCard(strIDCardNum, ref errorMessage));
 
 
             return res;

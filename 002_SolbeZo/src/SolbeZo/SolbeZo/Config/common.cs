@@ -42,6 +42,7 @@ namespace CYRIVEX
             catch (System.Exception ex)
             {
                 ex.Message.ToString();
+                throw;//日志与路径未能设置，不再继续
             }
             #endregion
 
@@ -89,8 +90,16 @@ namespace CYRIVEX
                 {
                     if (FileManager.GetExtensionByFileName(item).ToLower() == ".doc")
                     {
-                        Document TemplateDoc = new Document(item);
-                        ConfigInfo.DocTemplate.Add(item, TemplateDoc);
+                        //一个模板读取出错时继续读取其余模板；再次读取时替换
+                        try
+                        {
+                            Document TemplateDoc = new Document(item);
+                            ConfigInfo.DocTemplate[item] = TemplateDoc;
+                        }
+                        catch (System.Exception ex)
+                        {
+                            ConfigInfo.log.Error("缓存模版出错：" + item + "：" + ex.Message);
+                        }
                     }
                 }
             }

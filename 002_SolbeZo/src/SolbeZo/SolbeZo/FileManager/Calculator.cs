@@ -42,11 +42,13 @@ namespace CYRIVEX
             }
             else if (obj_DateTime_NowTime.Year >= obj_DateTime_Birthday.Year)
             {
-                if (obj_DateTime_NowTime.Month < obj_DateTime_Birthday.Month)
+                //未到生日（月份未到，或同月而日未到）
+                if (obj_DateTime_NowTime.Month < obj_DateTime_Birthday.Month
+                    || (obj_DateTime_NowTime.Month == obj_DateTime_Birthday.Month && obj_DateTime_NowTime.Day < obj_DateTime_Birthday.Day))
                 {
                     i_Age = obj_DateTime_NowTime.Year - obj_DateTime_Birthday.Year - 1;
                 }
-                else if (obj_DateTime_NowTime.Month >= obj_DateTime_Birthday.Month)
+                else
                 {
                     i_Age = obj_DateTime_NowTime.Year - obj_DateTime_Birthday.Year;
                 }

@@ -21,7 +21,7 @@ namespace CYRIVEX
             }
             catch (System.Exception ex)
             {
-                ex.Message.ToString();
+                ConfigInfo.log.Error("读取配置文件出错：" + ex.Message);
             }
 
         }
@@ -298,7 +298,7 @@ namespace CYRIVEX
                 item.EditWindow = node.Attributes["EditWindow"].Value;
                 item.AllowEnter = node.Attributes["AllowEnter"].Value;
                 item.TextAlign = node.Attributes["TextAlign"].Value;
-                item.RuleInfo = (node.SelectNodes("RulerInfo"))[0].InnerText ?? "";
+                item.RuleInfo = (node.SelectNodes("RulerInfo"))[0]?.InnerText ?? "";
 
                 lst_InfoItem.Add(item);
             }

@@ -94,6 +94,7 @@ namespace CYRIVEX
             string line = null;
             string str_FirstRow = "";
             int i_LineNumber = 0;
+            using (sr)//读取出错时也关闭文件
             while ((line = sr.ReadLine()) != null)
             {
                 i_LineNumber++;
@@ -539,11 +540,13 @@ namespace CYRIVEX
         /// <param name="strFilePath"></param>
         public static bool WriteFileFromBytes(string strFilePath, byte[] byteArr_File)
         {
-            FileStream wfile = new FileStream(strFilePath, FileMode.Create, FileAccess.Write);
-            BinaryWriter w = new BinaryWriter(wfile);
-            w.Write(byteArr_File);
-            w.Flush();
-            w.Close();
+            using (FileStream wfile = new FileStream(strFilePath, FileMode.Create, FileAccess.Write))
+            using (BinaryWriter w = new BinaryWriter(wfile))
+            {
+                w.Write(byteArr_File);
+                w.Flush();
+                w.Close();
+            }
             return true;
         }
 

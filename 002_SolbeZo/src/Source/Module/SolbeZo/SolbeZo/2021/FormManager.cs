@@ -287,6 +287,7 @@ namespace CYRIVEX
                             break;
                         }
                     }
+                    i_retCount = 0;//本行没有可用的缩进，不留下其位置
                 }
             }
 

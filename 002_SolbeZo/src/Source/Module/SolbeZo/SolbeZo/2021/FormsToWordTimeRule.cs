@@ -133,7 +133,7 @@ namespace CYRIVEX
                         }
                     case 4:
                         {
-                            Regex rex4 = new Regex("[0-9]{4}[春|夏|秋|冬|初|中|底]");
+                            Regex rex4 = new Regex("[0-9]{4}[春夏秋冬初中底]");
                             Match match4 = rex4.Match(str_Time);
                             if (match4.Value != str_Time)
                             {
@@ -377,7 +377,10 @@ namespace CYRIVEX
             {
                 string str_RuDangShiJian = "";
                 List<string> list_MinZhuDangPai = new List<string>();
-                GetRuDangShiJian_MinZhuDangPai_Struct(str_RuDangShiJian_MinZhuDangPai, ref str_RuDangShiJian, ref list_MinZhuDangPai);
+                if (GetRuDangShiJian_MinZhuDangPai_Struct(str_RuDangShiJian_MinZhuDangPai, ref str_RuDangShiJian, ref list_MinZhuDangPai) < 0)
+                {
+                    return str_RuDangShiJian_MinZhuDangPai;//时间格式不正确：照录入的输出，不当作民主党派
+                }
 
                 bool b_RuDangShiJian = false;
                 bool b_MinZhuDangPai = false;
