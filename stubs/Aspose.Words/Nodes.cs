@@ -235,7 +235,7 @@ namespace Aspose.Words
         public void Remove(Node node) => _parent.RemoveChild(node);
 
         /// <summary>当前节点的数组（遍历中增删节点时使用）</summary>
-        public Node[] ToArray() => this.ToList().ToArray();
+        public Node[] ToArray() => Enumerable.ToArray(this);
 
         public IEnumerator<Node> GetEnumerator() => _items().Select(e => Node.Wrap(_doc, e)).ToList().GetEnumerator();
 
