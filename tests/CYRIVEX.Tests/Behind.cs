@@ -55,7 +55,7 @@ namespace CYRIVEX.Tests
                 page.IsEdited = false;
             Dialogs.Run(() => form.Close());
             form.Dispose();
-            Form_Main.isForm_Main = false;
+            Form_Main.isForm_MainClosing = false;
             Form_Main.isBtnExitClick = false;
         }
 

@@ -230,7 +230,7 @@ namespace CYRIVEX.Tests
             Assert.False(File.Exists(strOld));
             Assert.True(File.Exists(strNew));
             form.Dispose();
-            Form_Main.isForm_Main = false;
+            Form_Main.isForm_MainClosing = false;
             Form_Main.isBtnExitClick = false;
         }
     }

@@ -380,13 +380,13 @@ namespace CYRIVEX.Tests
                 Form_PersonInfo_FirstPage page = form.GetCurrentForm_FirstPage();
                 Type(page, Rtb(page, "rtb_chengbaodanwei"), "某某市");
                 Leave(page, Rtb(page, "rtb_chengbaodanwei"));
-                List<int> visited = new List<int>(form.linshi_I);
+                List<int> visited = new List<int>(form.m_List_CutTabIndex);
                 Assert.Equal(new[] { "是否保存【张三】的任免审批表？" }, Dialogs.Run(() => CloseTab(form), DialogResult.Cancel));
                 Assert.Equal(2, form.tabControl_PersonInfo.TabCount);
-                Assert.Equal(visited, form.linshi_I);//取消关闭：切换过的表的记录不变
+                Assert.Equal(visited, form.m_List_CutTabIndex);//取消关闭：切换过的表的记录不变
                 Dialogs.Run(() => CloseTab(form), DialogResult.No);
                 Assert.Equal(1, form.tabControl_PersonInfo.TabCount);
-                Assert.All(form.linshi_I, i => Assert.Equal(0, i));
+                Assert.All(form.m_List_CutTabIndex, i => Assert.Equal(0, i));
                 Assert.Equal("中共某某县委组织部", Read(strA).ChengBaoDanWei);
 
                 //留下的人员显示出来，人员列表只剩他并选中

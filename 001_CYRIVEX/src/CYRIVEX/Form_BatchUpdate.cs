@@ -106,8 +106,7 @@ namespace CYRIVEX
 
             foreach (Control ctrl in list_Controls)
             {
-                Control control = (Control)ctrl;
-                FormManager.SetMaxLength(control);
+                FormManager.SetMaxLength(ctrl);
             }
         }
 
@@ -119,7 +118,7 @@ namespace CYRIVEX
             Form_Main form_Main = RMB.newForm_Main;
             foreach (Form_PersonInfo_FirstPage page in form_Main.m_List_Form_PersonInfo_FirstPage)
             {
-                string name = page.richTextBox_XingMing.Text.ToString().Replace(" ", "");
+                string name = page.richTextBox_XingMing.Text.Replace(" ", "");
 
                 TreeNode treeNode_Person = new TreeNode(name);
                 treeNode_Root.Nodes.Add(treeNode_Person);
@@ -473,10 +472,10 @@ namespace CYRIVEX
 
                 //3、拼接
                 string str_Time = DateTime.Now.ToString();
-                string str_FilePath2 = FileManager.GetAbsolutePath("config\\Log_BatchUpdate.xml");
+                string str_LogPath = FileManager.GetAbsolutePath("config\\Log_BatchUpdate.xml");
                 XmlDocument xml = new XmlDocument();
                 xml.XmlResolver = null;
-                if (!File.Exists(str_FilePath2))
+                if (!File.Exists(str_LogPath))
                 {
                     XmlNode node2 = xml.CreateXmlDeclaration("1.0", "utf-8", "");
                     xml.AppendChild(node2);
@@ -484,7 +483,7 @@ namespace CYRIVEX
                     xml.AppendChild(newElem);
                     try
                     {
-                        xml.Save(str_FilePath2);
+                        xml.Save(str_LogPath);
                     }
                     catch (Exception ex)
                     {
@@ -493,7 +492,7 @@ namespace CYRIVEX
                 }
 
                 //4、加载XML，创建RECORD节点
-                xml.Load(str_FilePath2);
+                xml.Load(str_LogPath);
                 XmlElement node_RECORD = xml.CreateElement("Record");
                 XmlAttribute attr_TIME = xml.CreateAttribute("Time");
                 attr_TIME.InnerText = str_Time;
@@ -509,7 +508,7 @@ namespace CYRIVEX
 
                 //添加子节点 
                 xml.DocumentElement.AppendChild(node_RECORD);
-                xml.Save(str_FilePath2);
+                xml.Save(str_LogPath);
             }
             catch (Exception ex)
             {
@@ -604,7 +603,7 @@ namespace CYRIVEX
 
             TextBox textBox = (TextBox)sender;
 
-            Form_DmGrp form_DmGrp = Form_DmGrp.GetInstance(textBox, true);
+            Form_DmGrp.GetInstance(textBox, true);
             string s_Tag = textBox.Tag.ToString();
             if (s_Tag == "CSNY"
                 || s_Tag == "RDSJ"
@@ -627,8 +626,6 @@ namespace CYRIVEX
             if (_IsResponsing == true) return;
             else _IsResponsing = true;
 
-            TextBox textBox = (TextBox)sender;
-
             if (e.KeyCode == Keys.Escape)
             {
                 Form_DmGrp.HideForm();
@@ -649,8 +646,6 @@ namespace CYRIVEX
             if (_IsResponsing == true) return;
             else _IsResponsing = true;
 
-            TextBox textBox = (TextBox)sender;
-
             _IsEditing = false;
 
             _IsResponsing = false;
@@ -664,7 +659,7 @@ namespace CYRIVEX
 
             TextBox textBox = (TextBox)sender;
 
-            Form_DmGrp form_DmGrp = Form_DmGrp.GetInstance(textBox, false);
+            Form_DmGrp.GetInstance(textBox, false);
 
             _IsResponsing = false;
         }

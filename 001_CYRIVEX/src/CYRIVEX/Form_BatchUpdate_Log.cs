@@ -326,7 +326,7 @@ namespace CYRIVEX
             {
                 File.Delete(FileManager.GetAbsolutePath("config\\Log_BatchUpdate.xml"));
             }
-            System.Windows.Forms.DialogResult result1 = UserInterface.Confirm("日志删除完成！", System.Windows.Forms.MessageBoxButtons.OK);
+            UserInterface.Confirm("日志删除完成！", System.Windows.Forms.MessageBoxButtons.OK);
             this.Close();
         }
     }

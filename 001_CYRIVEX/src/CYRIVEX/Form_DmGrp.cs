@@ -112,23 +112,23 @@ namespace CYRIVEX
                     if(m_Control_Parent.Text!="")
                     {
                         string strtxt=m_Control_Parent.Text;
-                        bool judge=true;
+                        bool isChinese=true;
                         for(int i = 0; i < strtxt.Length; i++)
                         {
                             if(System.Text.RegularExpressions.Regex.IsMatch(strtxt[i].ToString(), "^[\\u4e00-\\u9fa5]+$"))
                             {
-                                judge = true;
+                                isChinese = true;
                             }
                             else
                             {
-                                judge = false;
+                                isChinese = false;
                             }
                         }
-                        if (m_Control_Parent.Text.Substring(m_Control_Parent.Text.Length - 1) != "、"&&judge==true)
+                        if (m_Control_Parent.Text.Substring(m_Control_Parent.Text.Length - 1) != "、"&&isChinese==true)
                         {
                             m_Control_Parent.Text = m_Control_Parent.Text + "、";
                         }
-                        else if (m_Control_Parent.Text.Substring(m_Control_Parent.Text.Length - 1) != "、" && judge == false)
+                        else if (m_Control_Parent.Text.Substring(m_Control_Parent.Text.Length - 1) != "、" && isChinese == false)
                         {
                             //只去掉末尾录入的过滤字母，保留之前选择的内容
                             m_Control_Parent.Text = Regex.Replace(strtxt, "[A-Za-z]+$", "");

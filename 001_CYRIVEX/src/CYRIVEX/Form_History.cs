@@ -163,21 +163,20 @@ namespace CYRIVEX
                 fm.AddPersons(lstPath);
                 if (lstpathNotExist.Count > 0)
                 {
-                    string ls1 = "";
-                    foreach (string ls2 in lstpathNotExist)
+                    string ls_Missing = "";
+                    foreach (string ls_MissingPath in lstpathNotExist)
                     {
-                        string s = ls2;
-                        if ("" == ls1)
+                        if ("" == ls_Missing)
                         {
                         }
                         else
                         {
-                            ls1 = ls1 + "\r\n";
+                            ls_Missing = ls_Missing + "\r\n";
                         }
-                        ls1 = ls1 + "【" + s + "】";
+                        ls_Missing = ls_Missing + "【" + ls_MissingPath + "】";
                     }
                     
-                    string ls_Msg = "文件\r\n" + ls1 + "\r\n不存在！";
+                    string ls_Msg = "文件\r\n" + ls_Missing + "\r\n不存在！";
                     UserInterface.Alert(ls_Msg);
                 }
             }
@@ -290,11 +289,11 @@ namespace CYRIVEX
             }
             else
             {
-                string ls_temp = "Time_DateTime > '{0}'";
+                string ls_WhereFormat = "Time_DateTime > '{0}'";
                 DateTime dt_Time = dt_Now.AddDays(i_DaysFromNow * -1);
             
                 string ls_Time = TimeRule.GetFormattedTimeStr(dt_Time, 2);
-                ls_where = string.Format(ls_temp, ls_Time); 
+                ls_where = string.Format(ls_WhereFormat, ls_Time); 
             }
             
             string ls_order = "Time_DateTime desc, Path asc, Name asc";

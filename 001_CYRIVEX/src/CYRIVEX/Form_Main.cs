@@ -25,17 +25,17 @@ namespace CYRIVEX
             public string lpData;
         }
 
-        public static bool isForm_Main = false;
+        public static bool isForm_MainClosing = false;
         public static bool isBtnExitClick = false;
         public static Object senderForm_Main = null;//裁剪
         /// <summary>
         /// 专门被裁剪的QJ的TabControl索引
         /// </summary>
-        public List<int> linshi_I = new List<int>();
+        public List<int> m_List_CutTabIndex = new List<int>();
         /// <summary>
         /// 记录被编辑过的QJ内容
         /// </summary>
-        public List<int> QJ_resive_num = new List<int>();
+        public List<int> m_List_EditedTabIndex = new List<int>();
         public string rmbpath = "";//输入的文件的路径
         /// <summary>
         /// Form_PersonInfo_FirstPage对象列表
@@ -177,32 +177,31 @@ namespace CYRIVEX
         /// </summary>
         private void Form_Main_Closing(object sender, FormClosingEventArgs e)
         {
-            isForm_Main = true;
+            isForm_MainClosing = true;
             if (isBtnExitClick)
             {
                 isBtnExitClick = true;
             }
-            QJ_resive_num.Clear();
+            m_List_EditedTabIndex.Clear();
             foreach (Form_PersonInfo_FirstPage page in m_List_Form_PersonInfo_FirstPage)
             {
                 if (page.IsEdited)
                 {
                     //找出编辑的情况下，当前编辑项Index值
                     int i = m_List_Form_PersonInfo_FirstPage.IndexOf(page);
-                    QJ_resive_num.Add(i);
+                    m_List_EditedTabIndex.Add(i);
                 }
             }
 
             int iRet1 = 0;//0：继续校核后面内容；1：保存当前工作表；2：不保存当前工作表；3：取消
             //循环次数＝被编辑过的任免表的个数
-            for (int i = 0; i <= QJ_resive_num.Count - 1; i++)
+            for (int i = 0; i <= m_List_EditedTabIndex.Count - 1; i++)
             {
                 if (iRet1 == 3 || iRet1 == -1)
                 {
                     break;
                 }
-                tabControl_PersonInfo.SelectedIndex = QJ_resive_num[i];
-                Form_PersonInfo_FirstPage currentForm_First = GetCurrentForm_FirstPage();
+                tabControl_PersonInfo.SelectedIndex = m_List_EditedTabIndex[i];
                 string strName = GetCurrentForm_FirstPage().GetPersonNameFromForm();
                 string strMsg = "是否保存【" + strName + "】的任免审批表？";
                 switch (UserInterface.Confirm(strMsg))
@@ -255,24 +254,23 @@ namespace CYRIVEX
 
             try
             {
-                char firstp = 'O';
-                string cheackattribute = "";
-                string cheackattribute1 = "";
+                string strControl = "";
+                string strAlt = "";
 
                 if (e.Control)
                 {
-                    cheackattribute = "1";
+                    strControl = "1";
                 }
                 if (e.Alt)
                 {
-                    cheackattribute1 = "1";
+                    strAlt = "1";
                 }
-                string strWhere = "char='" + e.KeyCode + "' and control='" + cheackattribute + "'   and alt='" + cheackattribute1 + "'";  //限制  
+                string strWhere = "char='" + e.KeyCode + "' and control='" + strControl + "'   and alt='" + strAlt + "'";  //限制  
                 DataRow[] dr = ds_shortcutkey.Tables[0].Select(strWhere);//提取数据
                 if (dr.Length > 0)//有结果
                 {
-                    string shCheackattribute = dr[0]["name"].ToString();
-                    switch (shCheackattribute)
+                    string strKeyName = dr[0]["name"].ToString();
+                    switch (strKeyName)
                     {
                         case "打开":
                             button_OpenFile.PerformClick();
@@ -846,7 +844,6 @@ namespace CYRIVEX
         private void AddPersonzh(Form_PersonInfo_FirstPage obj_Form_PersonInfo_FirstPage, string strName, string strPath, int i_Index)
         {
             m_List_Form_PersonInfo_FirstPage[i_Index] = obj_Form_PersonInfo_FirstPage;
-            int index = tabControl_PersonInfo.TabPages.Count - 1;
             m_List_Form_PersonInfo_FirstPage[i_Index].Parent = tabControl_PersonInfo.TabPages[i_Index];
         }
 
@@ -909,18 +906,17 @@ namespace CYRIVEX
                     int formIndex = 0;
                     foreach (Form_PersonInfo_FirstPage obj_Form_PersonInfo_FirstPage in m_List_Form_PersonInfo_FirstPage)
                     {
-                        Form_PersonInfo_FirstPage i_Form_PersonInfo_FirstPage = obj_Form_PersonInfo_FirstPage;
-                        i_Form_PersonInfo_FirstPage.panel_FirstPage.Visible = true;
-                        i_Form_PersonInfo_FirstPage.panel_Separator.Visible = false;
-                        i_Form_PersonInfo_FirstPage.panel_SecondPage.Visible = false;
+                        obj_Form_PersonInfo_FirstPage.panel_FirstPage.Visible = true;
+                        obj_Form_PersonInfo_FirstPage.panel_Separator.Visible = false;
+                        obj_Form_PersonInfo_FirstPage.panel_SecondPage.Visible = false;
 
-                        i_Form_PersonInfo_FirstPage.panel_FirstPage.Dock = DockStyle.Left;
-                        i_Form_PersonInfo_FirstPage.panel_Separator.Dock = DockStyle.Left;
-                        i_Form_PersonInfo_FirstPage.panel_SecondPage.Dock = DockStyle.Left;
-                        i_Form_PersonInfo_FirstPage.textBox_LastTabIndex_FP.Visible = true;
-                        i_Form_PersonInfo_FirstPage.Width = 560;
-                        i_Form_PersonInfo_FirstPage.Height = 865;
-                        i_Form_PersonInfo_FirstPage.Page2ResizeTo1();
+                        obj_Form_PersonInfo_FirstPage.panel_FirstPage.Dock = DockStyle.Left;
+                        obj_Form_PersonInfo_FirstPage.panel_Separator.Dock = DockStyle.Left;
+                        obj_Form_PersonInfo_FirstPage.panel_SecondPage.Dock = DockStyle.Left;
+                        obj_Form_PersonInfo_FirstPage.textBox_LastTabIndex_FP.Visible = true;
+                        obj_Form_PersonInfo_FirstPage.Width = 560;
+                        obj_Form_PersonInfo_FirstPage.Height = 865;
+                        obj_Form_PersonInfo_FirstPage.Page2ResizeTo1();
                    
 
                         setPage(1, formIndex);
@@ -981,23 +977,22 @@ namespace CYRIVEX
 
                     foreach (Form_PersonInfo_FirstPage obj_Form_PersonInfo_FirstPage in m_List_Form_PersonInfo_FirstPage)
                     {
-                        Form_PersonInfo_FirstPage i_Form_PersonInfo_FirstPage = obj_Form_PersonInfo_FirstPage;
-                        i_Form_PersonInfo_FirstPage.panel_FirstPage.Visible = true;
-                        i_Form_PersonInfo_FirstPage.panel_Separator.Visible = true;
-                        i_Form_PersonInfo_FirstPage.panel_SecondPage.Visible = true;
+                        obj_Form_PersonInfo_FirstPage.panel_FirstPage.Visible = true;
+                        obj_Form_PersonInfo_FirstPage.panel_Separator.Visible = true;
+                        obj_Form_PersonInfo_FirstPage.panel_SecondPage.Visible = true;
 
-                        i_Form_PersonInfo_FirstPage.panel_FirstPage.Dock = DockStyle.None;
-                        i_Form_PersonInfo_FirstPage.panel_Separator.Dock = DockStyle.None;
-                        i_Form_PersonInfo_FirstPage.panel_SecondPage.Dock = DockStyle.None;
-                        i_Form_PersonInfo_FirstPage.panel_FirstPage.Left = 0;
-                        i_Form_PersonInfo_FirstPage.panel_Separator.Left = 560;
-                        i_Form_PersonInfo_FirstPage.panel_SecondPage.Left = 572;
-                        i_Form_PersonInfo_FirstPage.textBox_LastTabIndex_FP.Visible = false;
-                        i_Form_PersonInfo_FirstPage.Width = 560 + 12 + 560;
-                        i_Form_PersonInfo_FirstPage.Height = 865;
-                        i_Form_PersonInfo_FirstPage.Page2ResizeTo2();
+                        obj_Form_PersonInfo_FirstPage.panel_FirstPage.Dock = DockStyle.None;
+                        obj_Form_PersonInfo_FirstPage.panel_Separator.Dock = DockStyle.None;
+                        obj_Form_PersonInfo_FirstPage.panel_SecondPage.Dock = DockStyle.None;
+                        obj_Form_PersonInfo_FirstPage.panel_FirstPage.Left = 0;
+                        obj_Form_PersonInfo_FirstPage.panel_Separator.Left = 560;
+                        obj_Form_PersonInfo_FirstPage.panel_SecondPage.Left = 572;
+                        obj_Form_PersonInfo_FirstPage.textBox_LastTabIndex_FP.Visible = false;
+                        obj_Form_PersonInfo_FirstPage.Width = 560 + 12 + 560;
+                        obj_Form_PersonInfo_FirstPage.Height = 865;
+                        obj_Form_PersonInfo_FirstPage.Page2ResizeTo2();
 
-                        i_Form_PersonInfo_FirstPage.PageNo = 1;
+                        obj_Form_PersonInfo_FirstPage.PageNo = 1;
                     }
 
                     this.Width = iWidth_;
@@ -1139,29 +1134,29 @@ namespace CYRIVEX
         /// <summary>
         /// 寄存器和释放线程的调用
         /// </summary>
-        private void InitCutFrom(int mum)
+        private void InitCutFrom(int i_Index)
         {
             if (My_Cut_Num == -1)
             {
                 return;
             }
 
-            int imum = 0;
-            foreach (int i_n in linshi_I)
+            int iExists = 0;
+            foreach (int i_n in m_List_CutTabIndex)
             {
-                if (i_n == mum)
+                if (i_n == i_Index)
                 {
-                    imum = 1;
+                    iExists = 1;
                 }
 
             }
-            if (imum == 0)
+            if (iExists == 0)
             {
-                linshi_I.Add(mum);
+                m_List_CutTabIndex.Add(i_Index);
             }
-            if (linshi_I.Count >= 40)
+            if (m_List_CutTabIndex.Count >= 40)
             {
-                foreach (int i2_n in linshi_I)
+                foreach (int i2_n in m_List_CutTabIndex)
                 {
                     Form_PersonInfo_FirstPage obj_Form_PersonInfo_FirstPage = m_List_Form_PersonInfo_FirstPage[i2_n];
                     string filePath_Main = obj_Form_PersonInfo_FirstPage.FilePath_Main;
@@ -1169,7 +1164,6 @@ namespace CYRIVEX
                     Person person = new Person();
                     obj_Form_PersonInfo_FirstPage.GetFormData(person, false);
 
-                    Control _Parent = obj_Form_PersonInfo_FirstPage.Parent;
                     Form_PersonInfo_FirstPage obj_Form_PersonInfo_FirstPage_New = new Form_PersonInfo_FirstPage();
                     //把之前窗体的相关参数赋值给新窗体
                     obj_Form_PersonInfo_FirstPage_New.FilePath_Photo = obj_Form_PersonInfo_FirstPage.FilePath_Photo;
@@ -1191,7 +1185,7 @@ namespace CYRIVEX
                     obj_Form_PersonInfo_FirstPage.Dispose();
                     person.ClearObject();
                 }
-                linshi_I.Clear();
+                m_List_CutTabIndex.Clear();
             }
         }
 
@@ -1447,7 +1441,6 @@ namespace CYRIVEX
                 #region 生成缓存文件
                 ReportRmb reportRmb = new ReportRmb(pl);
                 PrintUserConfig printUserConfig = new PrintUserConfig();
-                string typerk = printUserConfig.RMBType;
                 PrintRmb.type = printUserConfig.RMBClass;
                 printDocPath = reportRmb.CreatRmBofWord(PrintRmb.type);
                 ConfigInfo.log.Debug("预览文件创建成功");
@@ -1613,8 +1606,7 @@ namespace CYRIVEX
                 PrintUserConfig printUserConfig = new PrintUserConfig();
                 if (printUserConfig.PrintName == "")
                 {
-                    Exception ex_1 = new Exception("请在打印预览功能设置打印机！"); 
-                    throw ex_1;
+                    throw new Exception("请在打印预览功能设置打印机！");
                 }
                
                 List<string> plist = new List<string>();
@@ -1625,8 +1617,7 @@ namespace CYRIVEX
                 }            
                 catch (Exception aex)
                 {
-                    Exception ex_2 = new Exception("打印服务不可用，请启动打印服务！"); 
-                    throw ex_2;
+                    throw new Exception("打印服务不可用，请启动打印服务！");
                 }
                 if (count > 0)
                 {
@@ -1637,8 +1628,7 @@ namespace CYRIVEX
                 }
                 else
                 {
-                    Exception ex_3 = new Exception("请检查是否安装打印机！"); 
-                    throw ex_3;
+                    throw new Exception("请检查是否安装打印机！");
                 }
                 if (plist.Contains(printUserConfig.PrintName))
                 {
@@ -1646,8 +1636,7 @@ namespace CYRIVEX
                 }
                 else
                 {
-                    Exception ex_1 = new Exception("“"+printUserConfig.PrintName+"”打印设备不可用，请在打印预览功能设置打印机！"); 
-                    throw ex_1;
+                    throw new Exception("“"+printUserConfig.PrintName+"”打印设备不可用，请在打印预览功能设置打印机！");
                 }
 
               
@@ -1691,8 +1680,7 @@ namespace CYRIVEX
                 PrintUserConfig printUserConfig = new PrintUserConfig();
                 if (printUserConfig.PrintName == "")
                 {
-                    Exception ex_1 = new Exception("请在打印预览功能设置打印机！"); 
-                    throw ex_1;
+                    throw new Exception("请在打印预览功能设置打印机！");
                 }
                 List<string> plist = new List<string>();
                 int count = 0;
@@ -1702,8 +1690,7 @@ namespace CYRIVEX
                 }
                 catch (Exception aex)
                 {
-                    Exception ex_2 = new Exception("打印服务不可用，请启动打印服务！"); 
-                    throw ex_2;
+                    throw new Exception("打印服务不可用，请启动打印服务！");
                 }
                 if (count > 0)
                 {
@@ -1714,8 +1701,7 @@ namespace CYRIVEX
                 }
                 else
                 {
-                    Exception ex_3 = new Exception("请检查是否安装打印机！");
-                    throw ex_3;
+                    throw new Exception("请检查是否安装打印机！");
                 }
                 if (plist.Contains(printUserConfig.PrintName))
                 {
@@ -1723,8 +1709,7 @@ namespace CYRIVEX
                 }
                 else
                 {
-                    Exception ex_1 = new Exception("“" + printUserConfig.PrintName + "”打印设备不可用，请在打印预览功能设置打印机！"); 
-                    throw ex_1;
+                    throw new Exception("“" + printUserConfig.PrintName + "”打印设备不可用，请在打印预览功能设置打印机！");
                 }
 
                 if (printUserConfig.SingleOrDouble == "2")
@@ -1762,8 +1747,7 @@ namespace CYRIVEX
                 PrintUserConfig printUserConfig = new PrintUserConfig();
                 if (printUserConfig.PrintName == "")
                 {
-                   Exception ex_1 = new Exception("请在打印预览功能设置打印机！"); 
-                    throw ex_1;
+                    throw new Exception("请在打印预览功能设置打印机！");
                 }
                 List<string> plist = new List<string>();
                 int count = 0;
@@ -1773,8 +1757,7 @@ namespace CYRIVEX
                 }
                 catch (Exception aex)
                 {
-                    Exception ex_2 = new Exception("打印服务不可用，请启动打印服务！"); 
-                    throw ex_2;
+                    throw new Exception("打印服务不可用，请启动打印服务！");
                 }
                 if (count > 0)
                 {
@@ -1785,8 +1768,7 @@ namespace CYRIVEX
                 }
                 else
                 {
-                    Exception ex_3 = new Exception("请检查是否安装打印机！"); 
-                    throw ex_3;
+                    throw new Exception("请检查是否安装打印机！");
                 }
                 if (plist.Contains(printUserConfig.PrintName))
                 {
@@ -1794,9 +1776,7 @@ namespace CYRIVEX
                 }
                 else
                 {
-                   Exception ex_1 = new Exception("“"+printUserConfig.PrintName+"”打印设备不可用，请在打印预览功能设置打印机！"); 
-                   
-                    throw ex_1;
+                    throw new Exception("“"+printUserConfig.PrintName+"”打印设备不可用，请在打印预览功能设置打印机！");
                 }
                 if (printUserConfig.SingleOrDouble == "2")
                 {
@@ -2080,7 +2060,7 @@ namespace CYRIVEX
                                 {
                                     UserInterface.Alert(strError3);
                                     rtb.Focus();
-                                    Form_Main.isForm_Main = false;
+                                    Form_Main.isForm_MainClosing = false;
                                     if (Form_Main.isBtnExitClick == false)
                                     {
                                         Form_Main.isBtnExitClick = false;
@@ -2089,7 +2069,7 @@ namespace CYRIVEX
                                     return -1;
                                 }
                                 #endregion
-                                Form_Main.isForm_Main = false;
+                                Form_Main.isForm_MainClosing = false;
                                 if (Form_Main.isBtnExitClick == false)
                                 {
                                     Form_Main.isBtnExitClick = false;
@@ -2107,8 +2087,7 @@ namespace CYRIVEX
                                         rtb.Text = rtb.Text.Substring(0, 1) + "  " + rtb.Text.Substring(1, 1);
                                     }
                                     string strName2 = rtb.Text.Replace(" ", "");
-                                    Form_Main form_Main = RMB.newForm_Main;
-                                    form_Main.SetCurrentPersonName(strName2);
+                                    RMB.newForm_Main.SetCurrentPersonName(strName2);
                                     if ("" == GetCurrentForm_FirstPage().rtb_jisuannianlingshijian.Text && rtb.Text != "")
                                     {
                                         DateTime dt = DateTime.Now;
@@ -2141,7 +2120,7 @@ namespace CYRIVEX
                                 {
                                     UserInterface.Alert(strError3);
                                     rtb.Focus();
-                                    Form_Main.isForm_Main = false;
+                                    Form_Main.isForm_MainClosing = false;
                                     if (Form_Main.isBtnExitClick == false)
                                     {
                                         Form_Main.isBtnExitClick = false;
@@ -2149,17 +2128,17 @@ namespace CYRIVEX
                                     return -1;
                                 }
                                 #endregion
-                                Form_Main.isForm_Main = false;
+                                Form_Main.isForm_MainClosing = false;
                                 if (Form_Main.isBtnExitClick == false)
                                 {
                                     Form_Main.isBtnExitClick = false;
                                 }
                                 Form_PersonInfo_FirstPage.Format_JianLi(rtb);
-                                int riBHieght2 = FormManager.GetRichText_TextHeight(rtb);
+                                int iTextHeight = FormManager.GetRichText_TextHeight(rtb);
 
                                 #region 简历逻辑校核
-                                float len2 = rtb.Font.Size;
-                                if (len2 <= 5.5 && riBHieght2 > rtb.Size.Height)
+                                float fontSize = rtb.Font.Size;
+                                if (fontSize <= 5.5 && iTextHeight > rtb.Size.Height)
                                 {
                                     MessageBox.Show("字体过小，请合并简历。");
                                 }
@@ -2189,7 +2168,7 @@ namespace CYRIVEX
                     case DialogResult.Cancel:
                         System.Windows.Forms.RichTextBox rtb2 = (System.Windows.Forms.RichTextBox)Form_Main.senderForm_Main;
                        
-                        Form_Main.isForm_Main = false;
+                        Form_Main.isForm_MainClosing = false;
                         if (Form_Main.isBtnExitClick == false)
                         {
                             Form_Main.isBtnExitClick = false;
@@ -2208,20 +2187,20 @@ namespace CYRIVEX
             ///删除前要先删除缓冲数组中的所有储存信息
             #region  清除缓冲数组的数据
             //不论是否修改过，都在确定关闭之后调整（取消或保存失败时不变）
-            for (int i = 0; i <= linshi_I.Count - 1; i++)
+            for (int i = 0; i <= m_List_CutTabIndex.Count - 1; i++)
             {
-                if (linshi_I[i] > iRet)
+                if (m_List_CutTabIndex[i] > iRet)
                 {
-                    linshi_I[i] -= 1;
+                    m_List_CutTabIndex[i] -= 1;
                 }
-                else if (linshi_I[i] == iRet)
+                else if (m_List_CutTabIndex[i] == iRet)
                 {
                     index = i;
                 }
             }
             if (index != -1)
             {
-                linshi_I.RemoveAt(index);
+                m_List_CutTabIndex.RemoveAt(index);
             }
             #endregion
 

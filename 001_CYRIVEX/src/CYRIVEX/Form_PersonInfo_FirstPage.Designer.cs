@@ -51,9 +51,9 @@ namespace CYRIVEX
         private System.Windows.Forms.PictureBox pic_shuxizhuanchang;
         private System.Windows.Forms.PictureBox pic_jiankangzhuangkuang;
         private System.Windows.Forms.PictureBox pic_chushengdi;
-        private System.Windows.Forms.PictureBox pic_zhuayejishuzhiwu;
-        private System.Windows.Forms.PictureBox pci_rudangshijian;
-        private System.Windows.Forms.PictureBox pict_canjiagongzuoshijian;
+        private System.Windows.Forms.PictureBox pic_zhuanyejishuzhiwu;
+        private System.Windows.Forms.PictureBox pic_rudangshijian;
+        private System.Windows.Forms.PictureBox pic_canjiagongzuoshijian;
         private System.Windows.Forms.PictureBox pic_jiguan;
         private System.Windows.Forms.PictureBox pic_minzu;
         private System.Windows.Forms.PictureBox pic_xingbie;
@@ -66,7 +66,7 @@ namespace CYRIVEX
         private System.Windows.Forms.PictureBox pic_JianLi;
         private System.Windows.Forms.PictureBox pic_quanrizhibiyeyuanxiao;
         private System.Windows.Forms.PictureBox pic_zaizhixueli;
-        private System.Windows.Forms.PictureBox pic_zairizhibiyeyuanxiao;
+        private System.Windows.Forms.PictureBox pic_zaizhibiyeyuanxiao;
         private System.Windows.Forms.PictureBox pic_quanrizhi_1;
         private System.Windows.Forms.PictureBox pic_quanrizhi_2;
         private System.Windows.Forms.PictureBox pic_zaizhi_2;
@@ -295,9 +295,9 @@ namespace CYRIVEX
             this.pic_shuxizhuanchang = new System.Windows.Forms.PictureBox();
             this.pic_jiankangzhuangkuang = new System.Windows.Forms.PictureBox();
             this.pic_chushengdi = new System.Windows.Forms.PictureBox();
-            this.pic_zhuayejishuzhiwu = new System.Windows.Forms.PictureBox();
-            this.pci_rudangshijian = new System.Windows.Forms.PictureBox();
-            this.pict_canjiagongzuoshijian = new System.Windows.Forms.PictureBox();
+            this.pic_zhuanyejishuzhiwu = new System.Windows.Forms.PictureBox();
+            this.pic_rudangshijian = new System.Windows.Forms.PictureBox();
+            this.pic_canjiagongzuoshijian = new System.Windows.Forms.PictureBox();
             this.pic_jiguan = new System.Windows.Forms.PictureBox();
             this.pic_minzu = new System.Windows.Forms.PictureBox();
             this.pic_xingbie = new System.Windows.Forms.PictureBox();
@@ -310,7 +310,7 @@ namespace CYRIVEX
             this.pic_JianLi = new System.Windows.Forms.PictureBox();
             this.pic_quanrizhibiyeyuanxiao = new System.Windows.Forms.PictureBox();
             this.pic_zaizhixueli = new System.Windows.Forms.PictureBox();
-            this.pic_zairizhibiyeyuanxiao = new System.Windows.Forms.PictureBox();
+            this.pic_zaizhibiyeyuanxiao = new System.Windows.Forms.PictureBox();
             this.pic_quanrizhi_1 = new System.Windows.Forms.PictureBox();
             this.pic_quanrizhi_2 = new System.Windows.Forms.PictureBox();
             this.pic_zaizhi_2 = new System.Windows.Forms.PictureBox();
@@ -469,9 +469,9 @@ namespace CYRIVEX
             ((System.ComponentModel.ISupportInitialize)(this.pic_shuxizhuanchang)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pic_jiankangzhuangkuang)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pic_chushengdi)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pic_zhuayejishuzhiwu)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pci_rudangshijian)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pict_canjiagongzuoshijian)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pic_zhuanyejishuzhiwu)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pic_rudangshijian)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pic_canjiagongzuoshijian)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pic_jiguan)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pic_minzu)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pic_xingbie)).BeginInit();
@@ -484,7 +484,7 @@ namespace CYRIVEX
             ((System.ComponentModel.ISupportInitialize)(this.pic_JianLi)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pic_quanrizhibiyeyuanxiao)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pic_zaizhixueli)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pic_zairizhibiyeyuanxiao)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pic_zaizhibiyeyuanxiao)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pic_quanrizhi_1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pic_quanrizhi_2)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pic_zaizhi_2)).BeginInit();
@@ -603,17 +603,17 @@ namespace CYRIVEX
             this.panel_FirstPage.Controls.Add(this.pic_minzu);
             this.panel_FirstPage.Controls.Add(this.pic_jiguan);
             this.panel_FirstPage.Controls.Add(this.pic_chushengdi);
-            this.panel_FirstPage.Controls.Add(this.pci_rudangshijian);
-            this.panel_FirstPage.Controls.Add(this.pict_canjiagongzuoshijian);
+            this.panel_FirstPage.Controls.Add(this.pic_rudangshijian);
+            this.panel_FirstPage.Controls.Add(this.pic_canjiagongzuoshijian);
             this.panel_FirstPage.Controls.Add(this.pic_jiankangzhuangkuang);
-            this.panel_FirstPage.Controls.Add(this.pic_zhuayejishuzhiwu);
+            this.panel_FirstPage.Controls.Add(this.pic_zhuanyejishuzhiwu);
             this.panel_FirstPage.Controls.Add(this.pic_shuxizhuanchang);
             this.panel_FirstPage.Controls.Add(this.pic_quanrizhixueli);
             this.panel_FirstPage.Controls.Add(this.pic_quanrizhibiyeyuanxiao);
             this.panel_FirstPage.Controls.Add(this.pic_quanrizhi_1);
             this.panel_FirstPage.Controls.Add(this.pic_quanrizhi_2);
             this.panel_FirstPage.Controls.Add(this.pic_zaizhixueli);
-            this.panel_FirstPage.Controls.Add(this.pic_zairizhibiyeyuanxiao);
+            this.panel_FirstPage.Controls.Add(this.pic_zaizhibiyeyuanxiao);
             this.panel_FirstPage.Controls.Add(this.pic_zaizhi_1);
             this.panel_FirstPage.Controls.Add(this.pic_zaizhi_2);
             this.panel_FirstPage.Controls.Add(this.pic_XianRenZhiWu);
@@ -1382,27 +1382,27 @@ namespace CYRIVEX
             this.pic_chushengdi.TabIndex = 206;
             this.pic_chushengdi.TabStop = false;
             // 
-            // pci_rudangshijian
+            // pic_rudangshijian
             // 
-            this.pci_rudangshijian.BackColor = System.Drawing.Color.White;
-            this.pci_rudangshijian.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pci_rudangshijian.Location = new System.Drawing.Point(104, 86);
-            this.pci_rudangshijian.Margin = new System.Windows.Forms.Padding(0);
-            this.pci_rudangshijian.Name = "pci_rudangshijian";
-            this.pci_rudangshijian.Size = new System.Drawing.Size(69, 41);
-            this.pci_rudangshijian.TabIndex = 207;
-            this.pci_rudangshijian.TabStop = false;
+            this.pic_rudangshijian.BackColor = System.Drawing.Color.White;
+            this.pic_rudangshijian.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pic_rudangshijian.Location = new System.Drawing.Point(104, 86);
+            this.pic_rudangshijian.Margin = new System.Windows.Forms.Padding(0);
+            this.pic_rudangshijian.Name = "pic_rudangshijian";
+            this.pic_rudangshijian.Size = new System.Drawing.Size(69, 41);
+            this.pic_rudangshijian.TabIndex = 207;
+            this.pic_rudangshijian.TabStop = false;
             // 
-            // pict_canjiagongzuoshijian
+            // pic_canjiagongzuoshijian
             // 
-            this.pict_canjiagongzuoshijian.BackColor = System.Drawing.Color.White;
-            this.pict_canjiagongzuoshijian.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pict_canjiagongzuoshijian.Location = new System.Drawing.Point(240, 86);
-            this.pict_canjiagongzuoshijian.Margin = new System.Windows.Forms.Padding(0);
-            this.pict_canjiagongzuoshijian.Name = "pict_canjiagongzuoshijian";
-            this.pict_canjiagongzuoshijian.Size = new System.Drawing.Size(67, 41);
-            this.pict_canjiagongzuoshijian.TabIndex = 208;
-            this.pict_canjiagongzuoshijian.TabStop = false;
+            this.pic_canjiagongzuoshijian.BackColor = System.Drawing.Color.White;
+            this.pic_canjiagongzuoshijian.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pic_canjiagongzuoshijian.Location = new System.Drawing.Point(240, 86);
+            this.pic_canjiagongzuoshijian.Margin = new System.Windows.Forms.Padding(0);
+            this.pic_canjiagongzuoshijian.Name = "pic_canjiagongzuoshijian";
+            this.pic_canjiagongzuoshijian.Size = new System.Drawing.Size(67, 41);
+            this.pic_canjiagongzuoshijian.TabIndex = 208;
+            this.pic_canjiagongzuoshijian.TabStop = false;
             // 
             // pic_jiankangzhuangkuang
             // 
@@ -1415,16 +1415,16 @@ namespace CYRIVEX
             this.pic_jiankangzhuangkuang.TabIndex = 209;
             this.pic_jiankangzhuangkuang.TabStop = false;
             // 
-            // pic_zhuayejishuzhiwu
+            // pic_zhuanyejishuzhiwu
             // 
-            this.pic_zhuayejishuzhiwu.BackColor = System.Drawing.Color.White;
-            this.pic_zhuayejishuzhiwu.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pic_zhuayejishuzhiwu.Location = new System.Drawing.Point(104, 126);
-            this.pic_zhuayejishuzhiwu.Margin = new System.Windows.Forms.Padding(0);
-            this.pic_zhuayejishuzhiwu.Name = "pic_zhuayejishuzhiwu";
-            this.pic_zhuayejishuzhiwu.Size = new System.Drawing.Size(69, 41);
-            this.pic_zhuayejishuzhiwu.TabIndex = 210;
-            this.pic_zhuayejishuzhiwu.TabStop = false;
+            this.pic_zhuanyejishuzhiwu.BackColor = System.Drawing.Color.White;
+            this.pic_zhuanyejishuzhiwu.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pic_zhuanyejishuzhiwu.Location = new System.Drawing.Point(104, 126);
+            this.pic_zhuanyejishuzhiwu.Margin = new System.Windows.Forms.Padding(0);
+            this.pic_zhuanyejishuzhiwu.Name = "pic_zhuanyejishuzhiwu";
+            this.pic_zhuanyejishuzhiwu.Size = new System.Drawing.Size(69, 41);
+            this.pic_zhuanyejishuzhiwu.TabIndex = 210;
+            this.pic_zhuanyejishuzhiwu.TabStop = false;
             // 
             // pic_shuxizhuanchang
             // 
@@ -1492,16 +1492,16 @@ namespace CYRIVEX
             this.pic_zaizhixueli.TabIndex = 216;
             this.pic_zaizhixueli.TabStop = false;
             // 
-            // pic_zairizhibiyeyuanxiao
+            // pic_zaizhibiyeyuanxiao
             // 
-            this.pic_zairizhibiyeyuanxiao.BackColor = System.Drawing.Color.White;
-            this.pic_zairizhibiyeyuanxiao.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pic_zairizhibiyeyuanxiao.Location = new System.Drawing.Point(312, 212);
-            this.pic_zairizhibiyeyuanxiao.Margin = new System.Windows.Forms.Padding(0);
-            this.pic_zairizhibiyeyuanxiao.Name = "pic_zairizhibiyeyuanxiao";
-            this.pic_zairizhibiyeyuanxiao.Size = new System.Drawing.Size(238, 24);
-            this.pic_zairizhibiyeyuanxiao.TabIndex = 217;
-            this.pic_zairizhibiyeyuanxiao.TabStop = false;
+            this.pic_zaizhibiyeyuanxiao.BackColor = System.Drawing.Color.White;
+            this.pic_zaizhibiyeyuanxiao.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pic_zaizhibiyeyuanxiao.Location = new System.Drawing.Point(312, 212);
+            this.pic_zaizhibiyeyuanxiao.Margin = new System.Windows.Forms.Padding(0);
+            this.pic_zaizhibiyeyuanxiao.Name = "pic_zaizhibiyeyuanxiao";
+            this.pic_zaizhibiyeyuanxiao.Size = new System.Drawing.Size(238, 24);
+            this.pic_zaizhibiyeyuanxiao.TabIndex = 217;
+            this.pic_zaizhibiyeyuanxiao.TabStop = false;
             // 
             // pic_zaizhi_1
             // 
@@ -3614,9 +3614,9 @@ namespace CYRIVEX
             ((System.ComponentModel.ISupportInitialize)(this.pic_shuxizhuanchang)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pic_jiankangzhuangkuang)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pic_chushengdi)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pic_zhuayejishuzhiwu)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pci_rudangshijian)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pict_canjiagongzuoshijian)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pic_zhuanyejishuzhiwu)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pic_rudangshijian)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pic_canjiagongzuoshijian)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pic_jiguan)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pic_minzu)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pic_xingbie)).EndInit();
@@ -3629,7 +3629,7 @@ namespace CYRIVEX
             ((System.ComponentModel.ISupportInitialize)(this.pic_JianLi)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pic_quanrizhibiyeyuanxiao)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pic_zaizhixueli)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pic_zairizhibiyeyuanxiao)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pic_zaizhibiyeyuanxiao)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pic_quanrizhi_1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pic_quanrizhi_2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pic_zaizhi_2)).EndInit();

@@ -456,8 +456,7 @@ namespace CYRIVEX
                     }
                     else
                     {
-                        DateTime nowTime = DateTime.Now;
-                        rtb_jisuannianlingshijian.Text = TimeRule.GetFormattedTimeStr(nowTime, 3);
+                        rtb_jisuannianlingshijian.Text = TimeRule.GetFormattedTimeStr(DateTime.Now, 3);
                     }
                 }
 
@@ -633,9 +632,9 @@ namespace CYRIVEX
                 }
             }
 
-            Formate_ZhiWuResize(richTextBox_XianRenZhiWu);
-            Formate_ZhiWuResize(richTextBox_NiRenZhiWu);
-            Formate_ZhiWuResize(richTextBox_NiMianZhiWu);
+            Format_ZhiWuResize(richTextBox_XianRenZhiWu);
+            Format_ZhiWuResize(richTextBox_NiRenZhiWu);
+            Format_ZhiWuResize(richTextBox_NiMianZhiWu);
 
             Format_ZhiWu_SetPosition();
 
@@ -652,7 +651,7 @@ namespace CYRIVEX
             obj.Select(selectionStart, 0);
         }
 
-        private void Formate_ZhiWuResize(RichTextBox obj)
+        private void Format_ZhiWuResize(RichTextBox obj)
         {
             //初装值，一行时的值
             int iValue1 = 33;
@@ -864,15 +863,13 @@ namespace CYRIVEX
 
         public string GetPersonNameFromForm()
         {
-            string strName = "";
-            strName = richTextBox_XingMing.Text.Replace(" ", "");
-            return strName;
+            return richTextBox_XingMing.Text.Replace(" ", "");
         }
 
         /// <summary>
         /// 检查人员的填报信息。
         /// </summary>
-        /// <param name="errorMesssage">
+        /// <param name="errorMessage">
         /// 传入参数
         /// 返回参数 错误信息串
         /// </param>
@@ -880,9 +877,9 @@ namespace CYRIVEX
         /// 返回0表示没有异常，非0表示有逻辑错误，
         /// errorMessage在有错误的时候会记录下内容
         /// </returns>
-        public int Checkout_Logic_FirstPage(ref string errorMesssage) 
+        public int Checkout_Logic_FirstPage(ref string errorMessage) 
         {
-            errorMesssage = "";
+            errorMessage = "";
 
             int res = 0;
             bool hasRightValue_Birthday = true;
@@ -935,18 +932,17 @@ namespace CYRIVEX
                 try
                 {
                     //判断实际年龄
-                    int Age = 0;
-                    Age = Calculator.GetAge(richTextBox_ChuShengNianYue.Text, rtb_jisuannianlingshijian.Text);
+                    int Age = Calculator.GetAge(richTextBox_ChuShengNianYue.Text, rtb_jisuannianlingshijian.Text);
 
                     if (Age > 100 || Age < 18)
                     {
-                        if (errorMesssage == "")
+                        if (errorMessage == "")
                         {
-                            errorMesssage = "实际年龄应该年满18周岁，且小于100周岁！";
+                            errorMessage = "实际年龄应该年满18周岁，且小于100周岁！";
                         }
                         else
                         {
-                            errorMesssage = errorMesssage + "\r\n实际年龄应该年满18周岁，且小于100周岁！";
+                            errorMessage = errorMessage + "\r\n实际年龄应该年满18周岁，且小于100周岁！";
                         }
                         res = -1;
                     }
@@ -962,16 +958,16 @@ namespace CYRIVEX
                 try
                 {
 
-                    DateTime canJiaGongZuoShiJian = Calculator.GetDate(richTextBox_RuDangShiJian.Text);
-                    if (DateTime.Compare(canJiaGongZuoShiJian, jisuanTime) > 0)
+                    DateTime ruDangShiJian = Calculator.GetDate(richTextBox_RuDangShiJian.Text);
+                    if (DateTime.Compare(ruDangShiJian, jisuanTime) > 0)
                     {
-                        if (errorMesssage == "")
+                        if (errorMessage == "")
                         {
-                            errorMesssage = "参加组织日期应早于当前日期(计算年龄时间)！";
+                            errorMessage = "参加组织日期应早于当前日期(计算年龄时间)！";
                         }
                         else
                         {
-                            errorMesssage = errorMesssage + "\r\n参加组织日期应早于当前日期(计算年龄时间)！";
+                            errorMessage = errorMessage + "\r\n参加组织日期应早于当前日期(计算年龄时间)！";
                         }
                         res = -1;
                     }
@@ -988,13 +984,13 @@ namespace CYRIVEX
 
                     if (age < 18)
                     {
-                        if (errorMesssage == "")
+                        if (errorMessage == "")
                         {
-                            errorMesssage = "人员入党时年龄应年满18周岁！";
+                            errorMessage = "人员入党时年龄应年满18周岁！";
                         }
                         else
                         {
-                            errorMesssage = errorMesssage + "\r\n人员入党时年龄应年满18周岁！";
+                            errorMessage = errorMessage + "\r\n人员入党时年龄应年满18周岁！";
                         }
                         res = -1;
                     }
@@ -1011,13 +1007,13 @@ namespace CYRIVEX
                     DateTime canJiaGongZuoShiJian = Calculator.GetDate(richTextBox_CanJiaGongZuoShiJian.Text.Trim());
                     if (DateTime.Compare(canJiaGongZuoShiJian, jisuanTime) > 0)
                     {
-                        if (errorMesssage == "")
+                        if (errorMessage == "")
                         {
-                            errorMesssage = "参加工作日期应早于当前日期(计算年龄时间)！";
+                            errorMessage = "参加工作日期应早于当前日期(计算年龄时间)！";
                         }
                         else
                         {
-                            errorMesssage = errorMesssage + "\r\n参加工作日期应早于当前日期(计算年龄时间)！";
+                            errorMessage = errorMessage + "\r\n参加工作日期应早于当前日期(计算年龄时间)！";
                         }
                         res = -1;
                     }
@@ -1116,7 +1112,7 @@ namespace CYRIVEX
             int res = 0;
 
             //填报人出生年月
-            string rtb_ChuShengNianYue = richTextBox_ChuShengNianYue.Text;
+            string strChuShengNianYue = richTextBox_ChuShengNianYue.Text;
 
             //子女的称谓是“儿子”、“女儿”；
             //自己的出生日期要小于子女的出生日期，其余不报错。
@@ -1135,11 +1131,11 @@ namespace CYRIVEX
                 ChengWei.Text == "五女" ||
                 ChengWei.Text == "其他女儿") &&
                 ChuShengRiQi.Text != "" &&
-                rtb_ChuShengNianYue != "")
+                strChuShengNianYue != "")
             {
                 try
                 {
-                    DateTime Person_ChuShengNianYue = Calculator.GetDate(rtb_ChuShengNianYue);
+                    DateTime Person_ChuShengNianYue = Calculator.GetDate(strChuShengNianYue);
                     DateTime Child_ChuShengNianYue = Calculator.GetDate(ChuShengRiQi.Text);
 
                     //子女的出生日期一定要大于本人的出生日期
@@ -1345,25 +1341,25 @@ namespace CYRIVEX
         public bool CheckIDCard_ChuShengNianYue(string idNumber) 
         {
             //身份证中出生日期
-            string temp = idNumber.Substring(6, 8);
+            string strBirth_IDCard = idNumber.Substring(6, 8);
             if (idNumber.Length == 15)
             {
-                temp = "19" + idNumber.Substring(6, 6);
+                strBirth_IDCard = "19" + idNumber.Substring(6, 6);
             }
 
             //录入出生日期
-            string today = richTextBox_ChuShengNianYue.Text;
+            string strChuShengNianYue = richTextBox_ChuShengNianYue.Text;
 
             //比较，注意理想的状态下，长度是一致的
-            if ((today.Length == 4) && (temp.Substring(0, 4) != today))
+            if ((strChuShengNianYue.Length == 4) && (strBirth_IDCard.Substring(0, 4) != strChuShengNianYue))
             {
                 return false;
             }
-            else if ((today.Length == 6) && (temp.Substring(0, 6) != today))
+            else if ((strChuShengNianYue.Length == 6) && (strBirth_IDCard.Substring(0, 6) != strChuShengNianYue))
             {
                 return false;
             }
-            else if ((today.Length == 8) && (temp != today))
+            else if ((strChuShengNianYue.Length == 8) && (strBirth_IDCard != strChuShengNianYue))
             {
                 return false;
             }
@@ -1397,7 +1393,7 @@ namespace CYRIVEX
             {//生日验证
                 return false;
             }
-            string[] arrVarifyCode = ("1,0,x,9,8,7,6,5,4,3,2").Split(',');
+            string[] arrVerifyCode = ("1,0,x,9,8,7,6,5,4,3,2").Split(',');
             string[] Wi = ("7,9,10,5,8,4,2,1,6,3,7,9,10,5,8,4,2").Split(',');
             char[] Ai = idNumber.Remove(17).ToCharArray();
             int sum = 0;
@@ -1408,7 +1404,7 @@ namespace CYRIVEX
             int y = -1;
             Math.DivRem(sum, 11, out y);
             System.Console.WriteLine("Y的理论值: " + y);
-            if (arrVarifyCode[y] != idNumber.Substring(17, 1).ToLower())
+            if (arrVerifyCode[y] != idNumber.Substring(17, 1).ToLower())
             {//校验码验证
                 return false;
             }
@@ -1455,8 +1451,7 @@ namespace CYRIVEX
 
             if (findControls.Length > 0)
             {
-                Control tempControl = (Control)findControls[0];
-                return (RichTextBox)tempControl;
+                return (RichTextBox)findControls[0];
             }
             else
             {
@@ -1830,7 +1825,7 @@ namespace CYRIVEX
             }
             else if ("XRZW" == strTag || "NRZW" == strTag || "NMZW" == strTag)
             {
-                Formate_ZhiWuResize(rtb);
+                Format_ZhiWuResize(rtb);
                 if (Format_ZhiWu_SetPosition())
                 {
                     Format_JianLi(richTextBox_JianLi);
@@ -2641,7 +2636,7 @@ namespace CYRIVEX
         /// </summary>
         private bool IsSkipChecking()
         {
-            if (Form_Main.isBtnExitClick || Form_Main.isForm_Main) return true;
+            if (Form_Main.isBtnExitClick || Form_Main.isForm_MainClosing) return true;
             if (_IsDisposeByCode || _IsFormBeforeDisposed) return true;
             if (this.IsDisposed || this.Disposing) return true;
             if (!this.Enabled || this.Parent == null) return true;

@@ -41,7 +41,7 @@ namespace CYRIVEX
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "信息项说明";
-            this.Load += new System.EventHandler(this.Form_Edit_Load);
+            this.Load += new System.EventHandler(this.Form_RuleDesc_Load);
             this.ResumeLayout(false);
 
         }

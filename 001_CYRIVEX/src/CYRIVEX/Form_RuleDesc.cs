@@ -12,7 +12,7 @@ namespace CYRIVEX
            
         }
 
-        private void Form_Edit_Load(object sender, EventArgs e)
+        private void Form_RuleDesc_Load(object sender, EventArgs e)
         {
             richTextBox_Main.DetectUrls = false;
         }

@@ -58,7 +58,7 @@ namespace CYRIVEX
         {
             try
             {
-                PrinterSettings originalozzSettings = new PrinterSettings();
+                PrinterSettings originalSettings = new PrinterSettings();
                 PrinterSettings printerSettings = GetPrinterSettings();
 
                 #region word 操作
@@ -105,7 +105,7 @@ namespace CYRIVEX
                 #endregion
 
                 //恢复默认
-                printerSettings = originalozzSettings;
+                printerSettings = originalSettings;
             }
             catch (Exception ex)
             {

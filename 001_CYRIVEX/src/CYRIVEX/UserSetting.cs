@@ -50,12 +50,12 @@ namespace CYRIVEX
                     if (xmlDoc.SelectSingleNode("//Directory") != null)
                     {
                         strVal = xmlDoc.SelectSingleNode("//Directory").InnerText;
-                        _Directory = strVal.ToString();
+                        _Directory = strVal;
                     }
                     if (xmlDoc.SelectSingleNode("//Directory_Photo") != null)
                     {
                         strVal = xmlDoc.SelectSingleNode("//Directory_Photo").InnerText;
-                        _Directory_Photo = strVal.ToString();
+                        _Directory_Photo = strVal;
                     }
 
                 }

@@ -42,8 +42,7 @@ namespace CYRIVEX
                     {
                         N = -1;
                         obj_Control.Text = obj_Control.Text.Substring(0, len);
-                        string strTemp1 = "长度不能多于{0}个汉字";
-                        msg = string.Format(strTemp1, len);
+                        msg = string.Format("长度不能多于{0}个汉字", len);
                     }
                     else
                     {
@@ -141,11 +140,11 @@ namespace CYRIVEX
                     return N;
                 }
 
-                int int_Temp = int.Parse(str_ItemValue.Substring(0, 4));
+                int int_Year = int.Parse(str_ItemValue.Substring(0, 4));
 
                 if (str_ItemName == "CSNY" | str_ItemName == "FCSRQ")
                 {
-                    if ((int_Temp < 1890 | int_Temp > int.Parse(System.DateTime.Now.Year.ToString())))
+                    if ((int_Year < 1890 | int_Year > System.DateTime.Now.Year))
                     {
                         str_ErrorMessage += "出生年份应晚于等于1890年，早于等于当前年份.";
                         N = -1;
@@ -154,7 +153,7 @@ namespace CYRIVEX
                 }
                 else if (str_ItemName == "CJGZSJ")
                 {
-                    if ((int_Temp < 1900 | int_Temp > int.Parse(System.DateTime.Now.Year.ToString())))
+                    if ((int_Year < 1900 | int_Year > System.DateTime.Now.Year))
                     {
                         str_ErrorMessage += "日期应晚于等于1900年，早于等于当前年份.";
                         N = -1;
@@ -163,7 +162,7 @@ namespace CYRIVEX
                 }
                 else if (str_ItemName == "JSNLSJ" || str_ItemName == "TBSJ")
                 {
-                    if ((int_Temp < 1900))
+                    if ((int_Year < 1900))
                     {
                         str_ErrorMessage += "日期应晚于等于1900年.";
                         N = -1;
@@ -213,8 +212,8 @@ namespace CYRIVEX
                                 N = -3;
                                 return N;
                             }
-                            int int_Temp = int.Parse(str_partyStartTime.Substring(0, 4));
-                            if ((int_Temp < 1921 | int_Temp > int.Parse(System.DateTime.Now.Year.ToString())))
+                            int int_Year = int.Parse(str_partyStartTime.Substring(0, 4));
+                            if ((int_Year < 1921 | int_Year > System.DateTime.Now.Year))
                             {
                                 str_ErrorMessage += "入党时间应晚于等于1921年，早于等于当前年份.";
                                 N = -2;
