@@ -65,7 +65,7 @@ namespace CYRIVEX
         public static void SetPrintDirectoryAttributesAsync()
         {
             AsyncSetPrintDirectoryAttributesDelegate setAttributeMethod = new AsyncSetPrintDirectoryAttributesDelegate(SetPrintDirectoryAttributes);
-            IAsyncResult setAttribute = setAttributeMethod.BeginInvoke(null, null);
+            setAttributeMethod.BeginInvoke(null, null);
         }
 
         /// <summary>
@@ -117,7 +117,7 @@ namespace CYRIVEX
         public static void LoadDocTemplateIntoCacheAsync()
         {
             AsyncLoadDocTemplateAndLicenseIntoCacheDelegate intoCacheMethod = new AsyncLoadDocTemplateAndLicenseIntoCacheDelegate(LoadDocTemplateIntoCache);
-            IAsyncResult intoCache = intoCacheMethod.BeginInvoke(null, null);
+            intoCacheMethod.BeginInvoke(null, null);
         }
         #region
         public delegate void AsyncLoadDocTemplateAndLicenseIntoCacheDelegate();

@@ -368,7 +368,7 @@ namespace CYRIVEX
         }
         private static Dictionary<string, string> GetFontLocationConfig()
         {
-            Dictionary<string, string> list_InfoItem = new Dictionary<string, string>();
+            Dictionary<string, string> fontLocationConfig = new Dictionary<string, string>();
 
             XmlDocument doc = new XmlDocument();
 
@@ -384,11 +384,11 @@ namespace CYRIVEX
                 string font = n.Attributes["Font"].Value;
                 string lineSpace = n.Attributes["LineSpace"].Value;
                 string value = n.Attributes["Value"].Value;
-                list_InfoItem.Add(font + "," + lineSpace, value);
+                fontLocationConfig.Add(font + "," + lineSpace, value);
             }
 
 
-            return list_InfoItem;
+            return fontLocationConfig;
         }
     }
 }

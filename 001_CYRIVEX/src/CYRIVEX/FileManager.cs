@@ -85,7 +85,7 @@ namespace CYRIVEX
             StreamReader objReader = new StreamReader(strFilePath, System.Text.Encoding.GetEncoding(936));
             strContent = "";
 
-            string tempLine = "";
+            string str_FirstRow = "";
             int i = 0;
             string line;
             using (objReader)//读取出错时也关闭文件
@@ -94,13 +94,13 @@ namespace CYRIVEX
                 //加入行数计算器
                 i++;
                 //取本行数据
-                if (i == 1) tempLine = line;
+                if (i == 1) str_FirstRow = line;
                 //判断换行
                 strContent = strContent == "" ? line : strContent + "\r\n" + line;
             }
             objReader.Close();
             //分解姓名,取出姓名字段
-            string[] strLine = tempLine.Split(',');
+            string[] strLine = str_FirstRow.Split(',');
             strName = strLine[0].Replace("\"", ""); 
 
 
@@ -484,10 +484,10 @@ namespace CYRIVEX
             {
                 //取得本程序运行文件夹路径
                 string ExePathAndName = System.Reflection.Assembly.GetExecutingAssembly().Location;
-                string ExeName = Path.GetDirectoryName(ExePathAndName) + Path.DirectorySeparatorChar;
-                string Tempurl = Path.Combine(ExeName, "Temporary\\");
+                string sCurrentExePath = Path.GetDirectoryName(ExePathAndName) + Path.DirectorySeparatorChar;
+                string sTemporaryPath = Path.Combine(sCurrentExePath, "Temporary\\");
                 //取得文件总个数
-                string[] allfilesarray = Directory.GetFiles(Tempurl);
+                string[] allfilesarray = Directory.GetFiles(sTemporaryPath);
 
                 //临时文件保留时间，单位：天
 
@@ -506,7 +506,7 @@ namespace CYRIVEX
                 //检查并删除过期的临时文件
                 for (int i = 0; i < allfilesarray.Length; i++) //枚举所有文件
                 {
-                    FileInfo thisfile = new FileInfo(Path.Combine(Tempurl, allfilesarray[i]));
+                    FileInfo thisfile = new FileInfo(Path.Combine(sTemporaryPath, allfilesarray[i]));
 
                     //删除已过期的临时文件
                     if (thisfile.CreationTime <= processTime || thisfile.CreationTime > DateTime.Now)

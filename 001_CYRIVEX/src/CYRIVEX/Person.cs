@@ -483,13 +483,13 @@ namespace CYRIVEX
             for (int i = 0; i < nodeList.Count; i++)
             {
                 var subnode = nodeList[i];
-                Person_FamilyMember pp = new Person_FamilyMember();
-                pp.ChengWei = GetXMLNodeInnerText(subnode, "ChengWei", false);
-                pp.XingMing = GetXMLNodeInnerText(subnode, "XingMing", false);
-                pp.ChuShengRiQi = GetXMLNodeInnerText(subnode, "ChuShengRiQi", false);
-                pp.ZhengZhiMianMao = GetXMLNodeInnerText(subnode, "ZhengZhiMianMao", false);
-                pp.GongZuoDanWeiJiZhiWu = GetXMLNodeInnerText(subnode, "GongZuoDanWeiJiZhiWu", false);
-                List_JiaTingChengYuan.Add(pp);
+                Person_FamilyMember p_fm = new Person_FamilyMember();
+                p_fm.ChengWei = GetXMLNodeInnerText(subnode, "ChengWei", false);
+                p_fm.XingMing = GetXMLNodeInnerText(subnode, "XingMing", false);
+                p_fm.ChuShengRiQi = GetXMLNodeInnerText(subnode, "ChuShengRiQi", false);
+                p_fm.ZhengZhiMianMao = GetXMLNodeInnerText(subnode, "ZhengZhiMianMao", false);
+                p_fm.GongZuoDanWeiJiZhiWu = GetXMLNodeInnerText(subnode, "GongZuoDanWeiJiZhiWu", false);
+                List_JiaTingChengYuan.Add(p_fm);
             }
 
             ZhaoPian = GetXMLNodeInnerText(personNode, "ZhaoPian", true);
@@ -780,23 +780,23 @@ namespace CYRIVEX
                 int chengweiLen = subArr1.Length;
                 for (int i = 0; i <= chengweiLen - 1; i++)
                 {
-                    Person_FamilyMember pp = new Person_FamilyMember();
-                    pp.ChengWei = subArr1[i].Trim();
-                    pp.ChengWei = pp.ChengWei.Replace("\r\n", "");
+                    Person_FamilyMember p_fm = new Person_FamilyMember();
+                    p_fm.ChengWei = subArr1[i].Trim();
+                    p_fm.ChengWei = p_fm.ChengWei.Replace("\r\n", "");
 
-                    pp.XingMing = subArr2[i].Trim();
-                    pp.XingMing = pp.XingMing.Replace("\r\n", "");
-                    pp.XingMing = GetFormattedName(pp.XingMing);
+                    p_fm.XingMing = subArr2[i].Trim();
+                    p_fm.XingMing = p_fm.XingMing.Replace("\r\n", "");
+                    p_fm.XingMing = GetFormattedName(p_fm.XingMing);
 
-                    pp.ChuShengRiQi = subArr3[i].Trim();
-                    pp.ChuShengRiQi = pp.ChuShengRiQi.Replace("\r\n", "");
+                    p_fm.ChuShengRiQi = subArr3[i].Trim();
+                    p_fm.ChuShengRiQi = p_fm.ChuShengRiQi.Replace("\r\n", "");
 
-                    pp.ZhengZhiMianMao = subArr4[i].Trim();
-                    pp.ZhengZhiMianMao = pp.ZhengZhiMianMao.Replace("\r\n", "");
-                    pp.GongZuoDanWeiJiZhiWu = subArr5[i].Trim();
-                    pp.GongZuoDanWeiJiZhiWu = pp.GongZuoDanWeiJiZhiWu.Replace("\r\n", "");
+                    p_fm.ZhengZhiMianMao = subArr4[i].Trim();
+                    p_fm.ZhengZhiMianMao = p_fm.ZhengZhiMianMao.Replace("\r\n", "");
+                    p_fm.GongZuoDanWeiJiZhiWu = subArr5[i].Trim();
+                    p_fm.GongZuoDanWeiJiZhiWu = p_fm.GongZuoDanWeiJiZhiWu.Replace("\r\n", "");
 
-                    List_JiaTingChengYuan.Add(pp);
+                    List_JiaTingChengYuan.Add(p_fm);
                 }
             }
             catch (Exception ex)
@@ -815,45 +815,45 @@ namespace CYRIVEX
             string resultStr = "";
             string quanriZhiJiaoYu;
             string quanriZhiJiaoYu_BiYeYuanXiaoXi;
-            string strData_JiaTingZhuYaoChengYuanJiZhongYaoSheHuiGuanXiText_1;
-            string strData_JiaTingZhuYaoChengYuanJiZhongYaoSheHuiGuanXiText_2;
-            string strData_JiaTingZhuYaoChengYuanJiZhongYaoSheHuiGuanXiText_3;
-            string strData_JiaTingZhuYaoChengYuanJiZhongYaoSheHuiGuanXiText_4;
-            string strData_JiaTingZhuYaoChengYuanJiZhongYaoSheHuiGuanXiText_5;
+            string jTCYReChengWei;
+            string jTCYReXingMing;
+            string jTCYReChuShengRiQi;
+            string jTCYReZhengZhiMianMao;
+            string jTCYReGongZuoDanWeiJiZhiWu;
             quanriZhiJiaoYu = QuanRiZhiJiaoYu_XueLi + "#" + QuanRiZhiJiaoYu_XueWei + "@" + ZaiZhiJiaoYu_XueLi + "#" + ZaiZhiJiaoYu_XueWei;
             quanriZhiJiaoYu_BiYeYuanXiaoXi = QuanRiZhiJiaoYu_XueLi_BiYeYuanXiaoXi + "#" + QuanRiZhiJiaoYu_XueWei_BiYeYuanXiaoXi + "@" + ZaiZhiJiaoYu_XueLi_BiYeYuanXiaoXi + "#" + ZaiZhiJiaoYu_XueWei_BiYeYuanXiaoXi;
 
-            strData_JiaTingZhuYaoChengYuanJiZhongYaoSheHuiGuanXiText_1 = "";
-            strData_JiaTingZhuYaoChengYuanJiZhongYaoSheHuiGuanXiText_2 = "";
-            strData_JiaTingZhuYaoChengYuanJiZhongYaoSheHuiGuanXiText_3 = "";
-            strData_JiaTingZhuYaoChengYuanJiZhongYaoSheHuiGuanXiText_4 = "";
-            strData_JiaTingZhuYaoChengYuanJiZhongYaoSheHuiGuanXiText_5 = "";
+            jTCYReChengWei = "";
+            jTCYReXingMing = "";
+            jTCYReChuShengRiQi = "";
+            jTCYReZhengZhiMianMao = "";
+            jTCYReGongZuoDanWeiJiZhiWu = "";
             int j;
             for (j = 0; j <= _MaxCount_JiaTingZhuYaoChengYuanJiZhongYaoSheHuiGuanXi - 1; j++)
             {
                 if (j != 0)
                 {
-                    strData_JiaTingZhuYaoChengYuanJiZhongYaoSheHuiGuanXiText_1 = strData_JiaTingZhuYaoChengYuanJiZhongYaoSheHuiGuanXiText_1 + "@";
-                    strData_JiaTingZhuYaoChengYuanJiZhongYaoSheHuiGuanXiText_2 = strData_JiaTingZhuYaoChengYuanJiZhongYaoSheHuiGuanXiText_2 + "@";
-                    strData_JiaTingZhuYaoChengYuanJiZhongYaoSheHuiGuanXiText_3 = strData_JiaTingZhuYaoChengYuanJiZhongYaoSheHuiGuanXiText_3 + "@";
-                    strData_JiaTingZhuYaoChengYuanJiZhongYaoSheHuiGuanXiText_4 = strData_JiaTingZhuYaoChengYuanJiZhongYaoSheHuiGuanXiText_4 + "@";
-                    strData_JiaTingZhuYaoChengYuanJiZhongYaoSheHuiGuanXiText_5 = strData_JiaTingZhuYaoChengYuanJiZhongYaoSheHuiGuanXiText_5 + "@";
+                    jTCYReChengWei = jTCYReChengWei + "@";
+                    jTCYReXingMing = jTCYReXingMing + "@";
+                    jTCYReChuShengRiQi = jTCYReChuShengRiQi + "@";
+                    jTCYReZhengZhiMianMao = jTCYReZhengZhiMianMao + "@";
+                    jTCYReGongZuoDanWeiJiZhiWu = jTCYReGongZuoDanWeiJiZhiWu + "@";
                 }
                 if (j <= List_JiaTingChengYuan.Count - 1)
                 {
-                    strData_JiaTingZhuYaoChengYuanJiZhongYaoSheHuiGuanXiText_1 = strData_JiaTingZhuYaoChengYuanJiZhongYaoSheHuiGuanXiText_1 + List_JiaTingChengYuan[j].ChengWei;
-                    strData_JiaTingZhuYaoChengYuanJiZhongYaoSheHuiGuanXiText_2 = strData_JiaTingZhuYaoChengYuanJiZhongYaoSheHuiGuanXiText_2 + List_JiaTingChengYuan[j].XingMing;
-                    strData_JiaTingZhuYaoChengYuanJiZhongYaoSheHuiGuanXiText_3 = strData_JiaTingZhuYaoChengYuanJiZhongYaoSheHuiGuanXiText_3 + List_JiaTingChengYuan[j].ChuShengRiQi;
-                    strData_JiaTingZhuYaoChengYuanJiZhongYaoSheHuiGuanXiText_4 = strData_JiaTingZhuYaoChengYuanJiZhongYaoSheHuiGuanXiText_4 + List_JiaTingChengYuan[j].ZhengZhiMianMao;
-                    strData_JiaTingZhuYaoChengYuanJiZhongYaoSheHuiGuanXiText_5 = strData_JiaTingZhuYaoChengYuanJiZhongYaoSheHuiGuanXiText_5 + List_JiaTingChengYuan[j].GongZuoDanWeiJiZhiWu;
+                    jTCYReChengWei = jTCYReChengWei + List_JiaTingChengYuan[j].ChengWei;
+                    jTCYReXingMing = jTCYReXingMing + List_JiaTingChengYuan[j].XingMing;
+                    jTCYReChuShengRiQi = jTCYReChuShengRiQi + List_JiaTingChengYuan[j].ChuShengRiQi;
+                    jTCYReZhengZhiMianMao = jTCYReZhengZhiMianMao + List_JiaTingChengYuan[j].ZhengZhiMianMao;
+                    jTCYReGongZuoDanWeiJiZhiWu = jTCYReGongZuoDanWeiJiZhiWu + List_JiaTingChengYuan[j].GongZuoDanWeiJiZhiWu;
                 }
                 else
                 {
-                    if (strData_JiaTingZhuYaoChengYuanJiZhongYaoSheHuiGuanXiText_1 == null) strData_JiaTingZhuYaoChengYuanJiZhongYaoSheHuiGuanXiText_1 = "";
-                    if (strData_JiaTingZhuYaoChengYuanJiZhongYaoSheHuiGuanXiText_2 == null) strData_JiaTingZhuYaoChengYuanJiZhongYaoSheHuiGuanXiText_2 = "";
-                    if (strData_JiaTingZhuYaoChengYuanJiZhongYaoSheHuiGuanXiText_3 == null) strData_JiaTingZhuYaoChengYuanJiZhongYaoSheHuiGuanXiText_3 = "";
-                    if (strData_JiaTingZhuYaoChengYuanJiZhongYaoSheHuiGuanXiText_4 == null) strData_JiaTingZhuYaoChengYuanJiZhongYaoSheHuiGuanXiText_4 = "";
-                    if (strData_JiaTingZhuYaoChengYuanJiZhongYaoSheHuiGuanXiText_5 == null) strData_JiaTingZhuYaoChengYuanJiZhongYaoSheHuiGuanXiText_5 = "";
+                    if (jTCYReChengWei == null) jTCYReChengWei = "";
+                    if (jTCYReXingMing == null) jTCYReXingMing = "";
+                    if (jTCYReChuShengRiQi == null) jTCYReChuShengRiQi = "";
+                    if (jTCYReZhengZhiMianMao == null) jTCYReZhengZhiMianMao = "";
+                    if (jTCYReGongZuoDanWeiJiZhiWu == null) jTCYReGongZuoDanWeiJiZhiWu = "";
                 }
             }
             resultStr += "\"" + XingMing + "\"";
@@ -896,15 +896,15 @@ namespace CYRIVEX
             resultStr += (",");
             resultStr += ("\"" + NianDuKaoHeJieGuo + "\"");
             resultStr += (",");
-            resultStr += ("\"" + strData_JiaTingZhuYaoChengYuanJiZhongYaoSheHuiGuanXiText_1 + "\"");
+            resultStr += ("\"" + jTCYReChengWei + "\"");
             resultStr += (",");
-            resultStr += ("\"" + strData_JiaTingZhuYaoChengYuanJiZhongYaoSheHuiGuanXiText_2 + "\"");
+            resultStr += ("\"" + jTCYReXingMing + "\"");
             resultStr += (",");
-            resultStr += ("\"" + strData_JiaTingZhuYaoChengYuanJiZhongYaoSheHuiGuanXiText_3 + "\"");
+            resultStr += ("\"" + jTCYReChuShengRiQi + "\"");
             resultStr += (",");
-            resultStr += ("\"" + strData_JiaTingZhuYaoChengYuanJiZhongYaoSheHuiGuanXiText_4 + "\"");
+            resultStr += ("\"" + jTCYReZhengZhiMianMao + "\"");
             resultStr += (",");
-            resultStr += ("\"" + strData_JiaTingZhuYaoChengYuanJiZhongYaoSheHuiGuanXiText_5 + "\"");
+            resultStr += ("\"" + jTCYReGongZuoDanWeiJiZhiWu + "\"");
             resultStr += (",");
             resultStr += ("\"" + XianRenZhiWu + "\"");
             resultStr += (",");

@@ -104,19 +104,18 @@ namespace CYRIVEX
 
         public static bool IsDepart(string strText)
         {
-            bool isDepart = false;
             //从配置文件中获得分割符
             //分割符定位.
-            string str_splitChar = ConfigInfo.Keyword_DepartFamilyMember;
-            string[] arr_DepartChar = str_splitChar.Split(',');
-            foreach (string str_Temp in arr_DepartChar)
+            string strKeywords = ConfigInfo.Keyword_DepartFamilyMember;
+            string[] arr = strKeywords.Split(',');
+            foreach (string str_Temp in arr)
             {
                 if (strText.IndexOf(str_Temp) >= 0)
                 {
                     return true;
                 }
             }
-            return isDepart;
+            return false;
         }
     }
 }

@@ -12,7 +12,7 @@ namespace CYRIVEX
         /// <summary>
         /// 删除
         /// </summary>
-        Subtract = 1,
+        Delete = 1,
         /// <summary>
         /// 更改时间
         /// </summary>

@@ -18,11 +18,11 @@ namespace CYRIVEX
                 DateTime obj_Datetime_NowTime = new DateTime(NowTime_Year, NowTime_Month, NowTime_Day);
 
                 string str_Birthday_Formatted = TimeRule.GetFormattedStr(str_Birthday);
-                int Birth = Convert.ToInt32(str_Birthday_Formatted.Substring(0, 4));
+                int Birth_Year = Convert.ToInt32(str_Birthday_Formatted.Substring(0, 4));
                 int Birth_Month = Convert.ToInt32(str_Birthday_Formatted.Substring(4, 2));
                 int Birth_Day = Convert.ToInt32(str_Birthday_Formatted.Substring(6, 2));
 
-                DateTime obj_Birthday = new DateTime(Birth, Birth_Month, Birth_Day);
+                DateTime obj_Birthday = new DateTime(Birth_Year, Birth_Month, Birth_Day);
 
                 i_Age = Calculator.GetAge(obj_Birthday, obj_Datetime_NowTime);
                 
@@ -152,8 +152,7 @@ namespace CYRIVEX
             int Month = Convert.ToInt32(str_dateTime.Substring(4, 2));
             int Day = Convert.ToInt32(str_dateTime.Substring(6, 2));
 
-            DateTime obj_Datetime_NowTime = new DateTime(Year, Month, Day);
-            return obj_Datetime_NowTime;
+            return new DateTime(Year, Month, Day);
         
         }
     }

@@ -28,14 +28,14 @@ namespace CYRIVEX
 
         public static string GetDesc(string infoItemName)
         {
-            string i_Info = "";
+            string ret = "";
             try
             {
                 foreach (InfoItem item in list_InfoItem)
                 {
                     if (item.Name == infoItemName)
                     {
-                        i_Info = item.Desc;
+                        ret = item.Desc;
                         break;
                     }
                 }
@@ -44,19 +44,19 @@ namespace CYRIVEX
             {
                 ex.Message.ToString();
             }
-            return i_Info;
+            return ret;
 
         }
         public static string GetDescAll(string infoItemName)
         {
-            string i_Info = "";
+            string ret = "";
             try
             {
                 foreach (InfoItem item in list_InfoItem)
                 {
                     if (item.Name == infoItemName)
                     {
-                        i_Info = item.DescAll;
+                        ret = item.DescAll;
                         break;
                     }
                 }
@@ -65,7 +65,7 @@ namespace CYRIVEX
             {
                 ex.Message.ToString();
             }
-            return i_Info;
+            return ret;
 
         }
 
@@ -106,14 +106,14 @@ namespace CYRIVEX
 
         public static string GetRuleInfo(string infoItemName)
         {
-            string i_RuleInfo = "";
+            string ret = "";
             try
             {
                 foreach (InfoItem item in list_InfoItem)
                 {
                     if (item.Name == infoItemName)
                     {
-                        i_RuleInfo = "    【"+item.DescAll+"】：" + item.RuleInfo.Trim();
+                        ret = "    【"+item.DescAll+"】：" + item.RuleInfo.Trim();
                         break;
                     }
                 }
@@ -122,7 +122,7 @@ namespace CYRIVEX
             {
                 ex.Message.ToString();
             }
-            return i_RuleInfo;
+            return ret;
         }
         public static string GetDmGrpName(string infoItemName)
         {
@@ -282,8 +282,8 @@ namespace CYRIVEX
             XmlDocument xmlDoc = new XmlDocument();
             string str_path = FileManager.GetAbsolutePath("config/EditInfo.xml");
             xmlDoc.Load(str_path);
-            string url = "items/item";
-            XmlNodeList nodeList = xmlDoc.SelectNodes(url);
+            string strSel = "items/item";
+            XmlNodeList nodeList = xmlDoc.SelectNodes(strSel);
             for (int i = 0; i < nodeList.Count; i++)
             {
                 XmlNode node = nodeList[i];
@@ -322,9 +322,9 @@ namespace CYRIVEX
                 XmlNode node = nodeList[i];
                 str_TableName = node.Attributes["id"].Value;
 
-                string ploy_DocumentXmlString = "<" + node.Name + ">" + node.InnerXml + "</" + node.Name + ">";
+                string wholeNode = "<" + node.Name + ">" + node.InnerXml + "</" + node.Name + ">";
                 DataSet ds_Temp = new DataSet();
-                System.IO.TextReader reader = new System.IO.StringReader(ploy_DocumentXmlString);
+                System.IO.TextReader reader = new System.IO.StringReader(wholeNode);
                 ds_Temp.ReadXml(reader, XmlReadMode.Auto);
                 if (ds_Temp.Tables.Count > 0)
                 {
@@ -347,8 +347,8 @@ namespace CYRIVEX
             XmlDocument xmlDoc = new XmlDocument();
             string str_path = FileManager.GetAbsolutePath("config/FontLocationConfig.xml");
             xmlDoc.Load(str_path);
-            string url = "items/item";
-            XmlNodeList nodeList = xmlDoc.SelectNodes(url);
+            string strSel = "items/item";
+            XmlNodeList nodeList = xmlDoc.SelectNodes(strSel);
             for (int i = 0; i < nodeList.Count; i++)
             {
                 XmlNode node = nodeList[i];

@@ -87,10 +87,10 @@ namespace CYRIVEX
             dc = new DataColumn("info");
             dt_Person.Columns.Add(dc);
 
-            string s_xml = "";
+            string strContent = "";
             string a0101 = "";
             StreamReader sr = new StreamReader(strFilePath, System.Text.Encoding.GetEncoding(936));
-            s_xml = "";
+            strContent = "";
             string line = null;
             string str_FirstRow = "";
             int i_LineNumber = 0;
@@ -102,7 +102,7 @@ namespace CYRIVEX
                 {
                     str_FirstRow = line;
                 }
-                s_xml = s_xml == "" ? line : s_xml + "\r\n" + line;
+                strContent = strContent == "" ? line : strContent + "\r\n" + line;
             }
             sr.Close();
 
@@ -110,7 +110,7 @@ namespace CYRIVEX
             string[] s_strArr = str_FirstRow.Split(new char[] { ',' });
             a0101 = s_strArr[0].Replace("\"", "");
             DataRow dr = dt_Person.NewRow();
-            dr.ItemArray = new object[] { 0, a0101, s_xml };
+            dr.ItemArray = new object[] { 0, a0101, strContent };
             dt_Person.Rows.Add(dr);
 
             return dt_Person;
@@ -277,8 +277,8 @@ namespace CYRIVEX
                         case (int)ActionType.Add:
                             SaveXml(xmlDoc, item, (int)ActionType.Add);
                             break;
-                        case (int)ActionType.Subtract:
-                            SaveXml(xmlDoc, item, (int)ActionType.Subtract);
+                        case (int)ActionType.Delete:
+                            SaveXml(xmlDoc, item, (int)ActionType.Delete);
                             break;
                         case (int)ActionType.Modify:
                             int i_ReturnValue = SaveXml(xmlDoc, item, (int)ActionType.Modify);
@@ -329,7 +329,7 @@ namespace CYRIVEX
                         xmlDoc.DocumentElement.AppendChild(xmlelemTemp);
                         #endregion
                         break;
-                    case (int)ActionType.Subtract:
+                    case (int)ActionType.Delete:
                         #region 删除节点
                         string strPath_Delete = "Records/Record";
                         XmlNodeList nodeList_Delete = xmlDoc.SelectNodes(strPath_Delete);

@@ -106,14 +106,14 @@ namespace CYRIVEX
 
             int i_LineHeight_Sum = GetRichText_TextHeight(obj);
 
-            int i_temp = 0;
+            int i_FontSizeIndex = 0;
             while (i_LineHeight_Sum > obj.Size.Height)
             {
-                i_temp++;
-                SetRichText_FontSize(obj, float.Parse(arry_FontSize[i_temp]));
+                i_FontSizeIndex++;
+                SetRichText_FontSize(obj, float.Parse(arry_FontSize[i_FontSizeIndex]));
                 i_LineHeight_Sum = GetRichText_TextHeight(obj);
 
-                if (i_temp == arry_FontSize.Length - 1)
+                if (i_FontSizeIndex == arry_FontSize.Length - 1)
                 {
                     break;
                 }
@@ -145,18 +145,18 @@ namespace CYRIVEX
 
             int i_LineHeight_Sum = GetRichText_TextHeight(obj);
 
-            int i_temp = 0;
+            int i_FontSizeIndex = 0;
             while (i_LineHeight_Sum > obj.Size.Height)
             {
-                i_temp++;
-                SetRichText_FontSize(obj, float.Parse(arry_FontSize[i_temp]));
+                i_FontSizeIndex++;
+                SetRichText_FontSize(obj, float.Parse(arry_FontSize[i_FontSizeIndex]));
                 if (isJianLi == true)
                 {
                     SetJianLiIndent(obj);
                 }
                 i_LineHeight_Sum = GetRichText_TextHeight(obj);
 
-                if (i_temp == arry_FontSize.Length - 1)
+                if (i_FontSizeIndex == arry_FontSize.Length - 1)
                 {
                     break;
                 }
@@ -185,12 +185,12 @@ namespace CYRIVEX
             int i_chrCnt = GetIndentCharCount(obj);
 
             int i_ChrWidth = Convert.ToInt32(i_chrCnt * i_charLength);
-            int i_nPereSelStart = 0;
+            int i_LineStart = 0;
             if (obj.Lines.Length > 0)
             {
                 for (int k = 0; k < obj.Lines.Length; k++)
                 {
-                    obj.Select(i_nPereSelStart, obj.Lines[k].Length);
+                    obj.Select(i_LineStart, obj.Lines[k].Length);
                     bool b_NewJianLi = IsNewJianLi(obj.SelectedText);
                     if (b_NewJianLi == true)
                     {
@@ -203,7 +203,7 @@ namespace CYRIVEX
                         obj.SelectionHangingIndent = 0;
                     }
 
-                    i_nPereSelStart = i_nPereSelStart + obj.Lines[k].Length + 1; //数组的下一个值
+                    i_LineStart = i_LineStart + obj.Lines[k].Length + 1; //数组的下一个值
                 }
             }
         }
@@ -525,7 +525,7 @@ namespace CYRIVEX
                     rcR.Top = richTextBox.ClientRectangle.Top;
                     rcR.Bottom = richTextBox.ClientRectangle.Bottom - (BoundsHeight * 2);
 
-                    SendMessage(richTextBox.Handle, EM_SETRECT, new System.IntPtr(0), ref rcR);
+                    SendMessage(richTextBox.Handle, EM_SETRECT, IntPtr.Zero, ref rcR);
                     break;
                 case "MIDDLE":
                     Rect rcR2 = new Rect();
@@ -533,7 +533,7 @@ namespace CYRIVEX
                     rcR2.Right = richTextBox.ClientRectangle.Right;
                     rcR2.Top = richTextBox.ClientRectangle.Top + BoundsHeight;
                     rcR2.Bottom = richTextBox.ClientRectangle.Bottom - BoundsHeight;
-                    SendMessage(richTextBox.Handle, EM_SETRECT, new System.IntPtr(0), ref rcR2);
+                    SendMessage(richTextBox.Handle, EM_SETRECT, IntPtr.Zero, ref rcR2);
                     break;
                 case "BOTTOM":
                     Rect rcR3 = new Rect();
@@ -541,7 +541,7 @@ namespace CYRIVEX
                     rcR3.Right = richTextBox.ClientRectangle.Right;
                     rcR3.Top = richTextBox.ClientRectangle.Top + BoundsHeight * 2;
                     rcR3.Bottom = richTextBox.ClientRectangle.Bottom;
-                    SendMessage(richTextBox.Handle, EM_SETRECT, new System.IntPtr(0), ref rcR3);
+                    SendMessage(richTextBox.Handle, EM_SETRECT, IntPtr.Zero, ref rcR3);
                     break;
                 default:
                     break;

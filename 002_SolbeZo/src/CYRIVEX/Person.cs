@@ -339,8 +339,7 @@ namespace CYRIVEX
 
             hash.Add("ds.main1.0-1", XingMing);
             hash.Add("ds.main1.0-2", XingBie);
-            string temp1 = ChuShengNianYue + "\r\n" + NianLing;      // 原xml格式中年龄字段是与出生年月放在一起的
-            hash.Add("ds.main1.0-3", temp1);
+            hash.Add("ds.main1.0-3", ChuShengNianYue + "\r\n" + NianLing);      // 原xml格式中年龄字段是与出生年月放在一起的
             hash.Add("ds.main1.0-6", MinZu);
             hash.Add("ds.main1.0-4", JiGuan);
             hash.Add("ds.main1.0-5", ChuShengDi);
@@ -350,15 +349,11 @@ namespace CYRIVEX
             hash.Add("ds.main1.0-7", ZhuanYeJiShuZhiWu);
             hash.Add("ds.main1.0-15", ShuXiZhuanYeYouHeZhuanChang);
 
-            string temp2 = QuanRiZhiJiaoYu_XueLi + "\n" + QuanRiZhiJiaoYu_XueWei;  //原xml格式中学历学位字段是放在一起的，用换行分割
-            hash.Add("ds.main1.0-9", temp2);
-            string temp3 = QuanRiZhiJiaoYu_XueLi_BiYeYuanXiaoXi + "\n" + QuanRiZhiJiaoYu_XueWei_BiYeYuanXiaoXi;  //原xml格式中学历学位毕业院校字段是放在一起的，用换行分割
-            hash.Add("ds.main1.0-11", temp3);
+            hash.Add("ds.main1.0-9", QuanRiZhiJiaoYu_XueLi + "\n" + QuanRiZhiJiaoYu_XueWei);  //原xml格式中学历学位字段是放在一起的，用换行分割
+            hash.Add("ds.main1.0-11", QuanRiZhiJiaoYu_XueLi_BiYeYuanXiaoXi + "\n" + QuanRiZhiJiaoYu_XueWei_BiYeYuanXiaoXi);  //原xml格式中学历学位毕业院校字段是放在一起的，用换行分割
 
-            string temp4 = ZaiZhiJiaoYu_XueLi + "\n" + ZaiZhiJiaoYu_XueWei;  //原xml格式中学历学位字段是放在一起的，用换行分割
-            hash.Add("ds.main1.0-10", temp4);
-            string temp5 = ZaiZhiJiaoYu_XueLi_BiYeYuanXiaoXi + "\n" + ZaiZhiJiaoYu_XueWei_BiYeYuanXiaoXi;  //原xml格式中学历学位毕业院校字段是放在一起的，用换行分割
-            hash.Add("ds.main1.0-12", temp5);
+            hash.Add("ds.main1.0-10", ZaiZhiJiaoYu_XueLi + "\n" + ZaiZhiJiaoYu_XueWei);  //原xml格式中学历学位字段是放在一起的，用换行分割
+            hash.Add("ds.main1.0-12", ZaiZhiJiaoYu_XueLi_BiYeYuanXiaoXi + "\n" + ZaiZhiJiaoYu_XueWei_BiYeYuanXiaoXi);  //原xml格式中学历学位毕业院校字段是放在一起的，用换行分割
 
             hash.Add("ds.main1.0-17", XianRenZhiWu);
             hash.Add("ds.main1.0-19", NiRenZhiWu);
@@ -374,25 +369,25 @@ namespace CYRIVEX
             // ds.main4.0-0~ds.main4.0-4 + ds.main4.1-0~ds.main4.1-4 + ds.main4.2-0~ds.main4.2-4 + ds.main4.3-0~ds.main4.3-4 + ds.main4.4-0~ds.main4.4-4
             //..............................
             // ds.main4.12-0~ds.main4.12-4
-            string temp0 = "ds.main4.";
+            string strParent_1 = "ds.main4.";
             for (int i = 0; i < List_JiaTingChengYuan.Count; i++)
             { 
                 // hash中添加键
-                string temp1_4 = i + "-";
-                string temp2_4;
-                string[] vs = new string[5];
+                string strParent_2 = i + "-";
+                string strChild;
+                string[] strArr = new string[5];
                 for(int k=0; k<5; k++)
                 {
-                    temp2_4 = k.ToString();
-                    vs[k] = temp0 + temp1_4 + temp2_4;   // ds.main4.i-k
+                    strChild = k.ToString();
+                    strArr[k] = strParent_1 + strParent_2 + strChild;   // ds.main4.i-k
                 }
 
                 Person_FamilyMember p_fm = List_JiaTingChengYuan[i];
-                hash.Add(vs[0], p_fm.ChengWei);
-                hash.Add(vs[1], p_fm.XingMing);
-                hash.Add(vs[2], p_fm.NianLing);
-                hash.Add(vs[3], p_fm.ZhengZhiMianMao);
-                hash.Add(vs[4], p_fm.GongZuoDanWeiJiZhiWu);
+                hash.Add(strArr[0], p_fm.ChengWei);
+                hash.Add(strArr[1], p_fm.XingMing);
+                hash.Add(strArr[2], p_fm.NianLing);
+                hash.Add(strArr[3], p_fm.ZhengZhiMianMao);
+                hash.Add(strArr[4], p_fm.GongZuoDanWeiJiZhiWu);
             }
 
             return hash;
@@ -450,8 +445,7 @@ namespace CYRIVEX
 
             if ("" == TianBiaoShiJian)
             {
-                DateTime recentDt = DateTime.Now;
-                TianBiaoShiJian = TimeRule.GetFormattedTimeStr(recentDt, 3);
+                TianBiaoShiJian = TimeRule.GetFormattedTimeStr(DateTime.Now, 3);
             }
 
             CreateNode(xmlDoc, root, "TianBiaoShiJian", TianBiaoShiJian);
@@ -800,26 +794,26 @@ namespace CYRIVEX
 
             try
             {
-                string jZXX = strArr[9];
+                string str_XueliXuewei = strArr[9];
                 // 依据特定分隔符，分割学历学位字段内容
                 char[] splitchar_XueliXuewei = { '@' };
-                string[] strArr_XueliXuewei = jZXX.Split(splitchar_XueliXuewei);
-                string temp2 = strArr_XueliXuewei[0];
-                char[] splitchar_XueliXuewei_QunrizhijiaoyuZaizhizhinengxunlian = { '#' };
-                string[] strArr_XueliXuewei_QunrizhijiaoyuZaizhizhinengxunlian = temp2.Split(splitchar_XueliXuewei_QunrizhijiaoyuZaizhizhinengxunlian);
+                string[] strArr_XueliXuewei = str_XueliXuewei.Split(splitchar_XueliXuewei);
+                string str_QuanRiZhi = strArr_XueliXuewei[0];
+                char[] splitchar_XueliXuewei_QuanRiZhiJiaoYu = { '#' };
+                string[] strArr_XueliXuewei_QuanRiZhiJiaoYu = str_QuanRiZhi.Split(splitchar_XueliXuewei_QuanRiZhiJiaoYu);
                 // 分离出全日制教育学历字段到独立属性中
-                QuanRiZhiJiaoYu_XueLi = strArr_XueliXuewei_QunrizhijiaoyuZaizhizhinengxunlian[0].Trim();
+                QuanRiZhiJiaoYu_XueLi = strArr_XueliXuewei_QuanRiZhiJiaoYu[0].Trim();
                 QuanRiZhiJiaoYu_XueLi = QuanRiZhiJiaoYu_XueLi.Replace("\r\n", "");
                 // 分离出全日制教育学位字段到独立属性中
-                QuanRiZhiJiaoYu_XueWei = strArr_XueliXuewei_QunrizhijiaoyuZaizhizhinengxunlian[1].Trim();
+                QuanRiZhiJiaoYu_XueWei = strArr_XueliXuewei_QuanRiZhiJiaoYu[1].Trim();
                 QuanRiZhiJiaoYu_XueWei = QuanRiZhiJiaoYu_XueWei.Replace("\r\n", "");
                 // 继续分离出，在职教育学历学位字段到独立属性中
-                string temp4 = strArr_XueliXuewei[1];
-                char[] splitchar_XueliXuewei_Zzzzneng = { '#' };
-                string[] strArr_XueliXuewei_Zzzzneng = temp4.Split(splitchar_XueliXuewei_Zzzzneng);
-                ZaiZhiJiaoYu_XueLi = strArr_XueliXuewei_Zzzzneng[0].Trim();
+                string str_ZaiZhi = strArr_XueliXuewei[1];
+                char[] splitchar_XueliXuewei_ZaiZhiJiaoYu = { '#' };
+                string[] strArr_XueliXuewei_ZaiZhiJiaoYu = str_ZaiZhi.Split(splitchar_XueliXuewei_ZaiZhiJiaoYu);
+                ZaiZhiJiaoYu_XueLi = strArr_XueliXuewei_ZaiZhiJiaoYu[0].Trim();
                 ZaiZhiJiaoYu_XueLi = ZaiZhiJiaoYu_XueLi.Replace("\r\n", "");
-                ZaiZhiJiaoYu_XueWei = strArr_XueliXuewei_Zzzzneng[1].Trim();
+                ZaiZhiJiaoYu_XueWei = strArr_XueliXuewei_ZaiZhiJiaoYu[1].Trim();
                 ZaiZhiJiaoYu_XueWei = ZaiZhiJiaoYu_XueWei.Replace("\r\n", "");
             }
             catch (Exception)
@@ -829,26 +823,26 @@ namespace CYRIVEX
             try
             {
 
-                string jZXXBYYXX = strArr[10]; //学历毕业院校学位毕业院校
+                string str_XueliXueweiBiyeyuanxiao = strArr[10]; //学历毕业院校学位毕业院校
                 // 依据特定分隔符，分割学历学位字段内容
                 char[] splitchar_XueliBiyeyuanxiaoXuweiBiyeyuanxiao = { '@' };
-                string[] strArr_XueliBiyeyuanxiaoXuweiBiyeyuanxiao = jZXXBYYXX.Split(splitchar_XueliBiyeyuanxiaoXuweiBiyeyuanxiao);
-                string temp3 = strArr_XueliBiyeyuanxiaoXuweiBiyeyuanxiao[0];
-                char[] splitchar_XueliXuewiei_Qunrizhijiaoyu_Zaizhizhinengxuelian = { '#' };
-                string[] strArr_XueliXuewiei_Qunrizhijiaoyu_Zaizhizhinengxuelian = temp3.Split(splitchar_XueliXuewiei_Qunrizhijiaoyu_Zaizhizhinengxuelian);
+                string[] strArr_XueliBiyeyuanxiaoXuweiBiyeyuanxiao = str_XueliXueweiBiyeyuanxiao.Split(splitchar_XueliBiyeyuanxiaoXuweiBiyeyuanxiao);
+                string str_QuanRiZhi = strArr_XueliBiyeyuanxiaoXuweiBiyeyuanxiao[0];
+                char[] splitchar_XueliXueweiBiyeyuanxiao_QuanRiZhiJiaoYu = { '#' };
+                string[] strArr_XueliXueweiBiyeyuanxiao_QuanRiZhiJiaoYu = str_QuanRiZhi.Split(splitchar_XueliXueweiBiyeyuanxiao_QuanRiZhiJiaoYu);
                 // 分离出全日制教育学历毕业院校字段到独立属性中
-                QuanRiZhiJiaoYu_XueLi_BiYeYuanXiaoXi = strArr_XueliXuewiei_Qunrizhijiaoyu_Zaizhizhinengxuelian[0].Trim();
+                QuanRiZhiJiaoYu_XueLi_BiYeYuanXiaoXi = strArr_XueliXueweiBiyeyuanxiao_QuanRiZhiJiaoYu[0].Trim();
                 QuanRiZhiJiaoYu_XueLi_BiYeYuanXiaoXi = QuanRiZhiJiaoYu_XueLi_BiYeYuanXiaoXi.Replace("\r\n", "");
                 // 分离出全日制教育学位毕业院校字段到独立属性中
-                QuanRiZhiJiaoYu_XueWei_BiYeYuanXiaoXi = strArr_XueliXuewiei_Qunrizhijiaoyu_Zaizhizhinengxuelian[1].Trim();
+                QuanRiZhiJiaoYu_XueWei_BiYeYuanXiaoXi = strArr_XueliXueweiBiyeyuanxiao_QuanRiZhiJiaoYu[1].Trim();
                 QuanRiZhiJiaoYu_XueWei_BiYeYuanXiaoXi = QuanRiZhiJiaoYu_XueWei_BiYeYuanXiaoXi.Replace("\r\n", "");
                 // 继续分离出，在职教育学历学位毕业院校字段到独立属性中
-                string temp4 = strArr_XueliBiyeyuanxiaoXuweiBiyeyuanxiao[1];
-                char[] splitchar_XueliXuewei_Zzzzneng = { '#' };
-                string[] strArr_XueliXuewei_Zzzzneng = temp4.Split(splitchar_XueliXuewei_Zzzzneng);
-                ZaiZhiJiaoYu_XueLi_BiYeYuanXiaoXi = strArr_XueliXuewei_Zzzzneng[0].Trim();
+                string str_ZaiZhi = strArr_XueliBiyeyuanxiaoXuweiBiyeyuanxiao[1];
+                char[] splitchar_XueliXueweiBiyeyuanxiao_ZaiZhiJiaoYu = { '#' };
+                string[] strArr_XueliXueweiBiyeyuanxiao_ZaiZhiJiaoYu = str_ZaiZhi.Split(splitchar_XueliXueweiBiyeyuanxiao_ZaiZhiJiaoYu);
+                ZaiZhiJiaoYu_XueLi_BiYeYuanXiaoXi = strArr_XueliXueweiBiyeyuanxiao_ZaiZhiJiaoYu[0].Trim();
                 ZaiZhiJiaoYu_XueLi_BiYeYuanXiaoXi = ZaiZhiJiaoYu_XueLi_BiYeYuanXiaoXi.Replace("\r\n", "");
-                ZaiZhiJiaoYu_XueWei_BiYeYuanXiaoXi = strArr_XueliXuewei_Zzzzneng[1].Trim();
+                ZaiZhiJiaoYu_XueWei_BiYeYuanXiaoXi = strArr_XueliXueweiBiyeyuanxiao_ZaiZhiJiaoYu[1].Trim();
                 ZaiZhiJiaoYu_XueWei_BiYeYuanXiaoXi = ZaiZhiJiaoYu_XueWei_BiYeYuanXiaoXi.Replace("\r\n", "");
             }
             catch (Exception)
@@ -1022,8 +1016,7 @@ namespace CYRIVEX
             // 填表时间存储到最后一个字段
             if ("" == TianBiaoShiJian)
             {
-                DateTime recentDt = DateTime.Now;
-                TianBiaoShiJian = TimeRule.GetFormattedTimeStr(recentDt, 3);
+                TianBiaoShiJian = TimeRule.GetFormattedTimeStr(DateTime.Now, 3);
             }
             str = str + ",";
             str = str + "\"" + TianBiaoShiJian + "\"";
@@ -1219,8 +1212,7 @@ namespace CYRIVEX
             }
             else 
             {
-                string temp2 = strText;
-                newStr = GetFormattedTimeStr(temp2);
+                newStr = GetFormattedTimeStr(strText);
             }
 
             return newStr;

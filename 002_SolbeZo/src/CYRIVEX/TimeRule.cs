@@ -40,29 +40,29 @@ namespace CYRIVEX
         {
             int i_FormatType = 0;
 
-            bool bool_isFormatOne = false;
+            bool bool_isFormatted = false;
             int i_FormatType_Judge = 0;
             i_FormatType_Judge = 1;
-            bool_isFormatOne = IsFormatted(str_Time, i_FormatType_Judge);
-            if (bool_isFormatOne == true)
+            bool_isFormatted = IsFormatted(str_Time, i_FormatType_Judge);
+            if (bool_isFormatted == true)
             {
                 return i_FormatType_Judge;
             }
             i_FormatType_Judge = 2;
-            bool_isFormatOne = IsFormatted(str_Time, i_FormatType_Judge);
-            if (bool_isFormatOne == true)
+            bool_isFormatted = IsFormatted(str_Time, i_FormatType_Judge);
+            if (bool_isFormatted == true)
             {
                 return i_FormatType_Judge;
             }
             i_FormatType_Judge = 3;
-            bool_isFormatOne = IsFormatted(str_Time, i_FormatType_Judge);
-            if (bool_isFormatOne == true)
+            bool_isFormatted = IsFormatted(str_Time, i_FormatType_Judge);
+            if (bool_isFormatted == true)
             {
                 return i_FormatType_Judge;
             }
             i_FormatType_Judge = 4;
-            bool_isFormatOne = IsFormatted(str_Time, i_FormatType_Judge);
-            if (bool_isFormatOne == true)
+            bool_isFormatted = IsFormatted(str_Time, i_FormatType_Judge);
+            if (bool_isFormatted == true)
             {
                 return i_FormatType_Judge;
             }

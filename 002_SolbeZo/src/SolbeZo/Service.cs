@@ -117,14 +117,12 @@ namespace SolbeZo
 
                 if (person.JiSuanNianLingShiJian != null && person.JiSuanNianLingShiJian=="")
                 {
-                    DateTime now = DateTime.Now;
-                    person.JiSuanNianLingShiJian = TimeRule.GetFormattedTimeStr(now, 3);
+                    person.JiSuanNianLingShiJian = TimeRule.GetFormattedTimeStr(DateTime.Now, 3);
                 }
                 
                 if (person.TianBiaoShiJian != null && person.TianBiaoShiJian == "")
                 {
-                    DateTime now = DateTime.Now;
-                    person.TianBiaoShiJian = TimeRule.GetFormattedTimeStr(now, 3);
+                    person.TianBiaoShiJian = TimeRule.GetFormattedTimeStr(DateTime.Now, 3);
                 }
 
                 person.StandardToFull();
@@ -153,8 +151,8 @@ namespace SolbeZo
             //保存到指定文件夹下
             try
             {
-                string shortTempFileName = CYRIVEX.FileManager.GetShortNameByFileName(inputFileName);
-                string pdfFileName = outputPath + @"\" + shortTempFileName + ".Pdf";
+                string shortFileName = CYRIVEX.FileManager.GetShortNameByFileName(inputFileName);
+                string pdfFileName = outputPath + @"\" + shortFileName + ".Pdf";
                 if (File.Exists(pdfFileName))
                 {
                     FileInfo fileInfo = new FileInfo(pdfFileName);
@@ -166,7 +164,7 @@ namespace SolbeZo
                 doc.Save(pdfFileName, Aspose.Words.SaveFormat.Pdf);
                 Aspose.Words.Saving.ImageSaveOptions imgs = new Aspose.Words.Saving.ImageSaveOptions(Aspose.Words.SaveFormat.Bmp);
                 imgs.Resolution = 100.0F;  
-                string pageAFileName = outputPath + @"\" + shortTempFileName + "_A.Bmp";
+                string pageAFileName = outputPath + @"\" + shortFileName + "_A.Bmp";
                 imgs.PageIndex = 0;
                 imgs.PageCount = 1;
                 if (File.Exists(pageAFileName))
@@ -179,7 +177,7 @@ namespace SolbeZo
                 }
                 doc.Save(pageAFileName, imgs);
 
-                string pageBFileName = outputPath + @"\" + shortTempFileName + "_B.Bmp";
+                string pageBFileName = outputPath + @"\" + shortFileName + "_B.Bmp";
                 imgs.PageIndex = 1;
                 imgs.PageCount = 1; 
                 if (File.Exists(pageBFileName))

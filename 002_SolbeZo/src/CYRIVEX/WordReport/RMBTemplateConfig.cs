@@ -31,7 +31,7 @@ namespace CYRIVEX.WordReport
         private string _textVertical = "Center";
         private string _multitextAlign = "Left";
         private double _minHeight;
-        private int _tabeleindex;
+        private int _tableIndex;
         private int _rowIndex;
         private int _colIndex;
 
@@ -106,8 +106,8 @@ namespace CYRIVEX.WordReport
         /// </summary>
         public int TableIndex
         {
-            get { return _tabeleindex; }
-            set { _tabeleindex = value; }
+            get { return _tableIndex; }
+            set { _tableIndex = value; }
         }
         /// <summary>
         /// 行Index
@@ -204,28 +204,28 @@ namespace CYRIVEX.WordReport
                     //内容与边框的距离
                     if (node.Attributes["LeftPadding"] != null)
                     {
-                        pc.LeftPadding = Double.Parse(node.Attributes["LeftPadding"].Value.ToString());
+                        pc.LeftPadding = Double.Parse(node.Attributes["LeftPadding"].Value);
                     }
                     if (node.Attributes["RightPadding"] != null)
                     {
-                        pc.RightPadding = Double.Parse(node.Attributes["RightPadding"].Value.ToString());
+                        pc.RightPadding = Double.Parse(node.Attributes["RightPadding"].Value);
                     }
                     if (node.Attributes["TopPadding"] != null)
                     {
-                        pc.TopPadding = Double.Parse(node.Attributes["TopPadding"].Value.ToString());
+                        pc.TopPadding = Double.Parse(node.Attributes["TopPadding"].Value);
                     }
                     if (node.Attributes["BottomPadding"] != null)
                     {
-                        pc.BottomPadding = Double.Parse(node.Attributes["BottomPadding"].Value.ToString());
+                        pc.BottomPadding = Double.Parse(node.Attributes["BottomPadding"].Value);
                     }
                     if (node.Attributes["useLineSpace"] != null)
                     {
-                        pc.UseLineSpace = node.Attributes["useLineSpace"].Value.ToString();
+                        pc.UseLineSpace = node.Attributes["useLineSpace"].Value;
                     }
 
                     if (node.Attributes["TextVertical"] != null)
                     {
-                        pc.TextVertical = node.Attributes["TextVertical"].Value.ToString();
+                        pc.TextVertical = node.Attributes["TextVertical"].Value;
                     }
 
                     //添加到Arraylist
