@@ -41,7 +41,7 @@ namespace SolraDex.Report.WordReport
         private bool isDoubleSize = false;
 
         private bool isMatchForRuDangShiJian = true;
-        public string CreatRmBofWord(string typep)
+        public string CreatRmBofWord(string templateClass)
         {
             string path = "";
             try
@@ -54,7 +54,7 @@ namespace SolraDex.Report.WordReport
                 {
                     File.Delete(path);
                 }
-                Document outDoc = this.CreatRmbOfWordDocument(typep);
+                Document outDoc = this.CreatRmbOfWordDocument(templateClass);
                 outDoc.Save(path);
 
             }
@@ -70,39 +70,37 @@ namespace SolraDex.Report.WordReport
         /// 创建rmbOfWord对象源文件
         /// </summary>
         /// <returns></returns>
-        public Document CreatRmbOfWordDocument(string typep)
+        public Document CreatRmbOfWordDocument(string templateClass)
         {
             try
             {
-                ArrayList pgList = new ArrayList();
                 String exepath = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + Path.DirectorySeparatorChar;
-                CYRIVEX.WordReport.RMBTemplate temp = CYRIVEX.PrintRmb.GetTemplate(typep);
-                ArrayList aList = CYRIVEX.WordReport.RMBTemplateConfig.GetTemplateConfig(temp.FileName.Replace(".doc", ""));
-                temp.Config = aList;
+                CYRIVEX.WordReport.RMBTemplate NowTemplate = CYRIVEX.PrintRmb.GetTemplate(templateClass);
+                ArrayList aList = CYRIVEX.WordReport.RMBTemplateConfig.GetTemplateConfig(NowTemplate.FileName.Replace(".doc", ""));
+                NowTemplate.Config = aList;
                 if (aList.Count == 0)
                 {
-                    string strerr = "当前输出模板" + temp.Name + "缺少config配置文件";
+                    string strerr = "当前输出模板" + NowTemplate.Name + "缺少config配置文件";
                     CYRIVEX.UserInterface.Alert(strerr);
-                    Exception ex = new Exception(strerr);
-                    throw ex;
+                    throw new Exception(strerr);
                 }
 
                 CYRIVEX.ConfigInfo.PersonDoc.Clear();
 
                 #region 创建每个人的doc
                 string templateWordPath = "";
-                templateWordPath = Path.Combine(exepath, temp.FilePath);
-                templateWordPath = Path.Combine(templateWordPath, temp.FileName);
+                templateWordPath = Path.Combine(exepath, NowTemplate.FilePath);
+                templateWordPath = Path.Combine(templateWordPath, NowTemplate.FileName);
                 if (RmbPersonList != null)
                 {
                     foreach (CYRIVEX.Person p in RmbPersonList)
                     {
-                        FillWordData(templateWordPath, p, temp);
+                        FillWordData(templateWordPath, p, NowTemplate);
                     }
                 }
                 else
                 {
-                    FillWordData(templateWordPath, new CYRIVEX.Person(), temp);
+                    FillWordData(templateWordPath, new CYRIVEX.Person(), NowTemplate);
                 }
 
                 #endregion
@@ -110,9 +108,6 @@ namespace SolraDex.Report.WordReport
 
 
                 #region 将每个人的Doc连接在一起
-                string CurGUID = Guid.NewGuid().ToString();
-
-                string dirPath = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + Path.DirectorySeparatorChar;
                 Document outDoc = (Document)CYRIVEX.ConfigInfo.PersonDoc[0];
                 for (int i = 1; i <= CYRIVEX.ConfigInfo.PersonDoc.Count - 1; i++)
                 {
@@ -133,7 +128,7 @@ namespace SolraDex.Report.WordReport
             isDoubleSize = false;
 
             Document doc = (Document)CYRIVEX.ConfigInfo.DocTemplate[templatePath];
-            Document ndoc = ((Document)doc.Clone());
+            Document ndoc = doc.Clone();
 
             #region 循环每一个table块
             Aspose.Words.Tables.Table tb1 = (Aspose.Words.Tables.Table)(ndoc.GetChild(NodeType.Table, 1, true));
@@ -208,9 +203,9 @@ namespace SolraDex.Report.WordReport
             tb1.Rows[11].RowFormat.Height = tb1.Rows[11].RowFormat.Height - heightAdd;
             //全日制教育
             string textOne = p.QuanRiZhiJiaoYu_XueLi;
-            string testTwo = p.QuanRiZhiJiaoYu_XueWei;
+            string textTwo = p.QuanRiZhiJiaoYu_XueWei;
 
-            if (textOne == p.QuanRiZhiJiaoYu_XueLiXueWei_Output || testTwo == p.QuanRiZhiJiaoYu_XueLiXueWei_Output)
+            if (textOne == p.QuanRiZhiJiaoYu_XueLiXueWei_Output || textTwo == p.QuanRiZhiJiaoYu_XueLiXueWei_Output)
             {
                 tb1.Rows[4].Cells[2].CellFormat.VerticalMerge = CellMerge.First;
                 tb1.Rows[5].Cells[2].CellFormat.VerticalMerge = CellMerge.Previous;
@@ -226,8 +221,8 @@ namespace SolraDex.Report.WordReport
 
             //全日制教育毕业院校系
             textOne = p.QuanRiZhiJiaoYu_XueLi_BiYeYuanXiaoXi;
-            testTwo = p.QuanRiZhiJiaoYu_XueWei_BiYeYuanXiaoXi;
-            if (textOne == p.QuanRiZhiJiaoYu_BiYeYuanXiaoXi_Output || testTwo == p.QuanRiZhiJiaoYu_BiYeYuanXiaoXi_Output)
+            textTwo = p.QuanRiZhiJiaoYu_XueWei_BiYeYuanXiaoXi;
+            if (textOne == p.QuanRiZhiJiaoYu_BiYeYuanXiaoXi_Output || textTwo == p.QuanRiZhiJiaoYu_BiYeYuanXiaoXi_Output)
             {
                 tb1.Rows[4].Cells[4].CellFormat.VerticalMerge = CellMerge.First;
                 tb1.Rows[5].Cells[4].CellFormat.VerticalMerge = CellMerge.Previous;
@@ -236,16 +231,16 @@ namespace SolraDex.Report.WordReport
             }
             else
             {
-                XueLiXueWei(ndoc, tb1.Rows[4].Cells[4], tb1.Rows[5].Cells[4], "QuanRiZhiJiaoYu_BiYeYuanXiaoXi_Output", textOne, testTwo, p.QuanRiZhiJiaoYu_BiYeYuanXiaoXi_Output, NowTemplate);
+                XueLiXueWei(ndoc, tb1.Rows[4].Cells[4], tb1.Rows[5].Cells[4], "QuanRiZhiJiaoYu_BiYeYuanXiaoXi_Output", textOne, textTwo, p.QuanRiZhiJiaoYu_BiYeYuanXiaoXi_Output, NowTemplate);
             }
 
 
             //在职教育
             textOne = p.ZaiZhiJiaoYu_XueLi;
-            testTwo = p.ZaiZhiJiaoYu_XueWei;
+            textTwo = p.ZaiZhiJiaoYu_XueWei;
 
 
-            if (textOne == p.ZaiZhiZhiJiaoYu_XueLiXueWei_Output || testTwo == p.ZaiZhiZhiJiaoYu_XueLiXueWei_Output)
+            if (textOne == p.ZaiZhiZhiJiaoYu_XueLiXueWei_Output || textTwo == p.ZaiZhiZhiJiaoYu_XueLiXueWei_Output)
             {
                 tb1.Rows[6].Cells[2].CellFormat.VerticalMerge = CellMerge.First;
                 tb1.Rows[7].Cells[2].CellFormat.VerticalMerge = CellMerge.Previous;
@@ -261,8 +256,8 @@ namespace SolraDex.Report.WordReport
 
             //在职教育毕业院校系
             textOne = p.ZaiZhiJiaoYu_XueLi_BiYeYuanXiaoXi;
-            testTwo = p.ZaiZhiJiaoYu_XueWei_BiYeYuanXiaoXi;
-            if (textOne == p.ZaiZhiJiaoYu_BiYeYuanXiaoXi_Output || testTwo == p.ZaiZhiJiaoYu_BiYeYuanXiaoXi_Output)
+            textTwo = p.ZaiZhiJiaoYu_XueWei_BiYeYuanXiaoXi;
+            if (textOne == p.ZaiZhiJiaoYu_BiYeYuanXiaoXi_Output || textTwo == p.ZaiZhiJiaoYu_BiYeYuanXiaoXi_Output)
             {
                 tb1.Rows[6].Cells[4].CellFormat.VerticalMerge = CellMerge.First;
                 tb1.Rows[7].Cells[4].CellFormat.VerticalMerge = CellMerge.Previous;
@@ -287,14 +282,13 @@ namespace SolraDex.Report.WordReport
             //设置家庭成员
             SetJiaTingChengYuan(ndoc, tb2, p, NowTemplate);
 
-            CYRIVEX.ConfigInfo.PersonDoc.Add((Document)ndoc);
+            CYRIVEX.ConfigInfo.PersonDoc.Add(ndoc);
         }
 
         private void InsertPic(Aspose.Words.Document doc, Aspose.Words.Tables.Cell cell, string imageFilePath, CYRIVEX.WordReport.RMBTemplate NowRMBTemplate)
         {
 
             DocumentBuilder docBuilder = new DocumentBuilder(doc);
-            Aspose.Words.Body body = doc.Sections[0].Body;
             //移动到那个单元格的那一行，建立插入的坐标
             docBuilder.MoveTo(cell.Paragraphs[0]);
 
@@ -320,7 +314,7 @@ namespace SolraDex.Report.WordReport
                 catch (Exception ex)
                 {
                     ConfigInfo.log.Debug(imageFilePath + "照片报错");
-                    ConfigInfo.log.Debug(ex.Message.ToString());
+                    ConfigInfo.log.Debug(ex.Message);
                 }
             }
             else
@@ -338,19 +332,17 @@ namespace SolraDex.Report.WordReport
 
 
 
-        private double SetZhiWu(Document doc, Cell cell, string p, double orginHeights, CYRIVEX.WordReport.RMBTemplate NowTemplate, string name)
+        private double SetZhiWu(Document doc, Cell cell, string zhiWu, double originHeight, CYRIVEX.WordReport.RMBTemplate NowTemplate, string name)
         {
             CYRIVEX.WordReport.RMBTemplateConfig c = NowTemplate.GetConfigByAttName(name);
-            double topPadding = c.TopPadding;
             double bottomPadding = c.BottomPadding;
-            double ch = orginHeights - bottomPadding;
-            double returnheight = 0;
+            double usedHeight = originHeight - bottomPadding;
             if (cell.Paragraphs[0].Runs.Count > 0)
             {
                 double fontsize = NowTemplate.FontSize;
                 double lineSpacing = fontsize + 1;
                 double setlineSpacing = lineSpacing;
-                double addfontGo = fontsize + 2;
+                double addHeight = fontsize + 2;
                 Run r = cell.Paragraphs[0].Runs[0];
                 double cellRowHeight = cell.ParentRow.RowFormat.Height;
                 double cellWidth = cell.CellFormat.Width;
@@ -360,22 +352,20 @@ namespace SolraDex.Report.WordReport
                 int minColumnNum = (int)Math.Floor(cellWidth / (fontsize + 0.1));
                 int minRowNum = (int)Math.Floor(cellRowHeight / lineSpacing);
 
-                int columnNum = 1;
-                //获得里面字符串占的长度
-                double textLength = GetTextShowLength(p);
+                int needRow = 1;
                 //获取实际所占的列数（包含空行）
-                int textLengthInFact = (int)Math.Round(GetInFactColumnNum(p, cellWidth, fontsize), MidpointRounding.AwayFromZero);
+                int textLengthInFact = (int)Math.Round(GetInFactColumnNum(zhiWu, cellWidth, fontsize), MidpointRounding.AwayFromZero);
                 //是否自动增加cell的高度
                 bool isReduceFontSize = false;
                 if (textLengthInFact > minColumnNum)
                 {
-                    columnNum = textLengthInFact / minColumnNum;
+                    needRow = textLengthInFact / minColumnNum;
                     if (textLengthInFact % minColumnNum != 0)
-                        columnNum++;
+                        needRow++;
 
                 }
 
-                if (minRowNum != columnNum && columnNum == 2)
+                if (minRowNum != needRow && needRow == 2)
                 {
                     while (fontsize >= 9.5)
                     {
@@ -384,17 +374,17 @@ namespace SolraDex.Report.WordReport
                         lineSpacing = fontsize + 1;
                         setlineSpacing = lineSpacing;
                         minColumnNum = (int)Math.Floor(cellWidth / (fontsize + 0.1));
-                        minRowNum = (int)Math.Floor(ch / setlineSpacing);
-                        columnNum = 1;
-                        textLengthInFact = (int)Math.Round(GetInFactColumnNum(p, cellWidth, fontsize), MidpointRounding.AwayFromZero);
+                        minRowNum = (int)Math.Floor(usedHeight / setlineSpacing);
+                        needRow = 1;
+                        textLengthInFact = (int)Math.Round(GetInFactColumnNum(zhiWu, cellWidth, fontsize), MidpointRounding.AwayFromZero);
                         if (textLengthInFact > minColumnNum)
                         {
-                            columnNum = textLengthInFact / minColumnNum;
+                            needRow = textLengthInFact / minColumnNum;
 
                             if (textLengthInFact % minColumnNum != 0)
-                                columnNum++;
+                                needRow++;
                         }
-                        if (!(columnNum > minRowNum))
+                        if (!(needRow > minRowNum))
                         {
 
                             r.Font.Size = fontsize;
@@ -408,35 +398,35 @@ namespace SolraDex.Report.WordReport
 
                 }
 
-                if (minRowNum != columnNum && columnNum == 3)
+                if (minRowNum != needRow && needRow == 3)
                 {
-                    ch = orginHeights + addfontGo;
+                    usedHeight = originHeight + addHeight;
                     r.ParentParagraph.ParagraphFormat.LineSpacingRule = LineSpacingRule.Exactly;
                     r.ParentParagraph.ParagraphFormat.LineSpacing = setlineSpacing;
 
                 }
                 else
                 {
-                    if (minRowNum != columnNum && columnNum > 3)
+                    if (minRowNum != needRow && needRow > 3)
                     {
-                        ch = orginHeights + addfontGo;
+                        usedHeight = originHeight + addHeight;
                         while (fontsize >= 9.5)
                         {
                             fontsize = fontsize - 0.5;
                             lineSpacing = fontsize + 1;
                             setlineSpacing = lineSpacing;
                             minColumnNum = (int)Math.Floor(cellWidth / (fontsize + 0.1));
-                            minRowNum = (int)Math.Floor(ch / setlineSpacing);
-                            columnNum = 1;
-                            textLengthInFact = (int)Math.Round(GetInFactColumnNum(p, cellWidth, fontsize), MidpointRounding.AwayFromZero);
+                            minRowNum = (int)Math.Floor(usedHeight / setlineSpacing);
+                            needRow = 1;
+                            textLengthInFact = (int)Math.Round(GetInFactColumnNum(zhiWu, cellWidth, fontsize), MidpointRounding.AwayFromZero);
                             if (textLengthInFact > minColumnNum)
                             {
-                                columnNum = textLengthInFact / minColumnNum;
+                                needRow = textLengthInFact / minColumnNum;
 
                                 if (textLengthInFact % minColumnNum != 0)
-                                    columnNum++;
+                                    needRow++;
                             }
-                            if (!(columnNum > minRowNum))
+                            if (!(needRow > minRowNum))
                             {
 
                                 r.Font.Size = fontsize;
@@ -451,29 +441,29 @@ namespace SolraDex.Report.WordReport
 
                     }
                 }
-                if (fontsize < 9.5 && columnNum > minRowNum)
+                if (fontsize < 9.5 && needRow > minRowNum)
                 {
 
-                    ch = orginHeights + addfontGo * 2;
+                    usedHeight = originHeight + addHeight * 2;
                     fontsize = NowTemplate.FontSize;
-                    int tempMinRowNum = (int)Math.Floor(ch / 10.0);
+                    int tempMinRowNum = (int)Math.Floor(usedHeight / 10.0);
                     int tempMinColumnNum = (int)Math.Floor(cellWidth / 9.1);
-                    int ca = tempMinRowNum * tempMinColumnNum;
-                    if (ca < textLengthInFact)
+                    int rowToColumnNum = tempMinRowNum * tempMinColumnNum;
+                    if (rowToColumnNum < textLengthInFact)
                     {
                         fontsize = 9;
                         isReduceFontSize = true;
 
-                        columnNum = 1;
+                        needRow = 1;
 
-                        textLengthInFact = (int)Math.Round(GetInFactColumnNum(p, cellWidth, fontsize), MidpointRounding.AwayFromZero);
+                        textLengthInFact = (int)Math.Round(GetInFactColumnNum(zhiWu, cellWidth, fontsize), MidpointRounding.AwayFromZero);
 
                         if (textLengthInFact > tempMinColumnNum)
                         {
-                            columnNum = textLengthInFact / tempMinColumnNum;
+                            needRow = textLengthInFact / tempMinColumnNum;
 
                             if (textLengthInFact % tempMinColumnNum != 0)
-                                columnNum++;
+                                needRow++;
                         }
                     }
                     while (fontsize >= 9.5)
@@ -482,17 +472,17 @@ namespace SolraDex.Report.WordReport
                         lineSpacing = fontsize + 1;
                         setlineSpacing = lineSpacing;
                         minColumnNum = (int)Math.Floor(cellWidth / (fontsize + 0.1));
-                        minRowNum = (int)Math.Floor(ch / setlineSpacing);
-                        columnNum = 1;
-                        textLengthInFact = (int)Math.Round(GetInFactColumnNum(p, cellWidth, fontsize), MidpointRounding.AwayFromZero);
+                        minRowNum = (int)Math.Floor(usedHeight / setlineSpacing);
+                        needRow = 1;
+                        textLengthInFact = (int)Math.Round(GetInFactColumnNum(zhiWu, cellWidth, fontsize), MidpointRounding.AwayFromZero);
                         if (textLengthInFact > minColumnNum)
                         {
-                            columnNum = textLengthInFact / minColumnNum;
+                            needRow = textLengthInFact / minColumnNum;
 
                             if (textLengthInFact % minColumnNum != 0)
-                                columnNum++;
+                                needRow++;
                         }
-                        if (!(columnNum > minRowNum))
+                        if (!(needRow > minRowNum))
                         {
 
                             r.Font.Size = fontsize;
@@ -508,28 +498,27 @@ namespace SolraDex.Report.WordReport
                         r.Font.Size = fontsize;
                         r.ParentParagraph.ParagraphFormat.LineSpacingRule = LineSpacingRule.Exactly;
                         r.ParentParagraph.ParagraphFormat.LineSpacing = fontsize + 1;
-                        double nowBigheight = columnNum * (fontsize + 2);
-                        ch = nowBigheight < orginHeights ? orginHeights : nowBigheight;
+                        double needHeight = needRow * (fontsize + 2);
+                        usedHeight = needHeight < originHeight ? originHeight : needHeight;
 
 
                     }
 
                 }
-                if (ch > orginHeights)
+                if (usedHeight > originHeight)
                 {
-                    double nowheight = columnNum * (fontsize + 1);
-                    double adnow = fontsize / columnNum;
-                    double cn = ch - nowheight;
-                    if (cn > 0)
+                    double textHeight = needRow * (fontsize + 1);
+                    double halfSpace = fontsize / needRow;
+                    double remain = usedHeight - textHeight;
+                    if (remain > 0)
                     {
-                        ch = nowheight + adnow;
+                        usedHeight = textHeight + halfSpace;
                     }
                 }
 
             }
-            cell.ParentRow.RowFormat.Height = ch + bottomPadding;
-            returnheight = ch - orginHeights + bottomPadding;
-            return returnheight;
+            cell.ParentRow.RowFormat.Height = usedHeight + bottomPadding;
+            return usedHeight - originHeight + bottomPadding;
         }
 
         /// <summary>
@@ -542,100 +531,98 @@ namespace SolraDex.Report.WordReport
         private double GetInFactColumnNum(string text, double cellWidth, double fontsize)
         {
             //所有左边开头要空一格的
-            string leftqqq = @"[\(\[\{£¥·‘“〈《「『【〔〖〝﹙﹛﹝＄（．［｛￡￥]+";
+            string preStr = @"[\(\[\{£¥·‘“〈《「『【〔〖〝﹙﹛﹝＄（．［｛￡￥]+";
             //所有的右边开头空一格的
-            string rightqqq = @"[!%\),\.:;>\?\]\}¢¨°·ˇˉ―‖’”…‰′″›℃∶、。〃〉》」』】〕〗〞︶︺︾﹀﹄﹚﹜﹞！＂％＇），\．：；？］｀｜｝～￠]+";
+            string nextStr = @"[!%\),\.:;>\?\]\}¢¨°·ˇˉ―‖’”…‰′″›℃∶、。〃〉》」』】〕〗〞︶︺︾﹀﹄﹚﹜﹞！＂％＇），\．：；？］｀｜｝～￠]+";
 
             //全角字符占2个单位，半角字符占1个单位
-            int j = (int)Math.Floor(cellWidth / (fontsize + 0.1));
-            string atext = text;
-            char[] aatext = atext.ToCharArray();
-            string aastrText = "";
-            for (int i = 0; i < aatext.Length; i++)
+            int columnNum = (int)Math.Floor(cellWidth / (fontsize + 0.1));
+            char[] arrayVal_char = text.ToCharArray();
+            string paddedText = "";
+            for (int i = 0; i < arrayVal_char.Length; i++)
             {
-                aastrText = aastrText + aatext[i];
-                double cc = GetTextShowLength(aastrText);
-                if (i != aatext.Length - 1)
+                paddedText = paddedText + arrayVal_char[i];
+                double showLength = GetTextShowLength(paddedText);
+                if (i != arrayVal_char.Length - 1)
                 {
-                    if (((cc + 0.5) % j) == 0 && GetTextShowLength(aatext[i + 1].ToString()) == 1)
+                    if (((showLength + 0.5) % columnNum) == 0 && GetTextShowLength(arrayVal_char[i + 1].ToString()) == 1)
                     {
-                        aastrText += "$";
+                        paddedText += "$";
                     }
                 }
             }
-            char[] aaatext = aastrText.ToCharArray();
-            string aaastrText = "";
-            for (int i = 0; i < aaatext.Length; i++)
+            char[] arrayVal_splitChar = paddedText.ToCharArray();
+            string str_target_column = "";
+            for (int i = 0; i < arrayVal_splitChar.Length; i++)
             {
-                aaastrText = aaastrText + aaatext[i];
-                double cc = GetTextShowLength(aaastrText);
-                string aaa = aaastrText.TrimEnd('$');
-                if (cc % j == 0 && Regex.IsMatch(aaa.Substring(aaa.Length - 1, 1), leftqqq))
+                str_target_column = str_target_column + arrayVal_splitChar[i];
+                double showLength = GetTextShowLength(str_target_column);
+                string firstStr = str_target_column.TrimEnd('$');
+                if (showLength % columnNum == 0 && Regex.IsMatch(firstStr.Substring(firstStr.Length - 1, 1), preStr))
                 {
-                    aaastrText = aaastrText.Substring(0, aaa.Length - 1) + "$$" + aaastrText.Substring(aaa.Length - 1, aaastrText.Length - aaa.Length + 1);
+                    str_target_column = str_target_column.Substring(0, firstStr.Length - 1) + "$$" + str_target_column.Substring(firstStr.Length - 1, str_target_column.Length - firstStr.Length + 1);
                     //后面的剩下来的字符重新拼接存储
-                    for (int k = i + 1; k < aaatext.Length; k++)
+                    for (int k = i + 1; k < arrayVal_splitChar.Length; k++)
                     {
-                        aaastrText = aaastrText + aaatext[k];
+                        str_target_column = str_target_column + arrayVal_splitChar[k];
                     }
-                    aaatext = aaastrText.ToCharArray();
-                    aaastrText = "";
+                    arrayVal_splitChar = str_target_column.ToCharArray();
+                    str_target_column = "";
                     i = -1;
                 }
                 else
                 {
-                    int indexqq = 0;
+                    int afterIndex = 0;
                     //判断当前字符
-                    if (i == aaatext.Length - 1)
+                    if (i == arrayVal_splitChar.Length - 1)
                     {
-                        indexqq = i;
+                        afterIndex = i;
                     }
                     else
                     {
-                        indexqq = i + 1;
+                        afterIndex = i + 1;
                     }
-                    if (cc % j == 0 && Regex.IsMatch(aaatext[indexqq].ToString(), rightqqq))
+                    if (showLength % columnNum == 0 && Regex.IsMatch(arrayVal_splitChar[afterIndex].ToString(), nextStr))
                     {
-                        aaastrText = aaastrText.Substring(0, aaastrText.Length - 1) + "$$" + aaastrText.Substring(aaastrText.Length - 1, 1);
+                        str_target_column = str_target_column.Substring(0, str_target_column.Length - 1) + "$$" + str_target_column.Substring(str_target_column.Length - 1, 1);
                         //后面的剩下来的字符重新拼接存储
-                        for (int k = i + 1; k < aaatext.Length; k++)
+                        for (int k = i + 1; k < arrayVal_splitChar.Length; k++)
                         {
-                            aaastrText = aaastrText + aaatext[k];
+                            str_target_column = str_target_column + arrayVal_splitChar[k];
                         }
-                        aaatext = aaastrText.ToCharArray();
-                        aaastrText = "";
+                        arrayVal_splitChar = str_target_column.ToCharArray();
+                        str_target_column = "";
                         i = -1;
                     }
                 }
 
             }
-            double textLengthInFact = GetTextShowLength(aaastrText);//实际占位
-            return textLengthInFact;
+            return GetTextShowLength(str_target_column);//实际占位
         }
 
 
-        private int GetRunRowCount(string text, double nowcolunNum)
+        private int GetRunRowCount(string text, double nowColumnNum)
         {
             int rowNum = 1;
-            text = getIntEndText(text, (int)nowcolunNum);
-            text = getZiMuEndText(text, (int)nowcolunNum);
+            text = getIntEndText(text, (int)nowColumnNum);
+            text = getZiMuEndText(text, (int)nowColumnNum);
             double textLength = GetTextShowLength(text);
 
-            int textLength2 = text.Length;
+            int charCount = text.Length;
 
-            if (textLength > nowcolunNum)
+            if (textLength > nowColumnNum)
             {
 
                 string strarr = "";
                 int kk = 0;
                 string str = "";
                 string strYesNot = "";
-                while (kk < textLength2)
+                while (kk < charCount)
                 {
                     string inserstr = text.Substring(kk, 1);
                     str = str + inserstr;
-                    double dd = GetTextShowLength(str);
-                    if (dd < nowcolunNum)
+                    double colLength = GetTextShowLength(str);
+                    if (colLength < nowColumnNum)
                     {
                         strYesNot = str;
                     }
@@ -652,38 +639,35 @@ namespace SolraDex.Report.WordReport
                 {
                     strarr = strarr == "" ? str : strarr + "|" + str;
                 }
-                string allStr = strarr;
-                string[] ggg = allStr.Split('|');
-                rowNum = ggg.Length;
-                for (int gg = 0; gg < ggg.Length; gg++)
+                string[] arrColStr = strarr.Split('|');
+                rowNum = arrColStr.Length;
+                for (int i = 0; i < arrColStr.Length; i++)
                 {
-                    if (gg + 1 < ggg.Length)
+                    if (i + 1 < arrColStr.Length)
                     {
-                        string w1 = ggg[gg];
-                        string w2 = ggg[gg + 1];
-                        string www1 = w1 + w2;
-                        int valuecell = 14;
-                        if (www1.IndexOf("--") >= 0)
-                            valuecell = 15;
-                        if (w1.Length > valuecell && w2.Length >= valuecell)
+                        string currentStr = arrColStr[i];
+                        string nextStr = arrColStr[i + 1];
+                        string joinStr = currentStr + nextStr;
+                        int dateLength = 14;
+                        if (joinStr.IndexOf("--") >= 0)
+                            dateLength = 15;
+                        if (currentStr.Length > dateLength && nextStr.Length >= dateLength)
                         {
-                            string ww1 = w1.Substring(w1.Length - valuecell);
-                            string ww2 = w2.Substring(0, valuecell);
-                            string ww = ww1 + ww2;
-                            string getStr = "";
-                            bool isyes = MatchDateAll(ww, ref getStr);
-                            if (isyes)
+                            string currentEnd = currentStr.Substring(currentStr.Length - dateLength);
+                            string nextStart = nextStr.Substring(0, dateLength);
+                            string dateStr = currentEnd + nextStart;
+                            string matchAll = "";
+                            if (MatchDateAll(dateStr, ref matchAll))
                             {
-                                string tyo = "";
-                                bool yesorNo = MatchDateSub(ww1, ref tyo);
-                                if (yesorNo)
+                                string matchSub = "";
+                                if (MatchDateSub(currentEnd, ref matchSub))
                                 {
-                                    int indexxx = ww1.IndexOf(tyo);
-                                    tyo = ww1.Substring(indexxx);
-                                    double doublelongthgshuimng = GetTextShowLength(tyo);
-                                    string strs = ggg[ggg.Length - 1];
-                                    double strsl = GetTextShowLength(strs);
-                                    if (strsl + doublelongthgshuimng > nowcolunNum)
+                                    int index = currentEnd.IndexOf(matchSub);
+                                    matchSub = currentEnd.Substring(index);
+                                    double subLength = GetTextShowLength(matchSub);
+                                    string lastStr = arrColStr[arrColStr.Length - 1];
+                                    double lastLength = GetTextShowLength(lastStr);
+                                    if (lastLength + subLength > nowColumnNum)
                                         rowNum = rowNum + 1;
                                 }
 
@@ -708,28 +692,27 @@ namespace SolraDex.Report.WordReport
             double fontsize = NowTemplate.FontSize;
             double lineSpacing = GetLineSpaceInJianLi_ByFontSize(fontsize);
 
-            double addfontGo = fontsize + 1;
+            double lineSpaceOrigin = fontsize + 1;
 
             double setlineSpacing = lineSpacing;
-            double newfontsizecharu = 0.5;
+            double fontReduceUnit = 0.5;
             double indentNum = p.JianLi_IndentCharCount / 2.0;
-            double LeftIndent1 = indentNum * (fontsize + 0.5) + LeftPadding;
-            double RightIndent1 = RightPadding;
+            double leftIndent = indentNum * (fontsize + 0.5) + LeftPadding;
+            double rightIndent = RightPadding;
             int runRowNum = 0;
             double cellRowHeight = cell.ParentRow.RowFormat.Height;
             double cellWidth = cell.CellFormat.Width;
-            double cellbianju = cellRowHeight - 1.5 * fontsize;
-            int minRowNum = (int)Math.Floor(cellbianju / setlineSpacing);
-            int minColumnNum = (int)Math.Floor((cellWidth - fontsize) / (fontsize + 0.5));
-            double hh = cellWidth - LeftIndent1 - RightIndent1;
-            int columnNum = (int)Math.Floor(hh / (fontsize + 0.5));
+            double usedHeight = cellRowHeight - 1.5 * fontsize;
+            int minRowNum = (int)Math.Floor(usedHeight / setlineSpacing);
+            double textWidth = cellWidth - leftIndent - rightIndent;
+            int columnNum = (int)Math.Floor(textWidth / (fontsize + 0.5));
 
-            string text1 = p.JianLi_Output;
-            text1 = text1.Replace("\a", "");
-            if (text1 != "")
+            string jianLi = p.JianLi_Output;
+            jianLi = jianLi.Replace("\a", "");
+            if (jianLi != "")
             {
-                string[] v1s = text1.Split('\n');
-                for (int yy = 0; yy < v1s.Length; yy++)
+                string[] arrayJianLi = jianLi.Split('\n');
+                for (int yy = 0; yy < arrayJianLi.Length; yy++)
                 {
                     if (yy == cell.Paragraphs.Count)
                     {
@@ -740,25 +723,25 @@ namespace SolraDex.Report.WordReport
                     cell.Paragraphs[yy].ParagraphFormat.Alignment = ParagraphAlignment.Left;
                     cell.Paragraphs[yy].ParagraphFormat.LineSpacingRule = LineSpacingRule.Exactly;
                     cell.Paragraphs[yy].ParagraphFormat.LineSpacing = lineSpacing;
-                    string textq = v1s[yy].Replace("\r", "");
-                    string getStr = @"[!%\)\,\.\:\;\>\?\]\}°―‖’”…‰′″›∶、。〃〉》」』】〕〗〞﹚﹜﹞！＂％＇），．：；？］｀｜｝][0-9]{4}";
-                    MatchCollection matchs = Regex.Matches(textq, getStr);
+                    string text = arrayJianLi[yy].Replace("\r", "");
+                    string preg = @"[!%\)\,\.\:\;\>\?\]\}°―‖’”…‰′″›∶、。〃〉》」』】〕〗〞﹚﹜﹞！＂％＇），．：；？］｀｜｝][0-9]{4}";
+                    MatchCollection matchs = Regex.Matches(text, preg);
                     if (matchs.Count > 0)
                     {
-                        string beizhu = "";
-                        string allbeizhu = "";
-                        for (int ee = 0; ee < matchs.Count; ee++)
+                        string segment = "";
+                        string prefix = "";
+                        for (int i = 0; i < matchs.Count; i++)
                         {
-                            string ddd = textq;
-                            if (allbeizhu != "")
+                            string rest = text;
+                            if (prefix != "")
                             {
-                                ddd = textq.Substring(allbeizhu.Length, textq.Length - allbeizhu.Length);
+                                rest = text.Substring(prefix.Length, text.Length - prefix.Length);
                             }
-                            int indexx = ddd.IndexOf(matchs[ee].ToString());
-                            beizhu = ddd.Substring(0, indexx + 1);
-                            allbeizhu = allbeizhu + beizhu;
+                            int index = rest.IndexOf(matchs[i].ToString());
+                            segment = rest.Substring(0, index + 1);
+                            prefix = prefix + segment;
                             Run r1 = new Run(doc);
-                            r1.Text = beizhu;
+                            r1.Text = segment;
                             r1.Font.Size = fontsize;
                             r1.Font.Name = NowTemplate.FontName;
                             cell.Paragraphs[yy].AppendChild(r1);
@@ -770,7 +753,7 @@ namespace SolraDex.Report.WordReport
                             cell.Paragraphs[yy].AppendChild(r1);
                         }
                         Run r2 = new Run(doc);
-                        r2.Text = textq.Replace(allbeizhu, "");
+                        r2.Text = text.Replace(prefix, "");
                         r2.Font.Size = fontsize;
                         r2.Font.Name = NowTemplate.FontName;
                         cell.Paragraphs[yy].AppendChild(r2);
@@ -778,83 +761,82 @@ namespace SolraDex.Report.WordReport
                     else
                     {
                         Run r1 = new Run(doc);
-                        r1.Text = textq;
+                        r1.Text = text;
                         r1.Font.Size = fontsize;
                         r1.Font.Name = NowTemplate.FontName;
                         cell.Paragraphs[yy].AppendChild(r1);
                     }
-                    if (p.JianLi_IndentCharCount > 0 && p.JianLi_IndentCharCount < textq.Length)
-                        textq = textq.Substring(p.JianLi_IndentCharCount);
-                    int nowRowNUm = GetRunRowCount(textq, columnNum);
-                    runRowNum = runRowNum + nowRowNUm;
+                    if (p.JianLi_IndentCharCount > 0 && p.JianLi_IndentCharCount < text.Length)
+                        text = text.Substring(p.JianLi_IndentCharCount);
+                    int nowRowNum = GetRunRowCount(text, columnNum);
+                    runRowNum = runRowNum + nowRowNum;
                 }
             }
 
             //简历部分设置
-            NodeCollection ccs = cell.GetChildNodes(NodeType.Run, true);
+            NodeCollection runs = cell.GetChildNodes(NodeType.Run, true);
             while (minRowNum < runRowNum)
             {
-                double top1 = (int)Math.Floor(cellbianju / addfontGo);
-                if (top1 < runRowNum)
+                double rowNumOrigin = (int)Math.Floor(usedHeight / lineSpaceOrigin);
+                if (rowNumOrigin < runRowNum)
                 {
-                    fontsize = fontsize - newfontsizecharu;
+                    fontsize = fontsize - fontReduceUnit;
                     lineSpacing = GetLineSpaceInJianLi_ByFontSize(fontsize);
-                    addfontGo = fontsize + 1;
+                    lineSpaceOrigin = fontsize + 1;
 
                     setlineSpacing = lineSpacing;
 
 
-                    minRowNum = (int)Math.Floor(cellbianju / setlineSpacing);
-                    minColumnNum = (int)Math.Floor((cellWidth - fontsize) / (fontsize + 0.5));
+                    minRowNum = (int)Math.Floor(usedHeight / setlineSpacing);
                 }
                 else
                 {
-                    if (lineSpacing >= addfontGo)
+                    if (lineSpacing >= lineSpaceOrigin)
                     {
                         lineSpacing = lineSpacing - 1;
-                        minRowNum = (int)Math.Floor(cellbianju / lineSpacing);
+                        minRowNum = (int)Math.Floor(usedHeight / lineSpacing);
                     }
                 }
                 runRowNum = 0;
-                LeftIndent1 = indentNum * (fontsize + 0.5) + LeftPadding;
-                hh = cellWidth - LeftIndent1 - RightIndent1;
-                columnNum = (int)Math.Floor(hh / (fontsize + 0.5));
+                leftIndent = indentNum * (fontsize + 0.5) + LeftPadding;
+                textWidth = cellWidth - leftIndent - rightIndent;
+                columnNum = (int)Math.Floor(textWidth / (fontsize + 0.5));
 
                 foreach (Paragraph p1 in cell.Paragraphs)
                 {
-                    string strp = "";
-                    foreach (Run pp in p1.Runs)
+                    string text = "";
+                    foreach (Run run in p1.Runs)
                     {
-                        strp = strp + pp.GetText();
+                        text = text + run.GetText();
                     }
-                    if (strp.Length > p.JianLi_IndentCharCount)
-                        strp = strp.Substring(p.JianLi_IndentCharCount);
-                    int nowRowNUm = GetRunRowCount(strp, columnNum);
-                    runRowNum = runRowNum + nowRowNUm;
+                    if (text.Length > p.JianLi_IndentCharCount)
+                        text = text.Substring(p.JianLi_IndentCharCount);
+                    int nowRowNum = GetRunRowCount(text, columnNum);
+                    runRowNum = runRowNum + nowRowNum;
                 }
             }
             if (fontsize != NowTemplate.FontSize)
             {
-                foreach (Run pp in ccs)
+                foreach (Run run in runs)
                 {
-                    if (pp.Font.Name.ToLower() != "Arial".ToLower())
+                    if (run.Font.Name.ToLower() != "Arial".ToLower())
                     {
-                        pp.Font.Size = fontsize;
+                        run.Font.Size = fontsize;
                     }
                 }
             }
-            NodeCollection ddd1 = cell.GetChildNodes(NodeType.Paragraph, true);
-            foreach (Paragraph p2 in ddd1)
+            NodeCollection paragraphs = cell.GetChildNodes(NodeType.Paragraph, true);
+            foreach (Paragraph paragraph in paragraphs)
             {
-                p2.ParagraphFormat.SpaceAfterAuto = false;
-                p2.ParagraphFormat.SpaceBeforeAuto = false;
-                p2.ParagraphFormat.LeftIndent = LeftIndent1;
-                p2.ParagraphFormat.FirstLineIndent = -fontsize * indentNum;
+                paragraph.ParagraphFormat.SpaceAfterAuto = false;
+                paragraph.ParagraphFormat.SpaceBeforeAuto = false;
+                paragraph.ParagraphFormat.LeftIndent = leftIndent;
+                paragraph.ParagraphFormat.FirstLineIndent = -fontsize * indentNum;
                 if (indentNum > 8.5)
-                    p2.ParagraphFormat.FirstLineIndent = p2.ParagraphFormat.FirstLineIndent - 0.5;
-                p2.ParagraphFormat.LineSpacingRule = LineSpacingRule.Exactly;
-                p2.ParagraphFormat.LineSpacing = lineSpacing;
-                p2.ParagraphFormat.RightIndent = RightIndent1;
+                    paragraph.ParagraphFormat.FirstLineIndent = paragraph.ParagraphFormat.FirstLineIndent - 0.5;
+                paragraph.ParagraphFormat.LineSpacingRule = LineSpacingRule.Exactly;
+                paragraph.ParagraphFormat.LineSpacing = lineSpacing;
+                paragraph.ParagraphFormat.RightIndent = rightIndent;
             }
 
             cell.Paragraphs[0].ParagraphFormat.SpaceBefore = topPadding;
@@ -957,43 +939,42 @@ namespace SolraDex.Report.WordReport
             double oriHeight = secondTable.Rows[JiaTingChengYuanRowIndex].RowFormat.Height;
             double newHeight = oriHeight;
 
-            double totalGap = 0;
-            double TianBiaoShiJianGap = 0;
-            double ChengBaoDanWeiGap = 0;
+            double otherSum = 0;
+            double totalSum = 0;
+            double chengBaoDan = 0;
 
             if (addRowNum > 0)
             {
 
-                double ye1 = secondTable.Rows[secondTable.Rows.Count - 3].RowFormat.Height;
-                double ye2 = secondTable.Rows[secondTable.Rows.Count - 2].RowFormat.Height;
-                double ye3 = secondTable.Rows[secondTable.Rows.Count - 1].RowFormat.Height;
+                double chengBaoHeight = secondTable.Rows[secondTable.Rows.Count - 3].RowFormat.Height;
+                double tianBiaoHeight = secondTable.Rows[secondTable.Rows.Count - 2].RowFormat.Height;
+                double shenPiHeight = secondTable.Rows[secondTable.Rows.Count - 1].RowFormat.Height;
 
-                RMBTemplateConfig c1 = NowTemplate.GetConfigByAttName("ChengBaoDanWei");
-                RMBTemplateConfig c2 = NowTemplate.GetConfigByAttName("TianBiaoShiJian_Output");
-                RMBTemplateConfig c3 = NowTemplate.GetConfigByAttName("ShengPiJiGuanYiJian");
-                double s1 = c1.MinHeight * 2.8346;
-                double s2 = c2.MinHeight * 2.8346;
-                double s3 = c3.MinHeight * 2.8346;
-
-
-
-                double sheng1 = ye1 - s1 + (ye2 - s2) + (ye3 - s3);
-
-                TianBiaoShiJianGap = sheng1 * addRowNum / 3;
-                double login = oriHeight * 7 + TianBiaoShiJianGap;
-                newHeight = login / ChengYuanNum;
-
-                ChengBaoDanWeiGap = ye1 - TianBiaoShiJianGap / 2;
-                ChengBaoDanWeiGap = ChengBaoDanWeiGap < s1 ? s1 : ChengBaoDanWeiGap;
-                ChengBaoDanWeiGap = ye1 - ChengBaoDanWeiGap;
+                RMBTemplateConfig cb_config = NowTemplate.GetConfigByAttName("ChengBaoDanWei");
+                RMBTemplateConfig txsj_config = NowTemplate.GetConfigByAttName("TianBiaoShiJian_Output");
+                RMBTemplateConfig shenp_config = NowTemplate.GetConfigByAttName("ShengPiJiGuanYiJian");
+                double cb_minHeight = cb_config.MinHeight * 2.8346;
+                double txsj_minheight = txsj_config.MinHeight * 2.8346;
+                double shenp_minHeight = shenp_config.MinHeight * 2.8346;
 
 
-                totalGap = TianBiaoShiJianGap - ChengBaoDanWeiGap;
+
+                double spareHeight = chengBaoHeight - cb_minHeight + (tianBiaoHeight - txsj_minheight) + (shenPiHeight - shenp_minHeight);
+
+                totalSum = spareHeight * addRowNum / 3;
+                double familyRowsHeight = oriHeight * 7 + totalSum;
+                newHeight = familyRowsHeight / ChengYuanNum;
+
+                chengBaoDan = chengBaoHeight - totalSum / 2;
+                chengBaoDan = chengBaoDan < cb_minHeight ? cb_minHeight : chengBaoDan;
+                chengBaoDan = chengBaoHeight - chengBaoDan;
+
+
+                otherSum = totalSum - chengBaoDan;
             }
             for (int i = 0; i < addRowNum; i++)
             {
                 Row newRow = (Row)secondTable.Rows[JiaTingChengYuanRowIndex].Clone(true);
-                NodeCollection NodeCol = newRow.Cells;
                 secondTable.InsertAfter(newRow, secondTable.Rows[JiaTingChengYuanRowIndex]);
             }
             for (int i = 0; i < ChengYuanNum; i++)
@@ -1015,8 +996,8 @@ namespace SolraDex.Report.WordReport
 
                 JiaTingChengYuanRowIndex++;
             }
-            secondTable.Rows[secondTable.Rows.Count - 1].RowFormat.Height = secondTable.Rows[secondTable.Rows.Count - 1].RowFormat.Height - totalGap;
-            secondTable.Rows[secondTable.Rows.Count - 3].RowFormat.Height = secondTable.Rows[secondTable.Rows.Count - 3].RowFormat.Height - ChengBaoDanWeiGap;
+            secondTable.Rows[secondTable.Rows.Count - 1].RowFormat.Height = secondTable.Rows[secondTable.Rows.Count - 1].RowFormat.Height - otherSum;
+            secondTable.Rows[secondTable.Rows.Count - 3].RowFormat.Height = secondTable.Rows[secondTable.Rows.Count - 3].RowFormat.Height - chengBaoDan;
 
             //呈报单位
             CellFormat(doc, secondTable.Rows[secondTable.Rows.Count - 3].Cells[1], "ChengBaoDanWei", p.ChengBaoDanWei, true, NowTemplate);
@@ -1026,14 +1007,13 @@ namespace SolraDex.Report.WordReport
             #endregion
             //直接用邮件合并方式不好使，现在根据先获得word的mergeFiled字段域，再从函数获得相应的值的方式处理
             Hashtable pHash = p.GetPerson2Hash();
-            string[] strFiled = doc.MailMerge.GetFieldNames();
-            ArrayList nowFiled = new ArrayList();
-            foreach (string f in strFiled)
+            string[] fieldNames = doc.MailMerge.GetFieldNames();
+            ArrayList fieldValues = new ArrayList();
+            foreach (string f in fieldNames)
             {
-                string ff = f;
-                nowFiled.Add(pHash[ff] == null ? "" : pHash[ff]);
+                fieldValues.Add(pHash[f] == null ? "" : pHash[f]);
             }
-            doc.MailMerge.Execute(strFiled, nowFiled.ToArray());
+            doc.MailMerge.Execute(fieldNames, fieldValues.ToArray());
         }
 
         private double GetTextShowLength(string text)
@@ -1109,7 +1089,7 @@ namespace SolraDex.Report.WordReport
             }
             return yes;
         }
-        private bool MatchChart(string text, ref string matchinfo)
+        private bool MatchChar(string text, ref string matchinfo)
         {
             bool yes = false;
             string reg = @"([ ]|[\.]|[;]|[-]|[,])";
@@ -1123,14 +1103,13 @@ namespace SolraDex.Report.WordReport
             return yes;
         }
 
-        public double DealSpeicalField(Cell cell, CYRIVEX.WordReport.RMBTemplate NowTemplate, int columnNum, double rowNum, double maxRowNum, string name, string val, ref bool dealFont)
+        public double DealSpecialField(Cell cell, CYRIVEX.WordReport.RMBTemplate NowTemplate, int columnNum, double rowNum, double maxRowNum, string name, string val, ref bool dealFont)
         {
             double textLength = GetTextShowLength(val);
             dealFont = textLength > columnNum * maxRowNum;
             if (name == "XingMing_Output" || name == "FXingMing_Output")
             {
-                int preL = 1;
-                int indexL = val.Length;
+                int charCount = val.Length;
                 if (textLength > columnNum)
                 {
                     string strarr = "";
@@ -1138,12 +1117,12 @@ namespace SolraDex.Report.WordReport
                     string str = "";
                     string strYesNot = "";
                     string alldata = "";
-                    while (kk < indexL)
+                    while (kk < charCount)
                     {
                         string inserstr = val.Substring(kk, 1);
                         str = str + inserstr;
-                        double dd = GetTextShowLength(str);
-                        if (dd < columnNum)
+                        double colLength = GetTextShowLength(str);
+                        if (colLength < columnNum)
                         {
                             strYesNot = str;
                         }
@@ -1160,18 +1139,16 @@ namespace SolraDex.Report.WordReport
                     {
                         strarr = strarr == "" ? str : strarr + "|" + str;
                     }
-                    string allStr = strarr;
-                    string[] v3s = allStr.Split('|');
-                    preL = v3s.Length;
-                    for (int i = 0; i < v3s.Length; i++)
+                    string[] arrColStr = strarr.Split('|');
+                    for (int i = 0; i < arrColStr.Length; i++)
                     {
-                        string v3 = v3s[i];//圆圈或者字母开头
-                        if (v3.Substring(0, 1) == "." || v3.Substring(0, 1) == "·")
+                        string col_Str = arrColStr[i];//圆圈或者字母开头
+                        if (col_Str.Substring(0, 1) == "." || col_Str.Substring(0, 1) == "·")
                         {
-                            v3 = "  " + v3;
+                            col_Str = "  " + col_Str;
                             dealFont = true;
                         }
-                        alldata = alldata + v3;
+                        alldata = alldata + col_Str;
                     }
 
 
@@ -1179,10 +1156,10 @@ namespace SolraDex.Report.WordReport
 
                     textLength = GetTextShowLength(alldata);
 
-                    double allRowNum = columnNum * maxRowNum;
-                    if (dealFont && textLength <= allRowNum)
+                    double targetSize = columnNum * maxRowNum;
+                    if (dealFont && textLength <= targetSize)
                     {
-                        textLength = allRowNum + 1;
+                        textLength = targetSize + 1;
                     }
 
                 }
@@ -1235,32 +1212,32 @@ namespace SolraDex.Report.WordReport
 
         private void CellFormat(Document doc, Cell cell, string name, string val, bool autoModify, CYRIVEX.WordReport.RMBTemplate NowTemplate)
         {
-            double newfontsizecharu = 0.5;
+            double fontReduceUnit = 0.5;
             CYRIVEX.WordReport.RMBTemplateConfig c = NowTemplate.GetConfigByAttName(name);
-            ParagraphAlignment pal = (ParagraphAlignment)Enum.Parse(typeof(ParagraphAlignment), c.TextAlign);
-            ParagraphAlignment palm = (ParagraphAlignment)Enum.Parse(typeof(ParagraphAlignment), c.MultiTextAlign);
-            CellVerticalAlignment c1 = (CellVerticalAlignment)Enum.Parse(typeof(CellVerticalAlignment), c.TextVertical);
+            ParagraphAlignment textalign = (ParagraphAlignment)Enum.Parse(typeof(ParagraphAlignment), c.TextAlign);
+            ParagraphAlignment multitextalign = (ParagraphAlignment)Enum.Parse(typeof(ParagraphAlignment), c.MultiTextAlign);
+            CellVerticalAlignment valign = (CellVerticalAlignment)Enum.Parse(typeof(CellVerticalAlignment), c.TextVertical);
 
             double LeftPadding = c.LeftPadding;
             double RightPadding = c.RightPadding;
             double topPadding = c.TopPadding;
             double bottomPadding = c.BottomPadding;
-            bool chayu1px = false;
+            bool isOk = false;
             double fontsize = NowTemplate.FontSize;//默认字大小
-            double isbiger65 = fontsize > 6.5 ? 1 : 0.5;
+            double fontSpace = fontsize > 6.5 ? 1 : 0.5;
             double lineSpacing = GetLineSpace_ByFontSizeBySet(fontsize);//当字号大于14时，需要修改行高
-            double addfontGo = fontsize + 1;
+            double lineSpaceOrigin = fontsize + 1;
             double cellRowHeight = isDoubleSize ? cell.ParentRow.RowFormat.Height * 2 : cell.ParentRow.RowFormat.Height;
 
-            double cellbianju = cellRowHeight - bottomPadding;
-            double bb = cellbianju - topPadding - double.Parse(c.UseLineSpace);
+            double trueHeight = cellRowHeight - bottomPadding;
+            double usedHeight = trueHeight - topPadding - double.Parse(c.UseLineSpace);
 
             double cellWidth = cell.CellFormat.Width;
             cellWidth = cellWidth - LeftPadding - RightPadding;
-            double setlineSpacing = lineSpacing > bb ? (int)Math.Floor(bb) : lineSpacing;
+            double setlineSpacing = lineSpacing > usedHeight ? (int)Math.Floor(usedHeight) : lineSpacing;
             double yuanshi = setlineSpacing;
-            int minColumnNum = (int)Math.Floor(cellWidth / (fontsize + isbiger65));
-            int minRowNum = (int)Math.Floor(bb / setlineSpacing);
+            int minColumnNum = (int)Math.Floor(cellWidth / (fontsize + fontSpace));
+            int minRowNum = (int)Math.Floor(usedHeight / setlineSpacing);
 
             if (val.Replace("\a", "") != "")
             {
@@ -1279,9 +1256,9 @@ namespace SolraDex.Report.WordReport
 
                 string[] vs = val.Split('\n');
 
-                foreach (Run rr in cell.Paragraphs[0].Runs.ToArray())
+                foreach (Run r in cell.Paragraphs[0].Runs.ToArray())
                 {
-                    cell.Paragraphs[0].Runs.Remove(rr);
+                    cell.Paragraphs[0].Runs.Remove(r);
                 }
                 for (int i = 0; i < vs.Length; i++)
                 {
@@ -1297,9 +1274,9 @@ namespace SolraDex.Report.WordReport
                     r1.Font.Size = NowTemplate.FontSize;
                     r1.Font.Name = NowTemplate.FontName;
                     cell.Paragraphs[i].AppendChild(r1);
-                    cell.Paragraphs[i].ParagraphFormat.Alignment = pal;
+                    cell.Paragraphs[i].ParagraphFormat.Alignment = textalign;
                 }
-                cell.CellFormat.VerticalAlignment = c1;
+                cell.CellFormat.VerticalAlignment = valign;
                 cell.CellFormat.TopPadding = topPadding;
                 cell.CellFormat.BottomPadding = bottomPadding;
                 cell.CellFormat.LeftPadding = LeftPadding;
@@ -1307,7 +1284,7 @@ namespace SolraDex.Report.WordReport
 
                 if (!isDoubleSize)
                 {
-                    cell.ParentRow.RowFormat.Height = cellbianju;
+                    cell.ParentRow.RowFormat.Height = trueHeight;
                 }
                 cellRowHeight = cellRowHeight - bottomPadding * 2;
 
@@ -1325,22 +1302,22 @@ namespace SolraDex.Report.WordReport
                     Run r1 = cell.Paragraphs[0].Runs[0];
 
 
-                    double rowNum = (int)Math.Floor(bb / addfontGo);
+                    double rowNum = (int)Math.Floor(usedHeight / lineSpaceOrigin);
                     //默认是从设置高度进入到处理单个runs内部情况
                     bool dealFont = false;
-                    double textLength = DealSpeicalField(cell, NowTemplate, minColumnNum, minRowNum, rowNum, name, val, ref dealFont);
+                    double textLength = DealSpecialField(cell, NowTemplate, minColumnNum, minRowNum, rowNum, name, val, ref dealFont);
                     //判断行距
                     if (!dealFont && textLength > minColumnNum * minRowNum)//表格行比较大时，适应原表格，自动修改行距.不能比最小行数小。
                     {
 
                         cell.Paragraphs[0].ParagraphFormat.LineSpacingRule = LineSpacingRule.Exactly;
 
-                        int new_minRowNum = (int)Math.Floor(bb / setlineSpacing);
+                        int new_minRowNum = (int)Math.Floor(usedHeight / setlineSpacing);
                         int new_minColumnNum = (int)Math.Floor(cellWidth / (fontsize + 0.5));
                         while (new_minRowNum * new_minColumnNum < textLength)
                         {
                             setlineSpacing = setlineSpacing - 0.5;
-                            new_minRowNum = (int)Math.Floor(bb / setlineSpacing);
+                            new_minRowNum = (int)Math.Floor(usedHeight / setlineSpacing);
                         }
                         cell.Paragraphs[0].ParagraphFormat.LineSpacing = setlineSpacing;
 
@@ -1355,31 +1332,31 @@ namespace SolraDex.Report.WordReport
                         }
                         else
                         {
-                            rowNum = (int)Math.Floor(bb / addfontGo);
+                            rowNum = (int)Math.Floor(usedHeight / lineSpaceOrigin);
                         }
                         //如果设置高度不够
                         if (textLength > minColumnNum * rowNum)
                         {
                             //不够则修改 
-                            fontsize = fontsize - newfontsizecharu;
+                            fontsize = fontsize - fontReduceUnit;
 
                             if (name == "RuDangShiJian_Output" && GetTextShowLength(val) <= 6 && !isMatchForRuDangShiJian)
                             {
                                 switch (fontsize.ToString())
                                 {
-                                    case "11": isbiger65 = 0.1; break;
-                                    case "10.5": isbiger65 = 0.5; break;
-                                    default: isbiger65 = 0.1; break;
+                                    case "11": fontSpace = 0.1; break;
+                                    case "10.5": fontSpace = 0.5; break;
+                                    default: fontSpace = 0.1; break;
                                 }
                             }
                             else
                             {
                                 switch (fontsize.ToString())
                                 {
-                                    case "10.5": isbiger65 = 0.5; break;
-                                    case "9": isbiger65 = 0.05; break;
-                                    case "8": isbiger65 = 0.09; break;
-                                    default: isbiger65 = 0.1; break;
+                                    case "10.5": fontSpace = 0.5; break;
+                                    case "9": fontSpace = 0.05; break;
+                                    case "8": fontSpace = 0.09; break;
+                                    default: fontSpace = 0.1; break;
                                 }
                             }
 
@@ -1388,13 +1365,13 @@ namespace SolraDex.Report.WordReport
 
 
                             lineSpacing = GetLineSpace_ByFontSizeBySet(fontsize);
-                            addfontGo = fontsize;
+                            lineSpaceOrigin = fontsize;
 
 
 
-                            setlineSpacing = lineSpacing > bb ? (int)Math.Floor(bb) : lineSpacing;
-                            minColumnNum = (int)Math.Floor(cellWidth / (fontsize + isbiger65));
-                            minRowNum = (int)Math.Floor(bb / addfontGo);
+                            setlineSpacing = lineSpacing > usedHeight ? (int)Math.Floor(usedHeight) : lineSpacing;
+                            minColumnNum = (int)Math.Floor(cellWidth / (fontsize + fontSpace));
+                            minRowNum = (int)Math.Floor(usedHeight / lineSpaceOrigin);
 
                             if (name == "RuDangShiJian_Output" && GetTextShowLength(val) <= 6 && !isMatchForRuDangShiJian)
                             {
@@ -1402,104 +1379,103 @@ namespace SolraDex.Report.WordReport
                             }
                             else
                             {
-                                rowNum = (int)Math.Floor(bb / addfontGo);
+                                rowNum = (int)Math.Floor(usedHeight / lineSpaceOrigin);
                             }
 
                         }
                         else
                         {
-                            if (setlineSpacing >= addfontGo)
+                            if (setlineSpacing >= lineSpaceOrigin)
                             {
                                 setlineSpacing = setlineSpacing - 1;
 
-                                minRowNum = (int)Math.Floor(bb / setlineSpacing);
+                                minRowNum = (int)Math.Floor(usedHeight / setlineSpacing);
                             }
                         }
 
 
 
-                        textLength = DealSpeicalField(cell, NowTemplate, minColumnNum, minRowNum, rowNum, name, val, ref dealFont);
+                        textLength = DealSpecialField(cell, NowTemplate, minColumnNum, minRowNum, rowNum, name, val, ref dealFont);
                         //判断行距
-                        chayu1px = !dealFont;
+                        isOk = !dealFont;
 
-                        if (chayu1px)
+                        if (isOk)
                         {
 
-                            string reg = @"[\(\[\{£¥·‘“〈《「『【〔〖〝﹙﹛﹝＄（．［｛￡￥]+";
-                            string rightreg = @"[!%\),\.:;>\?\]\}¢¨°·ˇˉ―‖’”…‰′″›℃∶、。〃〉》」』】〕〗〞︶︺︾﹀﹄﹚﹜﹞！＂％＇），\．：；？］｀｜｝～￠]+";
+                            string preStr = @"[\(\[\{£¥·‘“〈《「『【〔〖〝﹙﹛﹝＄（．［｛￡￥]+";
+                            string nextStr = @"[!%\),\.:;>\?\]\}¢¨°·ˇˉ―‖’”…‰′″›℃∶、。〃〉》」』】〕〗〞︶︺︾﹀﹄﹚﹜﹞！＂％＇），\．：；？］｀｜｝～￠]+";
                             int nowminColumnNum = (int)Math.Floor(cellWidth / (fontsize + 0.1));//防止超出列数
                             if (nowminColumnNum < minColumnNum) { nowminColumnNum = minColumnNum; }
 
-                            int nowminRowNum = (int)Math.Floor(bb / fontsize);
+                            int nowminRowNum = (int)Math.Floor(usedHeight / fontsize);
 
 
                             //全角字符占2个单位，半角字符占1个单位
-                            string atext = val;
-                            char[] aatext = atext.ToCharArray();
-                            string aastrText = "";
-                            for (int i = 0; i < aatext.Length; i++)
+                            char[] arrayVal_char = val.ToCharArray();
+                            string paddedText = "";
+                            for (int i = 0; i < arrayVal_char.Length; i++)
                             {
-                                aastrText = aastrText + aatext[i];
-                                double cc = GetTextShowLength(aastrText);
-                                if (i != aatext.Length - 1)
+                                paddedText = paddedText + arrayVal_char[i];
+                                double showLength = GetTextShowLength(paddedText);
+                                if (i != arrayVal_char.Length - 1)
                                 {
-                                    if (((cc + 0.5) % nowminColumnNum) == 0 && GetTextShowLength(aatext[i + 1].ToString()) == 1)
+                                    if (((showLength + 0.5) % nowminColumnNum) == 0 && GetTextShowLength(arrayVal_char[i + 1].ToString()) == 1)
                                     {
-                                        aastrText += "$";
+                                        paddedText += "$";
                                     }
                                 }
                             }
-                            char[] aaatext = aastrText.ToCharArray();
-                            string aaastrText = "";
-                            for (int i = 0; i < aaatext.Length; i++)
+                            char[] arrayVal_splitChar = paddedText.ToCharArray();
+                            string str_target_column = "";
+                            for (int i = 0; i < arrayVal_splitChar.Length; i++)
                             {
-                                aaastrText = aaastrText + aaatext[i];
-                                double cc = GetTextShowLength(aaastrText);
-                                string aaa = aaastrText.TrimEnd('$');
-                                if (cc % nowminColumnNum == 0 && Regex.IsMatch(aaa.Substring(aaa.Length - 1, 1), reg))
+                                str_target_column = str_target_column + arrayVal_splitChar[i];
+                                double showLength = GetTextShowLength(str_target_column);
+                                string firstStr = str_target_column.TrimEnd('$');
+                                if (showLength % nowminColumnNum == 0 && Regex.IsMatch(firstStr.Substring(firstStr.Length - 1, 1), preStr))
                                 {
-                                    aaastrText = aaastrText.Substring(0, aaa.Length - 1) + "$$" + aaastrText.Substring(aaa.Length - 1, aaastrText.Length - aaa.Length + 1);
+                                    str_target_column = str_target_column.Substring(0, firstStr.Length - 1) + "$$" + str_target_column.Substring(firstStr.Length - 1, str_target_column.Length - firstStr.Length + 1);
                                     //后面的剩下来的字符重新拼接存储
-                                    for (int k = i + 1; k < aaatext.Length; k++)
+                                    for (int k = i + 1; k < arrayVal_splitChar.Length; k++)
                                     {
-                                        aaastrText = aaastrText + aaatext[k];
+                                        str_target_column = str_target_column + arrayVal_splitChar[k];
                                     }
-                                    aaatext = aaastrText.ToCharArray();
-                                    aaastrText = "";
+                                    arrayVal_splitChar = str_target_column.ToCharArray();
+                                    str_target_column = "";
                                     i = -1;
                                 }
                                 else
                                 {
-                                    int indexqq = 0;
+                                    int afterIndex = 0;
                                     //判断当前字符
-                                    if (i == aaatext.Length - 1)
+                                    if (i == arrayVal_splitChar.Length - 1)
                                     {
-                                        indexqq = i;
+                                        afterIndex = i;
                                     }
                                     else
                                     {
-                                        indexqq = i + 1;
+                                        afterIndex = i + 1;
                                     }
-                                    if (cc % nowminColumnNum == 0 && Regex.IsMatch(aaatext[indexqq].ToString(), rightreg))
+                                    if (showLength % nowminColumnNum == 0 && Regex.IsMatch(arrayVal_splitChar[afterIndex].ToString(), nextStr))
                                     {
-                                        aaastrText = aaastrText.Substring(0, aaastrText.Length - 1) + "$$" + aaastrText.Substring(aaastrText.Length - 1, 1);
+                                        str_target_column = str_target_column.Substring(0, str_target_column.Length - 1) + "$$" + str_target_column.Substring(str_target_column.Length - 1, 1);
                                         //后面的剩下来的字符重新拼接存储
-                                        for (int k = i + 1; k < aaatext.Length; k++)
+                                        for (int k = i + 1; k < arrayVal_splitChar.Length; k++)
                                         {
-                                            aaastrText = aaastrText + aaatext[k];
+                                            str_target_column = str_target_column + arrayVal_splitChar[k];
                                         }
-                                        aaatext = aaastrText.ToCharArray();
-                                        aaastrText = "";
+                                        arrayVal_splitChar = str_target_column.ToCharArray();
+                                        str_target_column = "";
                                         i = -1;
                                     }
                                 }
 
                             }
 
-                            if (nowminColumnNum * nowminRowNum < GetTextShowLength(aaastrText))
+                            if (nowminColumnNum * nowminRowNum < GetTextShowLength(str_target_column))
                             {
 
-                                fontsize = fontsize - 0.5;
+                                fontsize = fontsize - fontReduceUnit;
 
                                 dealFont = true;
 
@@ -1507,22 +1483,22 @@ namespace SolraDex.Report.WordReport
 
 
                         }
-                        chayu1px = !dealFont;
-                        double newlineSpacing = fontsize + 0;
-                        while (chayu1px)
+                        isOk = !dealFont;
+                        double newlineSpacing = fontsize;
+                        while (isOk)
                         {
                             newlineSpacing = newlineSpacing + 0.5;
-                            int s5 = (int)Math.Floor(bb / newlineSpacing);
-                            int s6 = (int)Math.Floor(cellWidth / (fontsize + isbiger65));
-                            if (s6 * s5 > textLength && newlineSpacing <= (fontsize + 2))
+                            int fitRowNum = (int)Math.Floor(usedHeight / newlineSpacing);
+                            int fitColumnNum = (int)Math.Floor(cellWidth / (fontsize + fontSpace));
+                            if (fitColumnNum * fitRowNum > textLength && newlineSpacing <= (fontsize + 2))
                             {
 
-                                chayu1px = true;
-                                addfontGo = newlineSpacing;
+                                isOk = true;
+                                lineSpaceOrigin = newlineSpacing;
                             }
                             else
                             {
-                                chayu1px = false;
+                                isOk = false;
                             }
                         }
 
@@ -1531,128 +1507,128 @@ namespace SolraDex.Report.WordReport
 
                     }
 
-                    double getcellyuShuh = textLength / minColumnNum;
-                    int getcellyu = (int)Math.Floor(getcellyuShuh);
-                    if (getcellyuShuh > getcellyu)
-                        getcellyu = getcellyu + 1;
+                    double needRow = textLength / minColumnNum;
+                    int needRowNum = (int)Math.Floor(needRow);
+                    if (needRow > needRowNum)
+                        needRowNum = needRowNum + 1;
                     if (fontsize != NowTemplate.FontSize || yuanshi != setlineSpacing)
                     {
                         r1.Font.Size = fontsize;
                         cell.Paragraphs[0].ParagraphFormat.LineSpacingRule = LineSpacingRule.Exactly;
-                        cell.Paragraphs[0].ParagraphFormat.LineSpacing = addfontGo;
+                        cell.Paragraphs[0].ParagraphFormat.LineSpacing = lineSpaceOrigin;
                     }
-                    if (minRowNum > 1 || getcellyu > 1)
+                    if (minRowNum > 1 || needRowNum > 1)
                     {
                         if (name == "ChengBaoDanWei")
                         {
-                            if (getcellyu > 1)
+                            if (needRowNum > 1)
                             {
-                                cell.Paragraphs[0].ParagraphFormat.Alignment = palm;
+                                cell.Paragraphs[0].ParagraphFormat.Alignment = multitextalign;
                             }
                         }
                         else
                         {
-                            if (getcellyu == 1)
+                            if (needRowNum == 1)
                             {
-                                cell.Paragraphs[0].ParagraphFormat.Alignment = pal;
+                                cell.Paragraphs[0].ParagraphFormat.Alignment = textalign;
                             }
                             else
                             {
-                                cell.Paragraphs[0].ParagraphFormat.Alignment = palm;
+                                cell.Paragraphs[0].ParagraphFormat.Alignment = multitextalign;
                             }
                         }
                     }
                 }
                 else
                 {
-                    int totolRowNum = 0;
-                    foreach (Run rrr in ccs)
+                    int sumrow = 0;
+                    foreach (Run run in ccs)
                     {
-                        string t1 = rrr.GetText();
-                        double textLength = GetTextShowLength(t1);
+                        string str = run.GetText();
+                        double textLength = GetTextShowLength(str);
                         int textLengthInFact = (int)Math.Round(textLength, MidpointRounding.AwayFromZero);
-                        int columnNum = 1;
+                        int needRow = 1;
                         if (textLengthInFact < minColumnNum)
                         {
-                            columnNum = 1;
+                            needRow = 1;
                         }
                         else
                         {
-                            columnNum = textLengthInFact / minColumnNum;
+                            needRow = textLengthInFact / minColumnNum;
                             if (textLengthInFact > minColumnNum && textLengthInFact % minColumnNum != 0)
-                                columnNum = columnNum + 1;
+                                needRow = needRow + 1;
                         }
 
-                        totolRowNum = totolRowNum + columnNum;
+                        sumrow = sumrow + needRow;
                     }
-                    if (minRowNum >= totolRowNum)
+                    if (minRowNum >= sumrow)
                     {
-                        foreach (Run rrr in ccs)
+                        foreach (Run run in ccs)
                         {
-                            rrr.ParentParagraph.ParagraphFormat.LineSpacingRule = LineSpacingRule.Exactly;
-                            rrr.ParentParagraph.ParagraphFormat.LineSpacing = setlineSpacing;
+                            run.ParentParagraph.ParagraphFormat.LineSpacingRule = LineSpacingRule.Exactly;
+                            run.ParentParagraph.ParagraphFormat.LineSpacing = setlineSpacing;
                         }
                     }
-                    while (minRowNum < totolRowNum)
+                    while (minRowNum < sumrow)
                     {
 
-                        double rowNum = (int)Math.Floor(bb / addfontGo);
-                        if (rowNum < totolRowNum)
+                        double rowNum = (int)Math.Floor(usedHeight / lineSpaceOrigin);
+                        if (rowNum < sumrow)
                         {
                             //不够则修改 
-                            fontsize = fontsize - newfontsizecharu;
-                            isbiger65 = fontsize > 6.5 ? 1 : 0.5;
+                            fontsize = fontsize - fontReduceUnit;
+                            fontSpace = fontsize > 6.5 ? 1 : 0.5;
                             lineSpacing = GetLineSpace_ByFontSizeBySet(fontsize);
 
-                            addfontGo = fontsize + 1;
+                            lineSpaceOrigin = fontsize + 1;
 
                             setlineSpacing = lineSpacing;
 
 
-                            minRowNum = (int)Math.Floor(bb / setlineSpacing);
-                            minColumnNum = (int)Math.Floor(cellWidth / (fontsize + isbiger65));
+                            minRowNum = (int)Math.Floor(usedHeight / setlineSpacing);
+                            minColumnNum = (int)Math.Floor(cellWidth / (fontsize + fontSpace));
 
 
 
                         }
                         else
                         {
-                            if (setlineSpacing >= addfontGo)
+                            if (setlineSpacing >= lineSpaceOrigin)
                             {
                                 setlineSpacing = setlineSpacing - 1;
-                                minRowNum = (int)Math.Floor(bb / setlineSpacing);
+                                minRowNum = (int)Math.Floor(usedHeight / setlineSpacing);
                             }
                         }
-                        totolRowNum = 0;
-                        foreach (Run rrr in ccs)
+                        sumrow = 0;
+                        foreach (Run run in ccs)
                         {
-                            string t1 = rrr.GetText();
-                            double textLength = GetTextShowLength(t1);
+                            string str = run.GetText();
+                            double textLength = GetTextShowLength(str);
                             int textLengthInFact = (int)Math.Round(textLength, MidpointRounding.AwayFromZero);
-                            int columnNum = 1;
+                            int needRow = 1;
                             if (textLengthInFact < minColumnNum)
                             {
-                                columnNum = 1;
+                                needRow = 1;
                             }
                             else
                             {
-                                columnNum = textLengthInFact / minColumnNum;
+                                needRow = textLengthInFact / minColumnNum;
                                 if (textLengthInFact > minColumnNum && textLengthInFact % minColumnNum != 0)
-                                    columnNum = columnNum + 1;
+                                    needRow = needRow + 1;
                             }
 
-                            totolRowNum = totolRowNum + columnNum;
-                            if (columnNum > 1)
-                                rrr.ParentParagraph.ParagraphFormat.Alignment = palm;
+                            sumrow = sumrow + needRow;
+                            if (needRow > 1)
+                                run.ParentParagraph.ParagraphFormat.Alignment = multitextalign;
                         }
                     }
                     if (fontsize != NowTemplate.FontSize || yuanshi != setlineSpacing)
                     {
-                        foreach (Run rrr in ccs)
+                        foreach (Run run in ccs)
                         {
-                            rrr.Font.Size = fontsize;
-                            rrr.ParentParagraph.ParagraphFormat.LineSpacingRule = LineSpacingRule.Exactly;
-                            rrr.ParentParagraph.ParagraphFormat.LineSpacing = setlineSpacing;
+                            run.Font.Size = fontsize;
+                            run.ParentParagraph.ParagraphFormat.LineSpacingRule = LineSpacingRule.Exactly;
+                            run.ParentParagraph.ParagraphFormat.LineSpacing = setlineSpacing;
                         }
                     }
                 }
@@ -1667,35 +1643,35 @@ namespace SolraDex.Report.WordReport
         {
             for (int i = 0; i < cell.Paragraphs.Count; i++)
             {
-                ArrayList ar1 = new ArrayList();
-                foreach (Run ry in cell.Paragraphs[i].Runs.ToArray())
+                ArrayList list = new ArrayList();
+                foreach (Run r in cell.Paragraphs[i].Runs.ToArray())
                 {
-                    ar1.Add(ry.Clone(true));
-                    cell.Paragraphs[i].RemoveChild(ry);
+                    list.Add(r.Clone(true));
+                    cell.Paragraphs[i].RemoveChild(r);
                 }
-                foreach (Run ry in ar1)
+                foreach (Run r in list)
                 {
-                    string str = ry.Text;
-                    double fontsize = ry.Font.Size;
-                    string font = ry.Font.Name;
-                    string getStr = @"[!%\)\,\.\:\;\>\?\]\}°―‖’”…‰′″›∶、。〃〉》」』】〕〗〞﹚﹜﹞！＂％＇），．：；？］｀｜｝][0-9]{4}";
-                    MatchCollection matchs = Regex.Matches(str, getStr);
+                    string str = r.Text;
+                    double fontsize = r.Font.Size;
+                    string font = r.Font.Name;
+                    string preg = @"[!%\)\,\.\:\;\>\?\]\}°―‖’”…‰′″›∶、。〃〉》」』】〕〗〞﹚﹜﹞！＂％＇），．：；？］｀｜｝][0-9]{4}";
+                    MatchCollection matchs = Regex.Matches(str, preg);
                     if (matchs.Count > 0)
                     {
-                        string beizhu = "";
-                        string allbeizhu = "";
+                        string segment = "";
+                        string prefix = "";
                         for (int ee = 0; ee < matchs.Count; ee++)
                         {
-                            string ddd = str;
-                            if (allbeizhu != "")
+                            string rest = str;
+                            if (prefix != "")
                             {
-                                ddd = str.Substring(allbeizhu.Length, str.Length - allbeizhu.Length);
+                                rest = str.Substring(prefix.Length, str.Length - prefix.Length);
                             }
-                            int indexx = ddd.IndexOf(matchs[ee].ToString());
-                            beizhu = ddd.Substring(0, indexx + 1);
-                            allbeizhu = allbeizhu + beizhu;
+                            int index = rest.IndexOf(matchs[ee].ToString());
+                            segment = rest.Substring(0, index + 1);
+                            prefix = prefix + segment;
                             Run r1 = new Run(doc);
-                            r1.Text = beizhu;
+                            r1.Text = segment;
                             r1.Font.Size = fontsize;
                             r1.Font.Name = font;
                             cell.Paragraphs[i].AppendChild(r1);
@@ -1707,7 +1683,7 @@ namespace SolraDex.Report.WordReport
                             cell.Paragraphs[i].AppendChild(r1);
                         }
                         Run r2 = new Run(doc);
-                        r2.Text = str.Replace(allbeizhu, "");
+                        r2.Text = str.Replace(prefix, "");
                         r2.Font.Size = fontsize;
                         r2.Font.Name = font;
                         cell.Paragraphs[i].AppendChild(r2);
@@ -1727,45 +1703,45 @@ namespace SolraDex.Report.WordReport
 
         private double GetLineSpace_ByFontSize(double fontsize)
         {
-            double ss = 12;//当字号不大于9时 12
+            double lineSpace = 12;//当字号不大于9时 12
             if (fontsize > 9 && fontsize < 14)
-                ss = 15.5;//当字号大于9小于14时 15.5
+                lineSpace = 15.5;//当字号大于9小于14时 15.5
             if (fontsize >= 14 && fontsize <= 16)
-                ss = 31;//当字号不小于14不大于16时 31
-            return ss;
+                lineSpace = 31;//当字号不小于14不大于16时 31
+            return lineSpace;
         }
         private double GetLineSpaceInJianLi_ByFontSize(double fontsize)
         {
-            double ss = 12;//当字号不大于9时 12
+            double lineSpace = 12;//当字号不大于9时 12
             if (fontsize > 9 && fontsize < 14)
-                ss = 15.5;//当字号大于9小于14时 15.5
+                lineSpace = 15.5;//当字号大于9小于14时 15.5
             if (fontsize >= 14 && fontsize <= 16)
-                ss = fontsize + 2;//当字号不小于14不大于16时 字号+2
-            return ss;
+                lineSpace = fontsize + 2;//当字号不小于14不大于16时 字号+2
+            return lineSpace;
         }
         private double GetLineSpace_ByFontSizeBySet(double fontsize)
         {
-            double ss = 12;
+            double lineSpace = 12;
             if (fontsize > 9)
             {
-                ss = fontsize + 2;
+                lineSpace = fontsize + 2;
             }
             else
             {
-                ss = fontsize + 3;
+                lineSpace = fontsize + 3;
             }
-            return ss;
+            return lineSpace;
         }
-        private double setFontPositionValue(double fontSize, double lineSpace)
+        private double GetFontPositionValue(double fontSize, double lineSpace)
         {
             double fontvalue = 0;
-            Dictionary<string, string> b = Configger.fontLocationConfig;
+            Dictionary<string, string> fontLocationConfig = Configger.fontLocationConfig;
 
             string key = fontSize.ToString() + "," + lineSpace;
 
-            if (b.ContainsKey(key))
+            if (fontLocationConfig.ContainsKey(key))
             {
-                fontvalue = Convert.ToDouble(b[key]);
+                fontvalue = Convert.ToDouble(fontLocationConfig[key]);
             }
             else
             {
@@ -1785,7 +1761,7 @@ namespace SolraDex.Report.WordReport
 
         private bool IsFontSizeFit(Cell cell, string name, string val, CYRIVEX.WordReport.RMBTemplate NowTemplate)
         {
-            bool yes = false;
+            bool isFit = false;
             double textLength = this.GetTextShowLength(val);
 
             CYRIVEX.WordReport.RMBTemplateConfig c = NowTemplate.GetConfigByAttName(name);
@@ -1795,17 +1771,17 @@ namespace SolraDex.Report.WordReport
             double cellWidth = cell.CellFormat.Width - LeftPadding - RightPadding;
             int columnNumber = (int)Math.Floor(cellWidth / (NowTemplate.FontSize + 0.5));
 
-            yes = columnNumber < (int)textLength ? false : true;
+            isFit = columnNumber >= (int)textLength;
 
-            return yes;
+            return isFit;
 
         }
 
         public void XueLiXueWei(Document doc, Cell cellOne, Cell cellTwo, string name, string textOne, string textTwo, string textAll, CYRIVEX.WordReport.RMBTemplate NowTemplate)
         {
-            bool Bool1 = this.IsFontSizeFit(cellOne, name, textOne, NowTemplate);
-            bool Bool2 = this.IsFontSizeFit(cellTwo, name, textTwo, NowTemplate);
-            if ((Bool1 == true) && (Bool2 == true))
+            bool isFitOne = this.IsFontSizeFit(cellOne, name, textOne, NowTemplate);
+            bool isFitTwo = this.IsFontSizeFit(cellTwo, name, textTwo, NowTemplate);
+            if (isFitOne && isFitTwo)
             {
                 cellOne.CellFormat.VerticalMerge = CellMerge.First;
                 cellTwo.CellFormat.VerticalMerge = CellMerge.Previous;

@@ -44,7 +44,7 @@ namespace SolraDex.Report.WordReport
         /// </summary>
         /// <returns>一个包含生成干部人事登记呈报审核表的.doc格式的Word文档的全路径</returns>
 
-        public string CreatRmBofWord(string typep)
+        public string CreatRmBofWord(string templateClass)
         {
             string filePath = "";
             try
@@ -61,7 +61,7 @@ namespace SolraDex.Report.WordReport
                 if (System.IO.File.Exists(filePath))
                     System.IO.File.Delete(filePath);
                 //调用CreatRmbOfWordDocument生成要输出的Document文档
-                Document newDoc = CreatRmbOfWordDocument(typep);
+                Document newDoc = CreatRmbOfWordDocument(templateClass);
                 //储存文档
                 newDoc.Save(filePath);
             }
@@ -77,21 +77,20 @@ namespace SolraDex.Report.WordReport
         /// 返回生成的干部人事登记呈报审核表 Aspose.Words.Document文档对象
         /// </summary>
         /// <returns></returns>
-        public Document CreatRmbOfWordDocument(string typep)
+        public Document CreatRmbOfWordDocument(string templateClass)
         {
             try
             {
                 string path = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) +
                               System.IO.Path.DirectorySeparatorChar;
                 //NowTemplate当前打印模板
-                RMBTemplate NowTemplate = GetTemplate(typep);
+                RMBTemplate NowTemplate = GetTemplate(templateClass);
                 ArrayList list_config = RMBTemplateConfig.GetTemplateConfig(NowTemplate.FileName.Replace(".doc",""));
                 NowTemplate.Config = list_config;
                 if (list_config.Count == 0)
                 {
                     string message = "当前输出模板" + NowTemplate.Name + "缺少config配置文件";
-                    Exception e = new Exception(message);
-                    throw e;
+                    throw new Exception(message);
                 }
                 ConfigInfo.PersonDoc.Clear();
                 string strTempPath = "";
@@ -183,17 +182,17 @@ namespace SolraDex.Report.WordReport
                 temp.Class = curr.Attributes["Class"].Value;
 
                 //第一页和第二页 上边距和 左边距
-                XmlNode title = curr.SelectSingleNode("Normal");
-                temp.Normal_FirstPageTop = title.Attributes["FirstPageTop"].Value;
-                temp.Normal_FirstPageLeft = title.Attributes["FirstPageLeft"].Value;
-                temp.Normal_SecondPageTop = title.Attributes["SecondPageTop"].Value;
-                temp.Normal_SecondPageLeft = title.Attributes["SecondPageLeft"].Value;
+                XmlNode marginNode = curr.SelectSingleNode("Normal");
+                temp.Normal_FirstPageTop = marginNode.Attributes["FirstPageTop"].Value;
+                temp.Normal_FirstPageLeft = marginNode.Attributes["FirstPageLeft"].Value;
+                temp.Normal_SecondPageTop = marginNode.Attributes["SecondPageTop"].Value;
+                temp.Normal_SecondPageLeft = marginNode.Attributes["SecondPageLeft"].Value;
 
-                title = curr.SelectSingleNode("User");
-                temp.User_FirstPageTop = title.Attributes["FirstPageTop"].Value;
-                temp.User_FirstPageLeft = title.Attributes["FirstPageLeft"].Value;
-                temp.User_SecondPageTop = title.Attributes["SecondPageTop"].Value;
-                temp.User_SecondPageLeft = title.Attributes["SecondPageLeft"].Value;
+                marginNode = curr.SelectSingleNode("User");
+                temp.User_FirstPageTop = marginNode.Attributes["FirstPageTop"].Value;
+                temp.User_FirstPageLeft = marginNode.Attributes["FirstPageLeft"].Value;
+                temp.User_SecondPageTop = marginNode.Attributes["SecondPageTop"].Value;
+                temp.User_SecondPageLeft = marginNode.Attributes["SecondPageLeft"].Value;
                 //添加到 模板集合中
                 list.Add(temp);
             }
@@ -435,7 +434,7 @@ namespace SolraDex.Report.WordReport
                 catch (Exception ex)
                 {
                     ConfigInfo.log.Debug(imageFilePath + "照片报错");
-                    ConfigInfo.log.Debug(ex.Message.ToString());
+                    ConfigInfo.log.Debug(ex.Message);
                     
                 }
                 
@@ -458,18 +457,17 @@ namespace SolraDex.Report.WordReport
         /// </summary>
         /// <param name="doc"></param>
         /// <param name="cell">职务所在的单元格</param>
-        /// <param name="p">职务内容</param>
-        /// <param name="orginHeights">原始行高</param>
+        /// <param name="zhiWu">职务内容</param>
+        /// <param name="originHeight">原始行高</param>
         /// <param name="NowTemplate">当前模板</param>
         /// <param name="name">配置名称</param>
         /// <returns>行高的变化量</returns>
-        private double SetZhiWu(Document doc, Cell cell, string p, double orginHeights, RMBTemplate NowTemplate, string name)
+        private double SetZhiWu(Document doc, Cell cell, string zhiWu, double originHeight, RMBTemplate NowTemplate, string name)
         {
             RMBTemplateConfig config = NowTemplate.GetConfigByAttName(name);
             double paddingBottom = config.BottomPadding;
             //可用高度
-            double usedHeight = orginHeights - paddingBottom;
-            double disValue = 0;
+            double usedHeight = originHeight - paddingBottom;
             if (cell.Paragraphs[0].Runs.Count > 0)
             {
                 double fontsize = NowTemplate.FontSize;
@@ -488,7 +486,7 @@ namespace SolraDex.Report.WordReport
                 int rowNum = (int)Math.Floor(cellHeight / lineSpace);
                 //需要的行数
                 int needRow = 1;
-                int length = (int)Math.Round(GetInFactColumnNum(p, cellWidth, fontsize), MidpointRounding.AwayFromZero);
+                int length = (int)Math.Round(GetInFactColumnNum(zhiWu, cellWidth, fontsize), MidpointRounding.AwayFromZero);
                 bool changeSize = false;
                 if (length > columnNum)
                 {
@@ -510,7 +508,7 @@ namespace SolraDex.Report.WordReport
                         columnNum = (int)Math.Floor(cellWidth / (fontsize + 0.1));
                         rowNum = (int)Math.Floor(usedHeight / lineSpaceOrigin);
                         needRow = 1;
-                        length = (int)Math.Round(GetInFactColumnNum(p, cellWidth, fontsize), MidpointRounding.AwayFromZero);
+                        length = (int)Math.Round(GetInFactColumnNum(zhiWu, cellWidth, fontsize), MidpointRounding.AwayFromZero);
                         if (length > columnNum)
                         {
                             needRow = length / columnNum;
@@ -532,14 +530,14 @@ namespace SolraDex.Report.WordReport
                 //需要三行时，增加行高
                 if (rowNum != needRow && needRow == 3)
                 {
-                    usedHeight = orginHeights + addHeight;
+                    usedHeight = originHeight + addHeight;
                     run.ParentParagraph.ParagraphFormat.LineSpacingRule = LineSpacingRule.Exactly;
                     run.ParentParagraph.ParagraphFormat.LineSpacing = lineSpaceOrigin;
                 }
                 //超过三行时，增加行高并缩小字号
                 else if (rowNum != needRow && needRow > 3)
                 {
-                    usedHeight = orginHeights + addHeight;
+                    usedHeight = originHeight + addHeight;
                     while (fontsize >= 9.5)
                     {
                         fontsize -= 0.5;
@@ -548,7 +546,7 @@ namespace SolraDex.Report.WordReport
                         columnNum = (int)Math.Floor(cellWidth / (fontsize + 0.1));
                         rowNum = (int)Math.Floor(usedHeight / lineSpaceOrigin);
                         needRow = 1;
-                        length = (int)Math.Round(GetInFactColumnNum(p, cellWidth, fontsize), MidpointRounding.AwayFromZero);
+                        length = (int)Math.Round(GetInFactColumnNum(zhiWu, cellWidth, fontsize), MidpointRounding.AwayFromZero);
                         if (length > columnNum)
                         {
                             needRow = length / columnNum;
@@ -570,7 +568,7 @@ namespace SolraDex.Report.WordReport
                 //字号已缩到最小仍放不下
                 if (fontsize < 9.5 && needRow > rowNum)
                 {
-                    usedHeight = orginHeights + addHeight * 2;
+                    usedHeight = originHeight + addHeight * 2;
                     fontsize = NowTemplate.FontSize;
                     int rowNum1 = (int)Math.Floor(usedHeight / 10);
                     int columnNum1 = (int)Math.Floor(cellWidth / 9.1);
@@ -581,7 +579,7 @@ namespace SolraDex.Report.WordReport
                         fontsize = 9;
                         changeSize = true;
                         needRow = 1;
-                        length = (int)Math.Round(GetInFactColumnNum(p, cellWidth, fontsize), MidpointRounding.AwayFromZero);
+                        length = (int)Math.Round(GetInFactColumnNum(zhiWu, cellWidth, fontsize), MidpointRounding.AwayFromZero);
                         if (length > columnNum1)
                         {
                             needRow = length / columnNum1;
@@ -600,7 +598,7 @@ namespace SolraDex.Report.WordReport
                         columnNum = (int)Math.Floor(cellWidth / (fontsize + 0.1));
                         rowNum = (int)Math.Floor(usedHeight / lineSpaceOrigin);
                         needRow = 1;
-                        length = (int)Math.Round(GetInFactColumnNum(p, cellWidth, fontsize), MidpointRounding.AwayFromZero);
+                        length = (int)Math.Round(GetInFactColumnNum(zhiWu, cellWidth, fontsize), MidpointRounding.AwayFromZero);
                         if (length > columnNum)
                         {
                             needRow = length / columnNum;
@@ -624,12 +622,12 @@ namespace SolraDex.Report.WordReport
                         run.ParentParagraph.ParagraphFormat.LineSpacingRule = LineSpacingRule.Exactly;
                         run.ParentParagraph.ParagraphFormat.LineSpacing = fontsize + 1;
                         double needHeight = needRow * (fontsize + 2);
-                        usedHeight = needHeight < orginHeights ? orginHeights : needHeight;
+                        usedHeight = needHeight < originHeight ? originHeight : needHeight;
                     }
                 }
 
                 //行高增加时，只保留文字所需高度
-                if (usedHeight > orginHeights)
+                if (usedHeight > originHeight)
                 {
                     double textHeight = needRow * (fontsize + 1);
                     double halfSpace = fontsize / needRow;
@@ -641,8 +639,7 @@ namespace SolraDex.Report.WordReport
                 }
             }
             cell.ParentRow.RowFormat.Height = usedHeight + paddingBottom;
-            disValue = usedHeight - orginHeights + paddingBottom;
-            return disValue;
+            return usedHeight - originHeight + paddingBottom;
         }
 
         /// <summary>
@@ -658,18 +655,18 @@ namespace SolraDex.Report.WordReport
             string nextStr = @"[!%\),\.:;>\?\]\}¢¨°·ˇˉ―‖’”…‰′″›℃∶、。〃〉》」』】〕〗〞︶︺︾﹀﹄﹚﹜﹞！＂％＇），\．：；？］｀｜｝～￠]+";
             int columnNum = (int)Math.Floor(cellWidth / (fontsize + 0.1));
             char[] arrayVal_char = text.ToCharArray();
-            string sub_useless_str = "";
+            string paddedText = "";
             for (int u = 0; u < arrayVal_char.Length; u++)
             {
-                sub_useless_str = sub_useless_str + arrayVal_char[u];
-                double usedChange = GetTextShowLength(sub_useless_str);
-                if (u != (arrayVal_char.Length - 1) && ((usedChange + 0.5) % columnNum) == 0 && GetTextShowLength(arrayVal_char[u + 1].ToString()) == 1)
+                paddedText = paddedText + arrayVal_char[u];
+                double showLength = GetTextShowLength(paddedText);
+                if (u != (arrayVal_char.Length - 1) && ((showLength + 0.5) % columnNum) == 0 && GetTextShowLength(arrayVal_char[u + 1].ToString()) == 1)
                 {
-                    sub_useless_str = sub_useless_str + "$";
+                    paddedText = paddedText + "$";
                 }
             }
             //用$表示空格的总数目
-            char[] arrayVal_splitChar = sub_useless_str.ToCharArray();
+            char[] arrayVal_splitChar = paddedText.ToCharArray();
             string str_target_column = "";
             for (int k = 0; k < arrayVal_splitChar.Length; k++)
             {
@@ -718,24 +715,24 @@ namespace SolraDex.Report.WordReport
         /// 计算一段文本在给定每行字数下需要的行数
         /// </summary>
         /// <param name="text">文本</param>
-        /// <param name="nowcolunNum">每行字数</param>
+        /// <param name="nowColumnNum">每行字数</param>
         /// <returns>行数</returns>
-        private int GetRunRowCount(string text, double nowcolunNum)
+        private int GetRunRowCount(string text, double nowColumnNum)
         {
             int rowCount = 1;
-            text = getIntEndText(text, (int)nowcolunNum);
-            text = getZiMuEndText(text, (int)nowcolunNum);
+            text = getIntEndText(text, (int)nowColumnNum);
+            text = getZiMuEndText(text, (int)nowColumnNum);
             double length = GetTextShowLength(text);
-            int targetLangth = text.Length;
-            if (length > nowcolunNum)
+            int charCount = text.Length;
+            if (length > nowColumnNum)
             {
                 string columnStr = "";
                 string substr_col = "";
-                for (int j = 0; j < targetLangth; j++)
+                for (int j = 0; j < charCount; j++)
                 {
                     substr_col += text.Substring(j, 1);
                     double colLength = GetTextShowLength(substr_col);
-                    if (colLength >= nowcolunNum)
+                    if (colLength >= nowColumnNum)
                     {
                         columnStr = columnStr == "" ? substr_col : columnStr + "|" + substr_col;
                         substr_col = "";
@@ -778,7 +775,7 @@ namespace SolraDex.Report.WordReport
                                     double subLength = GetTextShowLength(matchSub);
                                     string lastStr = arrColStr[arrColStr.Length - 1];
                                     double lastLength = GetTextShowLength(lastStr);
-                                    if (lastLength + subLength > nowcolunNum)
+                                    if (lastLength + subLength > nowColumnNum)
                                     {
                                         rowCount++;
                                     }
@@ -840,21 +837,21 @@ namespace SolraDex.Report.WordReport
                     MatchCollection mc = Regex.Matches(text, preg);
                     if (mc.Count > 0)
                     {
-                        string tempreplace = "";
-                        string topreplace = "";
+                        string segment = "";
+                        string prefix = "";
                         for (int i = 0; i < mc.Count; i++)
                         {
-                            string t = text;
-                            if (topreplace != "")
+                            string rest = text;
+                            if (prefix != "")
                             {
-                                t = text.Substring(topreplace.Length, text.Length - topreplace.Length);
+                                rest = text.Substring(prefix.Length, text.Length - prefix.Length);
                             }
-                            int s = t.IndexOf(mc[i].ToString());
-                            tempreplace = t.Substring(0, s + 1);
-                            topreplace += tempreplace;
+                            int index = rest.IndexOf(mc[i].ToString());
+                            segment = rest.Substring(0, index + 1);
+                            prefix += segment;
 
                             Run runadd = new Run(doc);
-                            runadd.Text = tempreplace;
+                            runadd.Text = segment;
                             runadd.Font.Size = fontsize;
                             runadd.Font.Name = NowTemplate.FontName;
                             cell.Paragraphs[x].AppendChild(runadd);
@@ -865,11 +862,11 @@ namespace SolraDex.Report.WordReport
                             cell.Paragraphs[x].AppendChild(runadd);
                         }
 
-                        Run assureaddthelast = new Run(doc);
-                        assureaddthelast.Text = text.Replace(topreplace, "");
-                        assureaddthelast.Font.Size = fontsize;
-                        assureaddthelast.Font.Name = NowTemplate.FontName;
-                        cell.Paragraphs[x].AppendChild(assureaddthelast);
+                        Run lastRun = new Run(doc);
+                        lastRun.Text = text.Replace(prefix, "");
+                        lastRun.Font.Size = fontsize;
+                        lastRun.Font.Name = NowTemplate.FontName;
+                        cell.Paragraphs[x].AppendChild(lastRun);
                     }
                     else
                     {
@@ -1055,8 +1052,8 @@ namespace SolraDex.Report.WordReport
             int personNum = p.List_JiaTingChengYuan.Count;
             int addNum = personNum > 7 ? (personNum - 7) : 0;
             int startRow = 4;
-            double orginHeight = secondTable.Rows[startRow].RowFormat.Height;
-            double rowHeightPerPerson = orginHeight;
+            double originHeight = secondTable.Rows[startRow].RowFormat.Height;
+            double rowHeightPerPerson = originHeight;
             double totalSum = 0;
             double chengBaoDan = 0;
             double otherSum = 0;
@@ -1073,10 +1070,10 @@ namespace SolraDex.Report.WordReport
                 double txsj_minheight = txsj_config.MinHeight * 2.8346;
                 double shenp_minHeight = shenp_config.MinHeight * 2.8346;
 
-                double usedHeight = chengBaoHeight - cb_minHeight + (tianBiaoHeight - txsj_minheight) + (shenPiHeight - shenp_minHeight);
-                totalSum = (usedHeight * addNum) / 3;
-                double heightStay = rowHeightPerPerson * 7 + totalSum;
-                rowHeightPerPerson = heightStay / personNum;
+                double spareHeight = chengBaoHeight - cb_minHeight + (tianBiaoHeight - txsj_minheight) + (shenPiHeight - shenp_minHeight);
+                totalSum = (spareHeight * addNum) / 3;
+                double familyRowsHeight = rowHeightPerPerson * 7 + totalSum;
+                rowHeightPerPerson = familyRowsHeight / personNum;
                 chengBaoDan = chengBaoHeight - totalSum / 2;
 
                 chengBaoDan = chengBaoDan < cb_minHeight ? cb_minHeight : chengBaoDan;
@@ -1086,7 +1083,7 @@ namespace SolraDex.Report.WordReport
             for (int i = 0; i < addNum;i++ )
             {
 
-                Row currentRow = (Row)((Row)secondTable.Rows[startRow]).Clone(true);
+                Row currentRow = (Row)secondTable.Rows[startRow].Clone(true);
                 secondTable.InsertAfter(currentRow,secondTable.Rows[startRow]);
             }
 
@@ -1118,13 +1115,12 @@ namespace SolraDex.Report.WordReport
             Hashtable ht = p.GetPerson2Hash();
             //读取模板中所有字符串域名称
             string[] fieldNames = doc.MailMerge.GetFieldNames();
-            ArrayList al = new ArrayList();
+            ArrayList fieldValues = new ArrayList();
             foreach (String s in fieldNames)
             { 
-                string Key = s;
-                al.Add(ht[Key] == null ? "" : ht[Key]);
+                fieldValues.Add(ht[s] == null ? "" : ht[s]);
             }
-            doc.MailMerge.Execute(fieldNames, al.ToArray());
+            doc.MailMerge.Execute(fieldNames, fieldValues.ToArray());
         }
 
         /// <summary>
@@ -1238,8 +1234,8 @@ namespace SolraDex.Report.WordReport
 
             //用来判断整数
             string pattern = @"(\d+)";
-            Regex rg_date = new Regex(pattern);
-            Match match = rg_date.Match(text);
+            Regex regex = new Regex(pattern);
+            Match match = regex.Match(text);
             result_bool = match.Success;
             if (result_bool)
             {
@@ -1256,13 +1252,13 @@ namespace SolraDex.Report.WordReport
         /// <param name="text"></param>
         /// <param name="matchinfo"></param>
         /// <returns></returns>
-        private bool MatchChart(string text, ref string matchinfo)
+        private bool MatchChar(string text, ref string matchinfo)
         {
             bool result_bool = false;
             //用来判断分隔符
             string pattern = @"([ ]|[\.]|[;]|[-]|[,])";
-            Regex rg_date = new Regex(pattern);
-            Match match = rg_date.Match(text);
+            Regex regex = new Regex(pattern);
+            Match match = regex.Match(text);
             result_bool = match.Success;
             if (result_bool)
             {
@@ -1276,20 +1272,20 @@ namespace SolraDex.Report.WordReport
         /// <summary>
         /// 处理一些特殊字段，返回值的显示长度，并通过dealFont返回是否需要缩小字号
         /// </summary>
-        public double DealSpeicalField(Cell cell, RMBTemplate NowTemplate, int columnNum, double rowNum, double maxRowNum,
+        public double DealSpecialField(Cell cell, RMBTemplate NowTemplate, int columnNum, double rowNum, double maxRowNum,
                                        string name, string val, ref bool dealFont)
         {
 
             double size = this.GetTextShowLength(val);
 
-            dealFont = size > columnNum * maxRowNum ? true : false;
+            dealFont = size > columnNum * maxRowNum;
 
 
             #region//对特殊字段的判断-----XingMing_Output、FXingMing_Output
 
             if (name == "XingMing_Output" || name == "FXingMing_Output")
             {
-                int targetLangth = val.Length;
+                int charCount = val.Length;
                 if (size > columnNum)
                 {
                     string columnStr = "";
@@ -1300,7 +1296,7 @@ namespace SolraDex.Report.WordReport
 
                     string strall = "";
 
-                    while (j < targetLangth)
+                    while (j < charCount)
                     {
                         string everychar = val.Substring(j, 1);
 
@@ -1324,10 +1320,10 @@ namespace SolraDex.Report.WordReport
 
                     string[] arrColStr = columnStr.Split('|');
 
-                    foreach (string i in arrColStr)
+                    foreach (string item in arrColStr)
                     {
                         //每一列的字符串
-                        string col_Str = i;
+                        string col_Str = item;
                         if (col_Str.Substring(0, 1) == "." || col_Str.Substring(0, 1) == "·")
                         {
                             col_Str = "  " + col_Str;
@@ -1379,8 +1375,8 @@ namespace SolraDex.Report.WordReport
                 if (columnNum < size && size == 6)
                 {
                     string ruDang_information = val.Substring(0, 4);
-                    string ruDagn_Matching_info = @"\d{4}";
-                    Regex rg_information = new Regex(ruDagn_Matching_info);
+                    string pattern = @"\d{4}";
+                    Regex rg_information = new Regex(pattern);
                     Match match_information = rg_information.Match(ruDang_information);
                     isMatchForRuDangShiJian = match_information.Success;
                     if (!isMatchForRuDangShiJian)
@@ -1405,14 +1401,14 @@ namespace SolraDex.Report.WordReport
 
             #region//取出当前模板对某一个值的设置
 
-            RMBTemplateConfig rmbTemp = NowTemplate.GetConfigByAttName(name);
-            ParagraphAlignment textalign = (ParagraphAlignment)Enum.Parse(typeof(ParagraphAlignment), rmbTemp.TextAlign);
-            ParagraphAlignment multitextalign = (ParagraphAlignment)Enum.Parse(typeof(ParagraphAlignment), rmbTemp.MultiTextAlign);
-            CellVerticalAlignment valign = (CellVerticalAlignment)Enum.Parse(typeof(CellVerticalAlignment), rmbTemp.TextVertical);
-            double paddwidth_left = rmbTemp.LeftPadding;
-            double paddwidth_right = rmbTemp.RightPadding;
-            double paddheight_top = rmbTemp.TopPadding;
-            double paddheight_bottom = rmbTemp.BottomPadding;
+            RMBTemplateConfig config = NowTemplate.GetConfigByAttName(name);
+            ParagraphAlignment textalign = (ParagraphAlignment)Enum.Parse(typeof(ParagraphAlignment), config.TextAlign);
+            ParagraphAlignment multitextalign = (ParagraphAlignment)Enum.Parse(typeof(ParagraphAlignment), config.MultiTextAlign);
+            CellVerticalAlignment valign = (CellVerticalAlignment)Enum.Parse(typeof(CellVerticalAlignment), config.TextVertical);
+            double paddwidth_left = config.LeftPadding;
+            double paddwidth_right = config.RightPadding;
+            double paddheight_top = config.TopPadding;
+            double paddheight_bottom = config.BottomPadding;
 
             #endregion
 
@@ -1429,7 +1425,7 @@ namespace SolraDex.Report.WordReport
             //判断当前cell是否进行2倍R1的合并
             double rowHeight = isDoubleSize ? cell.ParentRow.RowFormat.Height * 2 : cell.ParentRow.RowFormat.Height;
             double trueHeight = rowHeight - paddheight_bottom;
-            double usedHeight = trueHeight - paddheight_top - double.Parse(rmbTemp.UseLineSpace);
+            double usedHeight = trueHeight - paddheight_top - double.Parse(config.UseLineSpace);
             double cell_width = cell.CellFormat.Width - paddwidth_left - paddwidth_right;
 
             lineSpace = lineSpace > usedHeight ? (int)Math.Floor(usedHeight) : lineSpace ;
@@ -1460,8 +1456,6 @@ namespace SolraDex.Report.WordReport
                 }
                 for (int i = 0; i < arrayVal.Length; i++)
                 {
-                    string str = arrayVal[i];
-
                     if (i == cell.Paragraphs.Count)
                     {
                         Paragraph tempParagraph = new Paragraph(doc);
@@ -1507,12 +1501,12 @@ namespace SolraDex.Report.WordReport
 
                 if (nodecollection.Count == 1)
                 {
-                    Run desrun = (Run)cell.Paragraphs[0].Runs[0];
-                    double targetLangth = (int)Math.Floor(usedHeight / lineSpaceOrigin);
+                    Run desrun = cell.Paragraphs[0].Runs[0];
+                    double maxRowNum = (int)Math.Floor(usedHeight / lineSpaceOrigin);
 
-                    bool flag = false;
-                    double result = DealSpeicalField(cell, NowTemplate, columnNum, rowNum, targetLangth, name, val, ref flag);
-                    if (!flag && (result > columnNum * rowNum))
+                    bool dealFont = false;
+                    double result = DealSpecialField(cell, NowTemplate, columnNum, rowNum, maxRowNum, name, val, ref dealFont);
+                    if (!dealFont && (result > columnNum * rowNum))
                     {
                         cell.Paragraphs[0].ParagraphFormat.LineSpacingRule = LineSpacingRule.Exactly;
 
@@ -1527,19 +1521,19 @@ namespace SolraDex.Report.WordReport
                         cell.Paragraphs[0].ParagraphFormat.LineSpacing = lineSpace;
                     }
 
-                    while (flag)
+                    while (dealFont)
                     {
                         if (name == "RuDangShiJian_Output" && this.GetTextShowLength(val) <= 6 &&
                             !isMatchForRuDangShiJian)
                         {
-                            targetLangth = 1;
+                            maxRowNum = 1;
                         }
                         else
                         {
-                            targetLangth = (int)Math.Floor(usedHeight / lineSpaceOrigin);
+                            maxRowNum = (int)Math.Floor(usedHeight / lineSpaceOrigin);
                         }
 
-                        if (result > columnNum * targetLangth)
+                        if (result > columnNum * maxRowNum)
                         {
                             //对字号微小幅度的调整
                             fontsize = fontsize - fontReduceUnit;
@@ -1591,11 +1585,11 @@ namespace SolraDex.Report.WordReport
                             if (name == "RuDangShiJian_Output" && this.GetTextShowLength(val) <= 6 &&
                                 !isMatchForRuDangShiJian)
                             {
-                                targetLangth = 1;
+                                maxRowNum = 1;
                             }
                             else
                             {
-                                targetLangth = (int)Math.Floor(usedHeight / lineSpaceOrigin);
+                                maxRowNum = (int)Math.Floor(usedHeight / lineSpaceOrigin);
                             }
                         }
                         else if (lineSpace >= lineSpaceOrigin)
@@ -1605,98 +1599,96 @@ namespace SolraDex.Report.WordReport
                         }
 
                         //重新计算显示长度
-                        result = DealSpeicalField(cell, NowTemplate, columnNum, rowNum, targetLangth, name, val, ref flag);
+                        result = DealSpecialField(cell, NowTemplate, columnNum, rowNum, maxRowNum, name, val, ref dealFont);
 
-                        if (!flag)
+                        if (!dealFont)
                         {
                             //按标点避头尾规则计算后仍放不下时，继续缩小字号
                             string preStr = @"[\(\[\{£¥·‘“〈《「『【〔〖〝﹙﹛﹝＄（．［｛￡￥]+";
                             string nextStr = @"[!%\),\.:;>\?\]\}¢¨°·ˇˉ―‖’”…‰′″›℃∶、。〃〉》」』】〕〗〞︶︺︾﹀﹄﹚﹜﹞！＂％＇），\．：；？］｀｜｝～￠]+";
                             //对列数进行修复
-                            double stupidNum = Math.Floor(cell_width / (fontsize + 0.1 ));
-                            if (stupidNum < columnNum)
+                            double nowminColumnNum = Math.Floor(cell_width / (fontsize + 0.1 ));
+                            if (nowminColumnNum < columnNum)
                             {
-                                stupidNum = columnNum;
+                                nowminColumnNum = columnNum;
                             }
-                            int stupidRowNumSub = (int)Math.Floor(usedHeight / fontsize);
-                            string stupid_str = val;
-                            char[] arrayVal_char = stupid_str.ToCharArray();
-                            string sub_useless_str = "";
+                            int nowminRowNum = (int)Math.Floor(usedHeight / fontsize);
+                            char[] arrayVal_char = val.ToCharArray();
+                            string paddedText = "";
                             for (int u = 0; u < arrayVal_char.Length; u++)
                             {
-                                sub_useless_str = sub_useless_str + arrayVal_char[u];
-                                double usedChange = GetTextShowLength(sub_useless_str);
-                                if (u != (arrayVal_char.Length - 1) && ((usedChange + 0.5) % stupidNum) == 0 && GetTextShowLength(arrayVal_char[u + 1].ToString()) == 1)
+                                paddedText = paddedText + arrayVal_char[u];
+                                double showLength = GetTextShowLength(paddedText);
+                                if (u != (arrayVal_char.Length - 1) && ((showLength + 0.5) % nowminColumnNum) == 0 && GetTextShowLength(arrayVal_char[u + 1].ToString()) == 1)
                                 {
-                                    sub_useless_str = sub_useless_str + "$";
+                                    paddedText = paddedText + "$";
                                 }
                             }
                             //用$表示空格的总数目
-                            char[] arrayVal_splitChar = sub_useless_str.ToCharArray();
+                            char[] arrayVal_splitChar = paddedText.ToCharArray();
                             string str_target_column = "";
-                            for (int p = 0; p < arrayVal_splitChar.Length; p++)
+                            for (int k = 0; k < arrayVal_splitChar.Length; k++)
                             {
-                                str_target_column = str_target_column + arrayVal_splitChar[p];
-                                double fuckChange = GetTextShowLength(str_target_column);
-                                string firstStrbeforeTrim = str_target_column;
-                                string firstStr = firstStrbeforeTrim.TrimEnd('$');
-                                if ((fuckChange % stupidNum) == 0 && Regex.IsMatch(firstStr.Substring(firstStr.Length - 1, 1), preStr))
+                                str_target_column = str_target_column + arrayVal_splitChar[k];
+                                double showLength = GetTextShowLength(str_target_column);
+                                string firstStr = str_target_column.TrimEnd('$');
+                                if ((showLength % nowminColumnNum) == 0 && Regex.IsMatch(firstStr.Substring(firstStr.Length - 1, 1), preStr))
                                 {
                                     str_target_column = str_target_column.Substring(0, firstStr.Length - 1) + "$$" + str_target_column.Substring(firstStr.Length - 1, str_target_column.Length - (firstStr.Length - 1));
-                                    for (int o = p + 1; o < arrayVal_splitChar.Length; o++)
+                                    for (int o = k + 1; o < arrayVal_splitChar.Length; o++)
                                     {
                                         str_target_column = str_target_column + arrayVal_splitChar[o];
                                     }
                                     arrayVal_splitChar = str_target_column.ToCharArray();
                                     str_target_column = "";
-                                    p = -1;
+                                    k = -1;
                                 }
                                 else
                                 {
                                     int afterIndex = 0;
-                                    if (p == (arrayVal_splitChar.Length - 1))
+                                    if (k == (arrayVal_splitChar.Length - 1))
                                     {
-                                        afterIndex = p;
+                                        afterIndex = k;
                                     }
                                     else
                                     {
-                                        afterIndex = p + 1;
+                                        afterIndex = k + 1;
                                     }
-                                    if ((fuckChange % stupidNum) == 0 && Regex.IsMatch(arrayVal_splitChar[afterIndex].ToString(), nextStr))
+                                    if ((showLength % nowminColumnNum) == 0 && Regex.IsMatch(arrayVal_splitChar[afterIndex].ToString(), nextStr))
                                     {
                                         str_target_column = str_target_column.Substring(0, str_target_column.Length - 1) + "$$" + str_target_column.Substring(str_target_column.Length - 1, 1);
-                                        for (int o = p + 1; o < arrayVal_splitChar.Length; o++)
+                                        for (int o = k + 1; o < arrayVal_splitChar.Length; o++)
                                         {
                                             str_target_column = str_target_column + arrayVal_splitChar[o];
                                         }
                                         arrayVal_splitChar = str_target_column.ToCharArray();
                                         str_target_column = "";
-                                        p = -1;
+                                        k = -1;
                                     }
                                 }
                             }
                             //判断是否造成不匹配
-                            if ((stupidNum * stupidRowNumSub) < GetTextShowLength(str_target_column))
+                            if ((nowminColumnNum * nowminRowNum) < GetTextShowLength(str_target_column))
                             {
-                                fontsize = fontsize - 0.5;
-                                flag = true;
+                                fontsize = fontsize - fontReduceUnit;
+                                dealFont = true;
                             }
                         }
 
                         #region//字块套字块
 
-                        bool isOk = !flag;
-                        double tempFontSize = fontsize + 0;
+                        bool isOk = !dealFont;
+                        double newlineSpacing = fontsize;
                         while (isOk)
                         {
-                            tempFontSize = tempFontSize + 0.5;
-                            int j = (int)Math.Floor(usedHeight / tempFontSize);
-                            int JZ = (int)Math.Floor(cell_width / (fontsize + fontSpace));
+                            newlineSpacing = newlineSpacing + 0.5;
+                            int fitRowNum = (int)Math.Floor(usedHeight / newlineSpacing);
+                            int fitColumnNum = (int)Math.Floor(cell_width / (fontsize + fontSpace));
                             //如果字块套字块的行距不大于字号+2就可以容纳下的话
-                            if ((JZ * j) > result && tempFontSize <= fontsize + 2)
+                            if ((fitColumnNum * fitRowNum) > result && newlineSpacing <= fontsize + 2)
                             {
                                 isOk = true;
-                                lineSpaceOrigin = tempFontSize;
+                                lineSpaceOrigin = newlineSpacing;
                             }
                             else
                             {
@@ -1844,7 +1836,7 @@ namespace SolraDex.Report.WordReport
                 foreach (Run r in cell.Paragraphs[k].Runs.ToArray())
                 {
                     list.Add(r.Clone(true));
-                    ((CompositeNode)cell.Paragraphs[k]).RemoveChild(r);
+                    cell.Paragraphs[k].RemoveChild(r);
                 }
                 foreach (Run r in list)
                 {
@@ -1855,21 +1847,21 @@ namespace SolraDex.Report.WordReport
                     MatchCollection mc = Regex.Matches(text, preg);
                     if (mc.Count > 0)
                     {
-                        string tempreplace = "";
-                        string topreplace = "";
+                        string segment = "";
+                        string prefix = "";
                         for (int i = 0; i < mc.Count; i++)
                         {
-                            string t = text;
-                            if (topreplace != "")
+                            string rest = text;
+                            if (prefix != "")
                             {
-                                t = text.Substring(topreplace.Length, text.Length - topreplace.Length);
+                                rest = text.Substring(prefix.Length, text.Length - prefix.Length);
                             }
-                            int s = t.IndexOf(mc[i].ToString());
-                            tempreplace = t.Substring(0, s + 1);
-                            topreplace += tempreplace;
+                            int index = rest.IndexOf(mc[i].ToString());
+                            segment = rest.Substring(0, index + 1);
+                            prefix += segment;
 
                             Run runadd = new Run(doc);
-                            runadd.Text = tempreplace;
+                            runadd.Text = segment;
                             runadd.Font.Size = fontsize;
                             runadd.Font.Name = fontname;
                             cell.Paragraphs[k].AppendChild(runadd);
@@ -1880,11 +1872,11 @@ namespace SolraDex.Report.WordReport
                             cell.Paragraphs[k].AppendChild(runadd);
                         }
 
-                        Run assureaddthelast = new Run(doc);
-                        assureaddthelast.Text = text.Replace(topreplace, "");
-                        assureaddthelast.Font.Size = fontsize;
-                        assureaddthelast.Font.Name = fontname;
-                        cell.Paragraphs[k].AppendChild(assureaddthelast);
+                        Run lastRun = new Run(doc);
+                        lastRun.Text = text.Replace(prefix, "");
+                        lastRun.Font.Size = fontsize;
+                        lastRun.Font.Name = fontname;
+                        cell.Paragraphs[k].AppendChild(lastRun);
 
                     }
                     else
@@ -1958,7 +1950,7 @@ namespace SolraDex.Report.WordReport
         /// <summary>
         /// 字体位置判断
         /// </summary>
-        private double setFontPositionValue(double fontSize, double lineSpace)
+        private double GetFontPositionValue(double fontSize, double lineSpace)
         {
             double countValue = 0;
             Dictionary<string, string> fontLocationConfig = Configger.fontLocationConfig;
@@ -1971,12 +1963,12 @@ namespace SolraDex.Report.WordReport
             }
             else
             {
-                double fabs = lineSpace - fontSize;
-                if (fabs < 1.5)
+                double newValue = lineSpace - fontSize;
+                if (newValue < 1.5)
                 {
                     countValue = -0.3;
                 }
-                if (fabs > 2.5)
+                if (newValue > 2.5)
                 {
                     countValue = 0.3;
                 }
@@ -2004,7 +1996,7 @@ namespace SolraDex.Report.WordReport
 
             int columnNum = (int)Math.Floor(cell_width / (NowTemplate.FontSize + 0.5));
 
-            isFit = columnNum < (int)length ? false : true;
+            isFit = columnNum >= (int)length;
 
             return isFit;
 
