@@ -342,6 +342,15 @@ namespace CYRIVEX.Tests
             {
                 form.AddPersons(new[] { strB });
                 batch.Show();
+                //点“全部”前的勾选框：全部取消，再点全部选中（Mono 中还原勾选曾无限递归）
+                TreeView tree = Behind.Get<TreeView>(batch, "treeView_Persons");
+                TreeNode all = tree.Nodes[0];
+                MouseEventArgs box = new MouseEventArgs(MouseButtons.Left, 1, all.Bounds.Left - 9, all.Bounds.Top + all.Bounds.Height / 2, 0);
+                Action click = () => { Behind.Call(tree, "OnMouseDown", box); Behind.Call(tree, "OnMouseUp", box); };
+                click();
+                Assert.False(all.Checked || all.Nodes[0].Checked || all.Nodes[1].Checked);
+                click();
+                Assert.True(all.Checked && all.Nodes[0].Checked && all.Nodes[1].Checked);
                 Behind.Get<CheckBox>(batch, "checkBox_ChengBaoDanWei").Checked = true;
                 Behind.Get<TextBox>(batch, "textBox_ChengBaoDanWei").Text = "中共某某市委组织部";
                 List<string> texts = Dialogs.Run(() => Behind.Get<Button>(batch, "button_Save").PerformClick());
@@ -364,6 +373,25 @@ namespace CYRIVEX.Tests
                 Assert.Equal(2, records.Count);//修改、全部保存各一条
                 Assert.Equal(strA + "*" + strB, records[1].Attributes["Files"].Value);
                 Assert.Equal("呈报单位=中共某某市委组织部", records[1].Attributes["Items"].Value);
+
+                //每次打开的批量修改窗口中，双击代码项都弹出可点的代码表，点选即填入（Mono 中第二个窗口曾不弹出）
+                FieldInfo field_List = typeof(Form_DmGrp).GetField("m_Instance", BindingFlags.Static | BindingFlags.NonPublic);
+                List<string> picked = new List<string>();
+                Action<Form> pick = f =>
+                {
+                    TextBox textBox = Behind.Get<TextBox>(f, "textBox_MinZu");
+                    Behind.Call(f, "textBox_Commons_MouseDoubleClick", textBox, null);
+                    Form list = (Form)field_List.GetValue(null);
+                    ListBox listBox = Behind.Get<ListBox>(list, "listBox_DmCod");
+                    listBox.SelectedItem = "壮族";
+                    Behind.Call(list, "listBox_DmCod_MouseClick", listBox, null);
+                    picked.Add(list.Enabled + textBox.Text);
+                    Behind.Get<Button>(f, "button_Cancel").PerformClick();
+                };
+                Button button = Behind.Get<Button>(form, "button_BatchUpdate");
+                Dialogs.Run(() => button.PerformClick(), pick);
+                Dialogs.Run(() => button.PerformClick(), pick);
+                Assert.Equal(new[] { "True壮族", "True壮族" }, picked);
             }
             finally { batch.Dispose(); Behind.Close(form); }
         }

@@ -688,10 +688,13 @@ namespace CYRIVEX
 
         private void treeView_Persons_AfterCheck(object sender, TreeViewEventArgs e)
         {
-            if (e.Action == TreeViewAction.ByMouse)
+            //Mono 中下面的还原所引起的 AfterCheck 仍报 ByMouse，以 _IsResponsing 防止无限递归
+            if (e.Action == TreeViewAction.ByMouse && _IsResponsing == false)
             {
+                _IsResponsing = true;
                 //保持treeNode的CheckBox状态.
                 e.Node.Checked = !e.Node.Checked;
+                _IsResponsing = false;
             }
         }
 

@@ -22,6 +22,11 @@ namespace CYRIVEX
         /// </summary>
         public static Form_DmGrp GetInstance(Control obj_Control, bool filtByInput = true)
         {
+            //Mono 中已建的本窗体换了 Owner 便不再显示（还会被新的模式窗体禁用），换窗体时重建（Disposed 中置空）
+            if (m_Instance != null && m_Instance.Owner != obj_Control.TopLevelControl)
+            {
+                m_Instance.Dispose();
+            }
             if (m_Instance == null)
             {
                 m_Instance = new Form_DmGrp();
