@@ -379,6 +379,7 @@ namespace CYRIVEX.Tests
                 List<string> picked = new List<string>();
                 Action<Form> pick = f =>
                 {
+                    Behind.Get<CheckBox>(f, "checkBox_MinZu").Checked = true;
                     TextBox textBox = Behind.Get<TextBox>(f, "textBox_MinZu");
                     Behind.Call(f, "textBox_Commons_MouseDoubleClick", textBox, null);
                     Form list = (Form)field_List.GetValue(null);
